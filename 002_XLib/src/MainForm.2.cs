@@ -96,7 +96,7 @@ namespace XLib {
         /// </summary>
         private void playPorR(bool play) {
             if (outDevice != null) {
-                Welsalio.FANTOM_TYPE fantomTag = Welsalio.FANTOM_TYPE.Fantom_G;
+                Welsalio.FANTOM_TYPE fantomTag = Welsalio.FANTOM_TYPE.FantomG;
                 Welsalio.XLB xlb;
 
                 if (targetWorkspace.FirstCell() != null && 
@@ -446,7 +446,7 @@ namespace XLib {
 
             // Common byte 12 is forced to the drum category, overwriting the value just copied
             // from the key.
-            p.common[12] = (byte)Welsalio.CATEGORY.Drums_Perc;
+            p.common[12] = (byte)Welsalio.CATEGORY.DRM;
 
             for (int i = 0; i < 4; i++) {
                 p.tmt[i].Data[0] = k.RhythmTone[i].Data[0];
@@ -603,7 +603,7 @@ namespace XLib {
 
                         // Common2[44] records the source: 1 when the patch is in the drum
                         // category, else 0, as the inline notes say.
-                        if (p.GetCategory() == Welsalio.CATEGORY.Drums_Perc) {
+                        if (p.GetCategory() == Welsalio.CATEGORY.DRM) {
                             k.Common2[44] = 1;//Tone
                         } else {
                             k.Common2[44] = 0;//PCM

@@ -4,16 +4,13 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
-using Fantom;
 using ComponentFactory.Krypton.Toolkit;
 using ComponentFactory.Krypton.Navigator;
 using ComponentFactory.Krypton.Ribbon;
 using ComponentFactory.Krypton.Workspace;
-using XLib.Components.LibrarianView;
 using System.IO;
 using Microsoft.VisualBasic;
 using Sanford.Multimedia.Midi;
-using XLib.PianoBox;
 
 namespace XLib
 {

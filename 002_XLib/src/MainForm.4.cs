@@ -4,13 +4,10 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Resources;
-using Fantom.MIDI;
 using System.Xml.Serialization;
 using System.Threading;
 using System.Collections.Generic;
 
-using XComponents;
-using XKryptonComponents;
 using ComponentFactory.Krypton.Ribbon;
 using ComponentFactory.Krypton.Toolkit;
 using ComponentFactory.Krypton.Workspace;

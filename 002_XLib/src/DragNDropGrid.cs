@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using ComponentFactory.Krypton.Toolkit;
+
+namespace XLib {
+    /// <summary>
+    /// One row of a grid; for a drop also the row of the grid it came from.
+    /// </summary>
+    public class DragNDropSingleEventArgs : EventArgs {
+        public DragNDropGrid Grid;
+        public int Row;
+        public DragNDropGrid SourceGrid;
+        public int SourceRow;
+
+        public DragNDropSingleEventArgs(DragNDropGrid grid, int row) {
+            Grid = grid;
+            Row = row;
+        }
+    }
+
+    /// <summary>
+    /// A record grid whose selected rows can be dragged onto a row of another grid, or of the same
+    /// one: each dragged row raises RowDropped on the target grid for the target row and the rows
+    /// after it, in the order of the source rows.
+    /// </summary>
+    public class DragNDropGrid : KryptonDataGridView {
+        /// <summary>
+        /// For a Rhythm Keys grid, the Rhythm Sets grid whose selected set it shows.
+        /// </summary>
+        public DragNDropGrid LinkedGrid;
+
+        public event EventHandler<DragNDropSingleEventArgs> RowDropped;
+
+        Rectangle dragBox = Rectangle.Empty;
+
+        public DragNDropGrid() {
+            AllowDrop = true;
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e) {
+            base.OnMouseDown(e);
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            dragBox = Rectangle.Empty;
+            if (e.Button == MouseButtons.Left && hit.RowIndex >= 0 && Rows[hit.RowIndex].Selected) {
+                Size s = SystemInformation.DragSize;
+                dragBox = new Rectangle(e.X - s.Width / 2, e.Y - s.Height / 2, s.Width, s.Height);
+            }
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e) {
+            base.OnMouseMove(e);
+            if ((e.Button & MouseButtons.Left) != 0 && dragBox != Rectangle.Empty && !dragBox.Contains(e.X, e.Y)) {
+                dragBox = Rectangle.Empty;
+                DoDragDrop(this, DragDropEffects.Copy);
+            }
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e) {
+            base.OnMouseUp(e);
+            dragBox = Rectangle.Empty;
+        }
+
+        protected override void OnDragOver(DragEventArgs e) {
+            base.OnDragOver(e);
+            DragNDropGrid source = (DragNDropGrid)e.Data.GetData(typeof(DragNDropGrid));
+            e.Effect = source != null && TargetRow(e) >= 0 ? DragDropEffects.Copy : DragDropEffects.None;
+        }
+
+        protected override void OnDragDrop(DragEventArgs e) {
+            base.OnDragDrop(e);
+            DragNDropGrid source = (DragNDropGrid)e.Data.GetData(typeof(DragNDropGrid));
+            int row = TargetRow(e);
+            if (source != null && row >= 0) {
+                DropRowsFrom(source, row);
+            }
+        }
+
+        int TargetRow(DragEventArgs e) {
+            Point p = PointToClient(new Point(e.X, e.Y));
+            return HitTest(p.X, p.Y).RowIndex;
+        }
+
+        /// <summary>
+        /// Raises RowDropped for each selected row of the source, from the target row on, as far
+        /// as this grid has rows.
+        /// </summary>
+        public void DropRowsFrom(DragNDropGrid source, int row) {
+            List<int> rows = new List<int>();
+            foreach (DataGridViewRow r in source.SelectedRows) {
+                rows.Add(r.Index);
+            }
+            rows.Sort();
+            for (int i = 0; i < rows.Count && row + i < RowCount; i++) {
+                DragNDropSingleEventArgs e = new DragNDropSingleEventArgs(this, row + i);
+                e.SourceGrid = source;
+                e.SourceRow = rows[i];
+                if (RowDropped != null) {
+                    RowDropped(this, e);
+                }
+            }
+        }
+    }
+}
