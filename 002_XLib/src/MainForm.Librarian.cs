@@ -184,7 +184,7 @@ namespace XLib {
                     } else if (type == "Rhythm Keys") {
                         grid.LinkedGrid = setsGrid;
                         DragNDropGrid keysGrid = grid;
-                        setsGrid.SelectionChanged += delegate { if (!isOpeningXLB) FillGrid(keysGrid); };
+                        setsGrid.SelectionChanged += delegate { if (!isOpeningXLB && !Disposing) FillGrid(keysGrid); };
                     }
                     typePage.Controls.Add(grid);
                     types.Pages.Add(typePage);
@@ -242,7 +242,7 @@ namespace XLib {
             grid.Columns[0].Tag = bank;
             grid.Columns[3].Tag = xlb;
             grid.RowDropped += grid_RowDropped;
-            grid.SelectionChanged += delegate { if (!isOpeningXLB) { updateHeaderGroups(grid); UpdateOptions(); } };
+            grid.SelectionChanged += delegate { if (!isOpeningXLB && !Disposing && grid.Parent != null) { updateHeaderGroups(grid); UpdateOptions(); } };
             grid.RowHeaderMouseDoubleClick += grid_RowHeaderMouseDoubleClick;
             grid.Enter += delegate { activeWorkspace = IsIn(grid, sourceWorkspace) ? sourceWorkspace : targetWorkspace; };
             return grid;
@@ -419,6 +419,9 @@ namespace XLib {
             sendRibbonButton.Enabled = sendRibbonQATButton.Enabled = rows && midi;
             receiveRibbonButton.Enabled = receiveRibbonQATButton.Enabled = rows && midi;
             wizardRibbonButton.Enabled = GetActiveGrid(sourceWorkspace) != null;
+            buttonSingleGroupArrange.Enabled = buttonGridArrange.Enabled = activeWorkspace.PageCount > 0;
+            buttonVerticalArrange.Enabled = buttonHorizontalArrange.Enabled = activeWorkspace.PageCount > 0;
+            playRibbonButton.Enabled = stopRibbonButton.Enabled = midi;
         } //UpdateOptions
 
         private void targetWorkspace_Enter(object sender, EventArgs e) {

@@ -1,0 +1,69 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace XLib {
+    /// <summary>
+    /// A tree of a folder's sub folders and MIDI files. Each node's Tag is its full path; a
+    /// folder's content is read when it is first expanded.
+    /// </summary>
+    public class FileSystemTreeView : TreeView {
+        /// <summary>
+        /// File patterns separated by ';', as "*.mid;*.kar". Case does not matter.
+        /// </summary>
+        public string SearchPattern { get; set; } = "*.*";
+        public bool ShowFiles { get; set; } = true;
+
+        /// <summary>
+        /// Shows the folder as the only root node, expanded.
+        /// </summary>
+        public void Load(string folder) {
+            BeginUpdate();
+            Nodes.Clear();
+            TreeNode root = NewNode(folder, true);
+            root.Text = folder;
+            Nodes.Add(root);
+            root.Expand();
+            EndUpdate();
+        }
+
+        /// <summary>
+        /// The full path of a file node; null for a folder node or none.
+        /// </summary>
+        public static string FilePath(TreeNode node) {
+            string path = node == null ? null : node.Tag as string;
+            return path != null && File.Exists(path) ? path : null;
+        }
+
+        static TreeNode NewNode(string path, bool folder) {
+            TreeNode node = new TreeNode(Path.GetFileName(path));
+            node.Tag = path;
+            if (folder) {
+                node.Nodes.Add(new TreeNode()); // placeholder (no Tag) until expanded
+            }
+            return node;
+        }
+
+        protected override void OnBeforeExpand(TreeViewCancelEventArgs e) {
+            TreeNode node = e.Node;
+            if (node.Nodes.Count == 1 && node.Nodes[0].Tag == null) {
+                node.Nodes.Clear();
+                string[] ext = SearchPattern.Split(';').Select(p => p.Trim().TrimStart('*')).ToArray();
+                try {
+                    foreach (string d in Directory.GetDirectories((string)node.Tag).OrderBy(d => d)) {
+                        node.Nodes.Add(NewNode(d, true));
+                    }
+                    foreach (string f in Directory.GetFiles((string)node.Tag).OrderBy(f => f)) {
+                        if (ShowFiles && ext.Any(x => x == ".*" || f.EndsWith(x, StringComparison.OrdinalIgnoreCase))) {
+                            node.Nodes.Add(NewNode(f, false));
+                        }
+                    }
+                } catch (Exception) {
+                    // A folder that cannot be read shows empty.
+                }
+            }
+            base.OnBeforeExpand(e);
+        }
+    }
+}

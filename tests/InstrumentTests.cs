@@ -1,0 +1,170 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Windows.Forms;
+using ComponentFactory.Krypton.Navigator;
+using ComponentFactory.Krypton.Ribbon;
+using Sanford.Multimedia.Midi;
+using Sanford.Multimedia.Midi.StandIn;
+using Welsalio;
+using Xunit;
+
+namespace XLib.Tests
+{
+    public class InstrumentTests
+    {
+        /// <summary>
+        /// The window with the stand-in instrument's ports chosen in the settings and opened.
+        /// </summary>
+        static MainForm Online()
+        {
+            Instrument.Connected = true;
+            Instrument.ClearMemory();
+            Properties.Settings.Default.midiInput = Instrument.PortName;
+            Properties.Settings.Default.midiOutput = Instrument.PortName;
+            Properties.Settings.Default.SysExTime = 10;
+            MainForm form = Ui.Start();
+            Properties.Settings.Default.midiInput = "None";
+            Properties.Settings.Default.midiOutput = "None";
+            return form;
+        }
+
+        static DragNDropGrid Patches(KryptonPage library)
+        {
+            KryptonNavigator types = (KryptonNavigator)((KryptonNavigator)library.Controls[0]).Pages[0].Controls[0];
+            types.SelectedPage = types.Pages[0];
+            return (DragNDropGrid)types.Pages[0].Controls[0];
+        }
+
+        static void Select(DataGridView grid, int row)
+        {
+            grid.ClearSelection();
+            grid.Rows[row].Selected = true;
+        }
+
+        static void Wait(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(3);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        [Fact]
+        public void ARecordSentAndReceivedIntoAnotherRowEqualsTheOriginal()
+        {
+            MainForm form = Online();
+            KryptonPage page = (KryptonPage)Ui.Call(form, "NewLibrary", FANTOM_TYPE.FantomX);
+            XLB xlb = (XLB)page.Tag;
+            Patch p = xlb.User.Patch[3];
+            p.SetName("Sent");
+            p.commonMFX[140] = 33;
+            p.tone[3].Data[150] = 12;
+            p.tmt[2].Data[4] = 5;
+            DragNDropGrid grid = Patches(page);
+
+            Select(grid, 3);
+            Ui.Click(form, "sendToTemp_Click");
+            Select(grid, 7);
+            Ui.Click(form, "receiveFromTemp_Click");
+
+            Patch q = xlb.User.Patch[7];
+            Assert.Equal(p.common, q.common);
+            Assert.Equal(p.commonMFX, q.commonMFX);
+            Assert.Equal(p.tone[3].Data, q.tone[3].Data);
+            Assert.Equal(p.tmt[2].Data, q.tmt[2].Data);
+            Assert.Equal("Sent", grid.Rows[7].Cells[1].Value);
+            Assert.True(xlb.isDirty);
+
+            // The monitor lists what went out and what came back.
+            Properties.Settings.Default.MonitorIsOn = true;
+            Select(grid, 0);
+            Ui.Click(form, "receiveFromUser_Click");
+            DataGridView monitor = Ui.Get<DataGridView>(form, "MonitorGrid");
+            Assert.Contains(monitor.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[2].Value == "RQ1");
+            Assert.Contains(monitor.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[6].Value == "In");
+            Properties.Settings.Default.MonitorIsOn = false;
+            form.Close();
+        }
+
+        [Fact]
+        public void RequestsWithoutAnswerCountAsDropOuts()
+        {
+            MainForm form = Online();
+            KryptonPage page = (KryptonPage)Ui.Call(form, "NewLibrary", FANTOM_TYPE.FantomX);
+            Select(Patches(page), 2);
+            Instrument.Connected = false;
+
+            Ui.Click(form, "receiveFromTemp_Click");
+
+            Assert.Equal(9, Ui.Get<ArrayList>(form, "dropOuts").Count);
+            Assert.Equal(" - 9 DropOuts", Ui.Get<ToolStripStatusLabel>(form, "statusDropOut").Text);
+            Instrument.Connected = true;
+            form.Close();
+        }
+
+        [Fact]
+        public void OnlineCheckSetsTheIdentityReply()
+        {
+            MainForm form = Online();
+            ToolStripStatusLabel online = Ui.Get<ToolStripStatusLabel>(form, "statusOnline");
+            Ui.Click(form, "timer1_Tick");
+            Wait(() => online.Text == "online");
+            Assert.Equal("online", online.Text);
+            Assert.Equal(new byte[] { 0xf0, 0x7e, 0x10, 0x06, 0x02, 0x41, 0x6b, 0x01 }, Ui.Get<byte[]>(form, "ID_Reply").Take(8).ToArray());
+
+            Instrument.Connected = false;
+            Wait(() => !Ui.Get<System.ComponentModel.BackgroundWorker>(form, "onlineCheckWorker").IsBusy);
+            Ui.Click(form, "timer1_Tick");
+            Wait(() => online.Text == "offline");
+            Assert.Equal("offline", online.Text);
+            Assert.Single(Ui.Get<ArrayList>(form, "dropOuts"));
+            Instrument.Connected = true;
+            form.Close();
+        }
+
+        [Fact]
+        public void ModeWritesTheInstrumentsParameterAndShowsIt()
+        {
+            MainForm form = Online();
+            Ui.Click(form, "performanceMode_Click");
+            Assert.Equal("Performance", Ui.Get<KryptonRibbonGroupButton>(form, "modeRibbonButton").TextLine1);
+
+            // Asked back from the instrument, the mode parameter holds 1.
+            OutputDevice o = Ui.Get<OutputDevice>(form, "outDevice");
+            byte[] answer = null;
+            InputDevice i = Ui.Get<InputDevice>(form, "inDevice");
+            i.SysExMessageReceived += (s, e) => { if (e.Message[1] == 0x41) answer = e.Message.GetBytes(); };
+            o.Send(new SysExMessage(Fantom.SysExWithCS(FANTOM_TYPE.FantomX, 0x10, SysExMsgType.RQ1, new byte[4], new byte[] { 0, 0, 0, 1 })));
+            Wait(() => answer != null);
+            Assert.Equal(1, answer[11]);
+            form.Close();
+        }
+
+        [Fact]
+        public void SettingsChooseThePortsAndResetTheBuffers()
+        {
+            MainForm form = Ui.Start();
+            Assert.Null(Ui.Get<OutputDevice>(form, "outDevice"));
+            Ui.Get<ArrayList>(form, "dropOuts").Add(null);
+
+            Properties.Settings.Default.midiOutput = Instrument.PortName;
+            Properties.Settings.Default.ResetSysExBuffers = true;
+            Ui.Call(form, "ApplySettings", "None", "None");
+
+            Assert.NotNull(Ui.Get<OutputDevice>(form, "outDevice"));
+            Assert.Equal("On", Ui.Get<KryptonRibbonGroupButton>(form, "midiRibbonButton").TextLine2);
+            Assert.Empty(Ui.Get<ArrayList>(form, "dropOuts"));
+            Assert.False(Properties.Settings.Default.ResetSysExBuffers);
+
+            // The MIDI switch closes the ports.
+            Ui.Click(form, "midiRibbonButton_Click");
+            Assert.Null(Ui.Get<OutputDevice>(form, "outDevice"));
+            Assert.Equal("Off", Ui.Get<KryptonRibbonGroupButton>(form, "midiRibbonButton").TextLine2);
+            Properties.Settings.Default.midiOutput = "None";
+            form.Close();
+        }
+    }
+}

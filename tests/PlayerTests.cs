@@ -1,0 +1,235 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ComponentFactory.Krypton.Navigator;
+using NAudio.Midi;
+using Sanford.Multimedia.Midi;
+using Sanford.Multimedia.Midi.StandIn;
+using Xunit;
+
+namespace XLib.Tests
+{
+    /// <summary>
+    /// The MIDI file player, Save MIDI File as, and phrase to pattern (jobs J20 to J26).
+    /// </summary>
+    public class PlayerTests
+    {
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethods(All).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args);
+        }
+
+        static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, All).GetValue(o);
+        }
+
+        static void Handler(object o, string name)
+        {
+            Call(o, name, null, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// The window as the program builds it, its message boxes answered, its output port open.
+        /// </summary>
+        static MainForm Start()
+        {
+            MainForm form = new MainForm(new string[0]);
+            form.GetType().GetField("messageBox", All).SetValue(form,
+                (Func<string, string, MessageBoxButtons, DialogResult>)((t, c, b) => DialogResult.No));
+            form.Show();
+            Application.DoEvents();
+            if (Get<OutputDevice>(form, "outDevice") == null)
+            {
+                form.GetType().GetField("outDevice", All).SetValue(form, new OutputDevice(0));
+            }
+            return form;
+        }
+
+        /// <summary>
+        /// Writes a MIDI file: 96 PPQN, 4/4, the given tempo, and the events of each track.
+        /// </summary>
+        static string MidiFileOf(string name, int format, int usPerQuarter, params MidiEvent[][] tracks)
+        {
+            MidiEventCollection c = new MidiEventCollection(format, 96);
+            c.AddEvent(new TempoEvent(usPerQuarter, 0), 0);
+            c.AddEvent(new TimeSignatureEvent(0, 4, 2, 24, 8), 0);
+            for (int t = 0; t < tracks.Length; t++)
+            {
+                foreach (MidiEvent e in tracks[t])
+                {
+                    c.AddEvent(e, format == 0 ? 0 : t + 1);
+                }
+            }
+            c.PrepareForExport();
+            string path = Path.Combine(Path.GetTempPath(), name);
+            MidiFile.Export(path, c);
+            return path;
+        }
+
+        static MidiEvent[] Note(long tick, int channel, int key, int velocity, int length)
+        {
+            NoteOnEvent on = new NoteOnEvent(tick, channel, key, velocity, length);
+            return new MidiEvent[] { on, on.OffEvent };
+        }
+
+        [Fact]
+        public void TheLoadedFilePlaysToThePortTransposedAndFiltered()
+        {
+            // 480 BPM: one measure lasts half a second.
+            string path = MidiFileOf("player.mid", 1, 125000,
+                new MidiEvent[] { new PatchChangeEvent(0, 1, 5), new ControlChangeEvent(0, 1, MidiController.MainVolume, 100),
+                    new ControlChangeEvent(0, 1, MidiController.Sustain, 127) }
+                    .Concat(Note(0, 1, 60, 100, 48)).Concat(Note(96, 1, 62, 90, 48)).ToArray(),
+                Note(48, 10, 36, 110, 24));
+            MainForm form = Start();
+            Assert.True((bool)Call(form, "LoadMidiFile", path));
+            Assert.Equal("Format 1", Get<Control>(form, "MIDIFileFormatLabel").Text);
+            Assert.Equal("96 PPQN", Get<Control>(form, "MIDIFilePPQNLabel").Text);
+            Assert.Equal("4/4", Get<Control>(form, "playerTimeSig").Text);
+            Assert.Equal(4, Get<ComboBox>(form, "tracksComboBox").Items.Count);
+            Assert.Equal(new object[] { 1, 10 }, Get<DataGridView>(form, "channelDGV").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray());
+
+            ComboBox transpose = Get<ComboBox>(form, "playerTranspose");
+            transpose.SelectedItem = "+2";
+            Handler(form, "playerTranspose_SelectionChangeCommitted");
+            // Channel 10 marked Key: its key 36 (not transposed by the player: drums) goes up one.
+            DataGridView channels = Get<DataGridView>(form, "channelDGV");
+            channels.Rows[1].Cells[3].Value = true;
+            DataGridView keys = Get<DataGridView>(form, "KeyDGV");
+            Assert.Equal(new object[] { 36 }, keys.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray());
+            keys.Rows[0].Cells[3].Value = "+1";
+            Get<CheckBox>(form, "MIDIFileFilterHoldCB").Checked = true;
+            Handler(form, "MIDIFileFilterHoldCB_Click");
+            Instrument.ClearReceivedChannelMessages();
+
+            Handler(form, "playerPlayButton_Click");
+            Assert.True(Get<bool>(form, "playing"));
+            Stopwatch sw = Stopwatch.StartNew();
+            while (Get<bool>(form, "playing") && sw.ElapsedMilliseconds < 10000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.False(Get<bool>(form, "playing"));
+            Assert.InRange(sw.ElapsedMilliseconds, 100, 5000);
+
+            ChannelMessage[] got = Instrument.ReceivedChannelMessages;
+            Func<ChannelCommand, int, int[]> data1 = (cmd, ch) => got.Where(m => m.Command == cmd && m.MidiChannel == ch).Select(m => m.Data1).ToArray();
+            Assert.Equal(new[] { 62, 64 }, data1(ChannelCommand.NoteOn, 0));
+            Assert.Equal(new[] { 37 }, data1(ChannelCommand.NoteOn, 9));
+            Assert.Equal(new[] { 37 }, data1(ChannelCommand.NoteOff, 9));
+            Assert.Contains(62, data1(ChannelCommand.NoteOff, 0));
+            Assert.Contains(64, data1(ChannelCommand.NoteOff, 0));
+            Assert.Equal(new[] { 5 }, data1(ChannelCommand.ProgramChange, 0));
+            Assert.Contains(7, data1(ChannelCommand.Controller, 0));
+            Assert.DoesNotContain(got, m => m.Command == ChannelCommand.Controller && m.Data1 == 64 && m.Data2 == 127);
+            Assert.Equal("001:01:000", Get<Control>(form, "playerCounter").Text);
+
+            // Channel 1 muted, program changes filtered: the drum note alone.
+            channels.Rows[0].Cells[2].Value = true;
+            Get<CheckBox>(form, "MIDIFileFilterProgCB").Checked = true;
+            Handler(form, "MIDIFileFilterProgCB_Click");
+            Instrument.ClearReceivedChannelMessages();
+            Handler(form, "startButton_Click");
+            for (sw.Restart(); Get<bool>(form, "playing") && sw.ElapsedMilliseconds < 10000; Thread.Sleep(10))
+            {
+                Application.DoEvents();
+            }
+            Assert.Equal(new[] { "NoteOn 9 37" }, Instrument.ReceivedChannelMessages.Where(m => m.Command == ChannelCommand.NoteOn)
+                .Select(m => m.Command + " " + m.MidiChannel + " " + m.Data1).ToArray());
+            Assert.DoesNotContain(Instrument.ReceivedChannelMessages, m => m.Command == ChannelCommand.ProgramChange);
+            form.Close();
+        }
+
+        [Fact]
+        public void SaveMidiFileAsFormat0AndFormat1SplitByChannel()
+        {
+            // One track plays channels 1 and 2.
+            string path = MidiFileOf("save.mid", 1, 500000,
+                Note(0, 1, 60, 100, 48).Concat(Note(48, 2, 64, 100, 48)).Concat(Note(96, 1, 67, 100, 48)).ToArray());
+            MainForm form = Start();
+            Assert.True((bool)Call(form, "LoadMidiFile", path));
+            string f0 = Path.Combine(Path.GetTempPath(), "save0.mid");
+            string f1 = Path.Combine(Path.GetTempPath(), "save1.mid");
+            string orig = Path.Combine(Path.GetTempPath(), "saveOrig.mid");
+            Assert.True((bool)Call(form, "SaveMidiFile", f0, 0));
+            Assert.True((bool)Call(form, "SaveMidiFile", f1, 1));
+            Assert.True((bool)Call(form, "SaveMidiFile", orig, -1));
+            form.Close();
+
+            MidiFile m0 = new MidiFile(f0, false);
+            Assert.Equal(0, m0.FileFormat);
+            Assert.Equal(1, m0.Tracks);
+            Assert.Equal(new[] { 60, 64, 67 }, m0.Events[0].OfType<NoteOnEvent>().Where(e => e.Velocity > 0).Select(e => e.NoteNumber).ToArray());
+            Assert.Single(m0.Events[0].OfType<TempoEvent>());
+
+            MidiFile m1 = new MidiFile(f1, false);
+            Assert.Equal(1, m1.FileFormat);
+            Assert.Equal(3, m1.Tracks);
+            Assert.Single(m1.Events[0].OfType<TempoEvent>());
+            Assert.DoesNotContain(m1.Events[0], e => e.CommandCode < MidiCommandCode.Sysex);
+            Assert.Equal(new[] { 60, 67 }, m1.Events[1].OfType<NoteOnEvent>().Where(e => e.Velocity > 0).Select(e => e.NoteNumber).ToArray());
+            Assert.All(m1.Events[1].Where(e => e.CommandCode < MidiCommandCode.Sysex), e => Assert.Equal(1, e.Channel));
+            Assert.Equal(new long[] { 48 }, m1.Events[2].OfType<NoteOnEvent>().Where(e => e.Velocity > 0).Select(e => e.AbsoluteTime).ToArray());
+            Assert.All(m1.Events[2].Where(e => e.CommandCode < MidiCommandCode.Sysex), e => Assert.Equal(2, e.Channel));
+
+            MidiFile mo = new MidiFile(orig, false);
+            Assert.Equal(1, mo.FileFormat);
+            Assert.Equal(2, mo.Tracks);
+        }
+
+        [Fact]
+        public void APhraseBecomesTheSelectedArpeggioAtEachResolution()
+        {
+            // Two measures of eighths on channel 1 cycling C4 E4 G4, velocities 20, 21, 22...
+            int[] keys = { 60, 64, 67 };
+            string path = MidiFileOf("phrase.mid", 0, 500000,
+                Enumerable.Range(0, 16).SelectMany(i => Note(i * 48, 1, keys[i % 3], 20 + i, 24)).ToArray());
+            MainForm form = Start();
+            KryptonPage library = (KryptonPage)Call(form, "NewLibrary", Welsalio.FANTOM_TYPE.FantomX);
+            KryptonNavigator banks = (KryptonNavigator)library.Controls[0];
+            KryptonNavigator types = (KryptonNavigator)banks.SelectedPage.Controls[0];
+            types.SelectedPage = types.Pages.Cast<KryptonPage>().First(p => p.Text == "Arpeggios");
+            DataGridView grid = (DataGridView)types.SelectedPage.Controls[0];
+            grid.ClearSelection();
+            grid.Rows[2].Selected = true;
+            Welsalio.XLB xlb = (Welsalio.XLB)library.Tag;
+            Assert.True((bool)Call(form, "LoadMidiFile", path));
+
+            foreach (var res in new[] { ("Quantize8Item", 4, "MaxMeasuresItem", 32), ("Quantize16Item", 8, "MaxMeasuresItem", 32),
+                ("Quantize32Item", 16, "MaxMeasuresItem", 32), ("Quantize8Item", 4, "SingleMeasureItem", 16) })
+            {
+                Handler(form, res.Item1 + "_Click");
+                Handler(form, res.Item3 + "_Click");
+                Assert.Equal(1, new[] { "Quantize8Item", "Quantize16Item", "Quantize32Item" }.Count(i => Get<ToolStripMenuItem>(form, i).Checked));
+                Assert.Equal(1, new[] { "SingleMeasureItem", "MaxMeasuresItem" }.Count(i => Get<ToolStripMenuItem>(form, i).Checked));
+                xlb.isDirty = false;
+                Handler(form, "SendToItem_Click");
+
+                Welsalio.Pattern[] pat = xlb.User.Arpeggio[2].Pattern;
+                for (int line = 0; line < 16; line++)
+                {
+                    Assert.Equal(line < 3 ? keys[line] : 0, pat[line].getNote());
+                    for (int step = 0; step < 32; step++)
+                    {
+                        // Eighth i falls on step i * steps-per-quarter / 2.
+                        int i = step * 2 / res.Item2;
+                        bool on = step * 2 % res.Item2 == 0 && i < 16 && step < res.Item4 && i % 3 == line;
+                        Assert.Equal(on ? 20 + i : 0, pat[line].getStep(step));
+                    }
+                }
+                Assert.True(xlb.isDirty);
+                Assert.Equal("phrase", grid.Rows[2].Cells[1].Value);
+                Assert.NotEqual("phrase", xlb.User.Arpeggio[1].GetName());
+            }
+            form.Close();
+        }
+    }
+}
