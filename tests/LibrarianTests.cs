@@ -197,5 +197,26 @@ namespace XLib.Tests
             Assert.InRange(pages, 2, 99);
             form.Close();
         }
+
+        [Fact]
+        public void AboutHelpHomeAndRegisterKeepTheProgramUnregistered()
+        {
+            MainForm form = Ui.Start();
+            Ui.Click(form, "AboutButton_Click");
+            Assert.Contains("XLib 1.0.0 [unregistered]", Ui.LastMessage);
+            Ui.Click(form, "HelpButton_Click");
+            Assert.Contains("Send and Receive", Ui.LastMessage);
+            KryptonNavigator main = Ui.Get<KryptonNavigator>(form, "workspaceNavigator");
+            main.SelectedIndex = 1;
+            Ui.Click(form, "HomeButton_Click");
+            Assert.Equal("Librarian", main.SelectedPage.Text);
+
+            // No key is accepted.
+            Ui.Set(form, "inputBox", (System.Func<string, string, string>)((p, t) => "XLIB-0000-0000"));
+            Ui.Click(form, "registerAppButton_Click");
+            Assert.Equal("The key is not valid.", Ui.LastMessage);
+            Assert.Equal("XLib 1.0.0 [unregistered]", form.Text);
+            form.Close();
+        }
     }
 }

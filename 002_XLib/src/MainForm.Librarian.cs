@@ -22,10 +22,12 @@ namespace XLib {
         int printRow;
 
         /// <summary>
-        /// Every message box of the librarian goes through here.
+        /// Every message box and input box of the librarian goes through these.
         /// </summary>
         internal Func<string, string, MessageBoxButtons, DialogResult> messageBox =
             (text, caption, buttons) => MessageBox.Show(text, caption, buttons);
+        internal Func<string, string, string> inputBox =
+            (prompt, title) => Microsoft.VisualBasic.Interaction.InputBox(prompt, title, "");
 
         public MainForm(string[] args) {
             InitializeComponent();
@@ -52,6 +54,7 @@ namespace XLib {
                 MonitorGrid.Columns.Add(c, c);
             }
             MonitorGrid.Columns[5].Width = 360;
+            MonitorGrid.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
             MonitorGrid.Columns[6].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             MonitorPanel.Controls.Add(MonitorGrid);
 
@@ -93,6 +96,8 @@ namespace XLib {
                     }
                 }
             }
+            // The online check asks the instrument for its identity every five seconds.
+            timer1.Interval = 5000;
             timer1.Enabled = true;
         } //MainForm_Shown
 
@@ -861,7 +866,7 @@ namespace XLib {
         /// unregistered.
         /// </summary>
         private void registerAppButton_Click(object sender, EventArgs e) {
-            string key = Microsoft.VisualBasic.Interaction.InputBox("Registration key:", "Register " + _AppName, "");
+            string key = inputBox("Registration key:", "Register " + _AppName);
             if (key != "") {
                 messageBox("The key is not valid.", "Register", MessageBoxButtons.OK);
             }
