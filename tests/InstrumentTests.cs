@@ -166,5 +166,34 @@ namespace XLib.Tests
             Properties.Settings.Default.midiOutput = "None";
             form.Close();
         }
+
+        [Fact]
+        public void ADoubleClickOnARowSendsItOrSelectsItAsTheSettingsSay()
+        {
+            MainForm form = Online();
+            KryptonPage page = (KryptonPage)Ui.Call(form, "NewLibrary", FANTOM_TYPE.FantomX);
+            DragNDropGrid grid = Patches(page);
+            var click = new DataGridViewCellMouseEventArgs(-1, 133, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+
+            Properties.Settings.Default.DoubleClickOnRowHeader = false;
+            Properties.Settings.Default.KbdPatchRxTxChannel = 3;
+            Instrument.ClearReceivedChannelMessages();
+            Ui.Call(form, "grid_RowHeaderMouseDoubleClick", grid, click);
+            ChannelMessage pc = Instrument.ReceivedChannelMessages.Last();
+            Assert.Equal(ChannelCommand.ProgramChange, pc.Command);
+            Assert.Equal(2, pc.MidiChannel);
+            Assert.Equal(5, pc.Data1);
+            Assert.Equal(1, Instrument.ReceivedChannelMessages.First(m => m.Data1 == 32).Data2);
+
+            // Send to Temp: the record is in the instrument's temporary area.
+            Properties.Settings.Default.DoubleClickOnRowHeader = true;
+            ((XLB)page.Tag).User.Patch[133].SetName("Clicked");
+            Ui.Call(form, "grid_RowHeaderMouseDoubleClick", grid, click);
+            Select(grid, 0);
+            Ui.Click(form, "receiveFromTemp_Click");
+            Assert.Equal("Clicked", ((XLB)page.Tag).User.Patch[0].GetName());
+            Properties.Settings.Default.KbdPatchRxTxChannel = 1;
+            form.Close();
+        }
     }
 }

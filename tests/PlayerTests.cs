@@ -151,9 +151,9 @@ namespace XLib.Tests
         [Fact]
         public void SaveMidiFileAsFormat0AndFormat1SplitByChannel()
         {
-            // One track plays channels 1 and 2.
+            // One track plays channels 1 and 10.
             string path = MidiFileOf("save.mid", 1, 500000,
-                Note(0, 1, 60, 100, 48).Concat(Note(48, 2, 64, 100, 48)).Concat(Note(96, 1, 67, 100, 48)).ToArray());
+                Note(0, 1, 60, 100, 48).Concat(Note(48, 10, 64, 100, 48)).Concat(Note(96, 1, 67, 100, 48)).ToArray());
             MainForm form = Start();
             Assert.True((bool)Call(form, "LoadMidiFile", path));
             string f0 = Path.Combine(Path.GetTempPath(), "save0.mid");
@@ -178,7 +178,7 @@ namespace XLib.Tests
             Assert.Equal(new[] { 60, 67 }, m1.Events[1].OfType<NoteOnEvent>().Where(e => e.Velocity > 0).Select(e => e.NoteNumber).ToArray());
             Assert.All(m1.Events[1].Where(e => e.CommandCode < MidiCommandCode.Sysex), e => Assert.Equal(1, e.Channel));
             Assert.Equal(new long[] { 48 }, m1.Events[2].OfType<NoteOnEvent>().Where(e => e.Velocity > 0).Select(e => e.AbsoluteTime).ToArray());
-            Assert.All(m1.Events[2].Where(e => e.CommandCode < MidiCommandCode.Sysex), e => Assert.Equal(2, e.Channel));
+            Assert.All(m1.Events[2].Where(e => e.CommandCode < MidiCommandCode.Sysex), e => Assert.Equal(10, e.Channel));
 
             MidiFile mo = new MidiFile(orig, false);
             Assert.Equal(1, mo.FileFormat);

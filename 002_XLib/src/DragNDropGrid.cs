@@ -77,6 +77,26 @@ namespace XLib {
             }
         }
 
+        bool rowHeaderDoubleClicked;
+
+        protected override void OnRowHeaderMouseDoubleClick(DataGridViewCellMouseEventArgs e) {
+            rowHeaderDoubleClicked = true;
+            base.OnRowHeaderMouseDoubleClick(e);
+        }
+
+        /// <summary>
+        /// A double-click on a row header raises RowHeaderMouseDoubleClick where the framework
+        /// itself does not (Mono raises it for cells only).
+        /// </summary>
+        protected override void OnMouseDoubleClick(MouseEventArgs e) {
+            rowHeaderDoubleClicked = false;
+            base.OnMouseDoubleClick(e);
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (!rowHeaderDoubleClicked && hit.Type == DataGridViewHitTestType.RowHeader) {
+                OnRowHeaderMouseDoubleClick(new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, e.X, e.Y, e));
+            }
+        }
+
         int TargetRow(DragEventArgs e) {
             Point p = PointToClient(new Point(e.X, e.Y));
             return HitTest(p.X, p.Y).RowIndex;

@@ -471,10 +471,15 @@ namespace XLib {
                     break;
                 }
             }
+            // Waits while answers keep coming, at most a second after the last one.
             DateTime end = DateTime.Now.AddMilliseconds(1000);
-            while (sysExBuffer.Count > 0 && DateTime.Now < end) {
+            for (int left = sysExBuffer.Count; left > 0 && DateTime.Now < end; ) {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(5);
+                if (sysExBuffer.Count < left) {
+                    left = sysExBuffer.Count;
+                    end = DateTime.Now.AddMilliseconds(1000);
+                }
             }
             int lost = sysExBuffer.Count;
             MoveToDropOuts(true);

@@ -12,100 +12,56 @@ using Sanford.Multimedia.Midi;
 
 namespace XLib {
     public partial class MainForm : KryptonForm {
-        #region Player state
 
         MidiFile midiFile;
         string midiFilePath;
-        /// <summary>
-        /// The events of all tracks of the loaded file in time order, each with its track.
-        /// </summary>
+        // The events of all tracks in time order, each with its track.
         List<(MidiEvent e, int track)> midiEvents = new List<(MidiEvent e, int track)>();
         List<TempoEvent> midiTempos = new List<TempoEvent>();
-        /// <summary>
-        /// Start tick of each measure; the last entry is the end of the last measure. beatTicks
-        /// holds the beat length of each measure.
-        /// </summary>
+        // Start tick and beat length of each measure; the last start is the end of the file.
         List<long> measureStarts = new List<long>();
         List<int> beatTicks = new List<int>();
-        SortedSet<int>[] chanNotes = new SortedSet<int>[16];
         long fileLength;
         int filePPQN = 96;
 
-        /// <summary>
-        /// Everything below is shared with the play thread and guarded by playerLock; the
-        /// controls are read into it on the UI thread (ReadPlayerSettings).
-        /// </summary>
+        // Shared with the play thread under playerLock; ReadPlayerSettings fills it from the controls.
         readonly object playerLock = new object();
         Thread playThread;
-        int playRun;
-        double playPos;
-        int playIndex;
-        int transposeBy;
-        int trackOnly = -1;
-        int keyChannel;
-        double globalTempo = 120;
+        int playRun, playIndex, transposeBy, keyChannel, trackOnly = -1;
+        double playPos, globalTempo = 120;
         bool useTempo, loopOn, chaseOn, adaptOn, fNote, fCtrl, fHold, fAfter, fPitch, fProg, fSysEx;
-        bool[] chanMute = new bool[16];
-        bool[] chanKeys = new bool[16];
+        bool[] chanMute = new bool[16], chanKeys = new bool[16];
         bool[,] keyMute = new bool[16, 128];
         int[,] keyTrans = new int[16, 128];
-        /// <summary>
-        /// The key each sounding note was sent as (-1: none), by channel and key in the file, so
-        /// its note off matches even when transpose, mute or filters changed meanwhile.
-        /// </summary>
+        // The key + 1 each sounding note went out as (0: none), so its note off matches it even
+        // when transpose, mute or filters changed meanwhile.
         int[,] sentNote = new int[16, 128];
 
-        static readonly byte[] GMSystemOn = { 0xF0, 0x7E, 0x7F, 0x09, 0x01, 0xF7 };
-
-        #endregion
-
         void InitPlayer() {
-            for (int c = 0; c < 16; c++) {
-                chanNotes[c] = new SortedSet<int>();
-                for (int k = 0; k < 128; k++) {
-                    sentNote[c, k] = -1;
-                }
-            }
-            PhraseTree.HideSelection = false; // the loaded file stays marked
-            channelDGV.CurrentCellDirtyStateChanged += delegate {
-                if (channelDGV.IsCurrentCellDirty) {
-                    channelDGV.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            PhraseTree.HideSelection = false;
+            // A click in a Mute or Key cell applies at once.
+            EventHandler commit = (s, e) => {
+                DataGridView g = (DataGridView)s;
+                if (g.IsCurrentCellDirty && g.CurrentCell is DataGridViewCheckBoxCell) {
+                    g.CommitEdit(DataGridViewDataErrorContexts.Commit);
                 }
             };
+            channelDGV.CurrentCellDirtyStateChanged += commit;
+            KeyDGV.CurrentCellDirtyStateChanged += commit;
             channelDGV.CellValueChanged += channelDGV_CellValueChanged;
-            channelDGV.SelectionChanged += delegate {
-                if (channelDGV.CurrentRow != null && channelDGV.CurrentRow.Tag is int ch && chanKeys[ch] && ch != keyChannel) {
-                    ShowKeys(ch);
-                }
-            };
-            KeyDGV.CurrentCellDirtyStateChanged += delegate {
-                if (KeyDGV.IsCurrentCellDirty && KeyDGV.CurrentCell.ColumnIndex == MuteKeysCol.Index) {
-                    KeyDGV.CommitEdit(DataGridViewDataErrorContexts.Commit);
-                }
-            };
             KeyDGV.CellValueChanged += delegate { ReadPlayerSettings(); };
+            // A typed transpose applies on Enter or when the box is left.
             playerTranspose.KeyPress += delegate { transposeEntered = true; };
-            playerTranspose.KeyDown += (s, e) => {
-                if (e.KeyCode == Keys.Enter) {
-                    TransposeTyped();
-                }
-            };
-            playerTranspose.Leave += delegate { TransposeTyped(); };
+            playerTranspose.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter && transposeEntered) SetTranspose(playerTranspose.Text); };
+            playerTranspose.Leave += delegate { if (transposeEntered) SetTranspose(playerTranspose.Text); };
         }
 
-        /// <summary>
-        /// Ends playing when the form closes.
-        /// </summary>
         void StopPlayer() {
             HaltPlayer();
             NotesOff();
         }
 
-        #region Loading
-
-        /// <summary>
-        /// Loads a MIDI file and shows what it holds; a file that cannot be read gives a message.
-        /// </summary>
+        // Loads a MIDI file and shows what it holds; a file that cannot be read gives a message.
         internal bool LoadMidiFile(string path) {
             MidiFile mf;
             try {
@@ -127,8 +83,7 @@ namespace XLib {
                 midiTempos = midiEvents.Select(x => x.e).OfType<TempoEvent>().ToList();
                 sigs = midiEvents.Select(x => x.e).OfType<TimeSignatureEvent>().ToList();
                 fileLength = midiEvents.Count > 0 ? midiEvents[midiEvents.Count - 1].e.AbsoluteTime : 0;
-
-                // Measures follow the time signatures; a change takes effect at the next bar line.
+                // A time signature takes effect at the next bar line.
                 measureStarts.Clear();
                 beatTicks.Clear();
                 long t = 0;
@@ -143,37 +98,16 @@ namespace XLib {
                     t += Math.Max(1, (long)filePPQN * 4 * num / den);
                 } while (t < fileLength);
                 measureStarts.Add(t);
-
                 chans = midiEvents.Where(x => x.e.CommandCode < MidiCommandCode.Sysex).Select(x => x.e.Channel - 1).Distinct().ToList();
                 FirstChanInFile = chans.Count > 0 ? chans[0] : 0;
-                for (int c = 0; c < 16; c++) {
-                    chanNotes[c].Clear();
-                    chanMute[c] = chanKeys[c] = false;
-                    for (int k = 0; k < 128; k++) {
-                        keyMute[c, k] = false;
-                        keyTrans[c, k] = 0;
-                    }
-                }
-                foreach (var x in midiEvents) {
-                    if (x.e.CommandCode == MidiCommandCode.NoteOn) {
-                        chanNotes[x.e.Channel - 1].Add(((NoteEvent)x.e).NoteNumber);
-                    }
-                }
-                playPos = 0;
-                playIndex = 0;
+                Array.Clear(keyMute, 0, keyMute.Length);
+                Array.Clear(keyTrans, 0, keyTrans.Length);
+                playPos = playIndex = 0;
             }
 
             MIDIFileFormatLabel.Text = "Format " + mf.FileFormat;
             MIDIFilePPQNLabel.Text = filePPQN + " PPQN";
-            double us = 0, tempo = 500000;
-            long at = 0;
-            foreach (TempoEvent te in midiTempos) {
-                us += (te.AbsoluteTime - at) * tempo / filePPQN;
-                at = te.AbsoluteTime;
-                tempo = te.MicrosecondsPerQuarterNote;
-            }
-            TimeSpan len = TimeSpan.FromMilliseconds((us + (fileLength - at) * tempo / filePPQN) / 1000);
-            MIDIFileLengthLabel.Text = string.Format("Length: {0:D3}:{1:D2}:{2:D2}", (int)len.TotalMinutes, len.Seconds, len.Milliseconds / 10);
+            MIDIFileLengthLabel.Text = "Length: " + Counter(fileLength);
             playerTimeSig.Text = sigs.Count > 0 ? sigs[0].Numerator + "/" + (1 << sigs[0].Denominator) : "4/4";
             double bpm = Math.Round(60000000.0 / (midiTempos.Count > 0 ? midiTempos[0].MicrosecondsPerQuarterNote : 500000));
             playerTempo.Value = (decimal)Math.Max((double)playerTempo.Minimum, Math.Min((double)playerTempo.Maximum, bpm));
@@ -185,7 +119,6 @@ namespace XLib {
                 tracksComboBox.Items.Add((i + 1) + ": " + (name != null ? name.Text : "Track " + (i + 1)));
             }
             tracksComboBox.SelectedIndex = 0;
-
             channelDGV.Rows.Clear();
             KeyDGV.Rows.Clear();
             foreach (int c in chans.OrderBy(c => c)) {
@@ -193,7 +126,6 @@ namespace XLib {
                 int r = channelDGV.Rows.Add(c + 1, c == 9 ? "Drums" : pc != null ? PatchChangeEvent.GetPatchName(pc.Patch) : "", false, false);
                 channelDGV.Rows[r].Tag = c;
             }
-
             playerLoopFrom.Items.Clear();
             playerLoopTo.Items.Clear();
             for (int m = 1; m < measureStarts.Count; m++) {
@@ -212,14 +144,11 @@ namespace XLib {
             return true;
         } //LoadMidiFile
 
-        /// <summary>
-        /// Takes the player's controls into the state the play thread uses.
-        /// </summary>
         void ReadPlayerSettings() {
             lock (playerLock) {
                 trackOnly = tracksComboBox.SelectedIndex - 1;
                 globalTempo = Math.Max(1, (double)playerTempo.Value);
-                // Meta events (tempo changes among them) filtered: the file plays at the Tempo box's tempo.
+                // With meta events (tempo changes) filtered the file plays at the Tempo box's tempo.
                 useTempo = playerUseGlobalTempo.Checked || MIDIFileFilterMetaCB.Checked;
                 fNote = MIDIFIleFilterNoteCB.Checked;
                 fCtrl = MIDIFileFilterControllerCB.Checked;
@@ -254,6 +183,11 @@ namespace XLib {
             }
         } //ReadPlayerSettings
 
+        // The keys a channel plays in the file, lowest first.
+        List<int> KeysOf(int ch) {
+            return midiEvents.Select(x => x.e as NoteOnEvent).Where(n => n != null && n.Channel == ch + 1).Select(n => n.NoteNumber).Distinct().OrderBy(k => k).ToList();
+        }
+
         static int Semitones(string s) {
             int v;
             return int.TryParse((s ?? "").Trim().TrimStart('+'), out v) ? Math.Max(-36, Math.Min(36, v)) : 0;
@@ -263,18 +197,9 @@ namespace XLib {
             return v > 0 ? "+" + v : v.ToString();
         }
 
-        static string NoteText(int key) {
-            return "C C#D D#E F F#G G#A A#B ".Substring(key % 12 * 2, 2).Trim() + (key / 12 - 1);
-        }
 
-        #endregion
-
-        #region Playing
-
-        /// <summary>
-        /// Plays from a tick on a background thread; with no port open it plays nothing but the
-        /// counter and slider run all the same.
-        /// </summary>
+        // Plays from a tick on a background thread; with no port open nothing sounds, but the
+        // counter and the slider run all the same.
         void StartPlayer(long from) {
             if (midiFile == null) {
                 infoBox.AppendText("Please choose a MIDI file first.\r\n");
@@ -283,9 +208,8 @@ namespace XLib {
             HaltPlayer();
             ReadPlayerSettings();
             SeekPlayer(from, true);
-            stopAll = false;
+            stopAll = pausing = false;
             playing = true;
-            pausing = false;
             int run = ++playRun;
             playThread = new Thread(() => PlayLoop(run));
             playThread.IsBackground = true;
@@ -293,9 +217,7 @@ namespace XLib {
             UpdateTransport();
         }
 
-        /// <summary>
-        /// Ends the play thread; the position stays.
-        /// </summary>
+        // Ends the play thread; the position stays.
         void HaltPlayer() {
             stopAll = true;
             playRun++;
@@ -304,16 +226,6 @@ namespace XLib {
                 playThread = null;
             }
             playing = false;
-        }
-
-        /// <summary>
-        /// Sounding notes off, then All Notes Off / All Sound Off on every channel (panicWorker).
-        /// </summary>
-        void Silence() {
-            NotesOff();
-            if (outDevice != null && !panicWorker.IsBusy) {
-                panicWorker.RunWorkerAsync();
-            }
         }
 
         void PlayLoop(int run) {
@@ -328,7 +240,8 @@ namespace XLib {
                         if (stopAll) {
                             return;
                         }
-                        double next = playPos + (now - last) / UsPerTick();
+                        double us = useTempo ? 60000000.0 / globalTempo : midiTempos.Where(x => x.AbsoluteTime <= playPos).Select(x => x.MicrosecondsPerQuarterNote).LastOrDefault();
+                        double next = playPos + (now - last) * filePPQN / (us > 0 ? us : 500000);
                         if (loopOn && playPos < LoopEndPosition && next >= LoopEndPosition) {
                             PlayUntil(LoopEndPosition);
                             SeekPlayer(LoopStartPosition, true);
@@ -350,33 +263,14 @@ namespace XLib {
             }
         } //PlayLoop
 
-        /// <summary>
-        /// Microseconds per tick at the play position: the file's tempo, or the Tempo box's.
-        /// </summary>
-        double UsPerTick() {
-            double us = 60000000.0 / globalTempo;
-            if (!useTempo) {
-                us = 500000;
-                foreach (TempoEvent t in midiTempos) {
-                    if (t.AbsoluteTime > playPos) {
-                        break;
-                    }
-                    us = t.MicrosecondsPerQuarterNote;
-                }
-            }
-            return us / filePPQN;
-        }
-
         void PlayUntil(double tick) {
             for (; playIndex < midiEvents.Count && midiEvents[playIndex].e.AbsoluteTime < tick; playIndex++) {
                 PlayEvent(midiEvents[playIndex].e, midiEvents[playIndex].track);
             }
         }
 
-        /// <summary>
-        /// Jumps to a tick. With chase and Chase Events on, the last controller, program and
-        /// pitch bend values before the tick are sent, per channel, in their order in the file.
-        /// </summary>
+        // Jumps to a tick; with chase and Chase Events on, the last controller, program and pitch
+        // bend values before it go out again, per channel, in their order in the file.
         void SeekPlayer(long tick, bool chase) {
             lock (playerLock) {
                 NotesOff();
@@ -384,7 +278,7 @@ namespace XLib {
                 for (playIndex = 0; playIndex < midiEvents.Count && midiEvents[playIndex].e.AbsoluteTime < tick; playIndex++) {
                 }
                 if (chase && chaseOn) {
-                    Dictionary<int, (MidiEvent e, int track)> state = new Dictionary<int, (MidiEvent e, int track)>();
+                    var state = new Dictionary<int, (MidiEvent e, int track)>();
                     for (int i = 0; i < playIndex; i++) {
                         MidiEvent e = midiEvents[i].e;
                         int key = e is ControlChangeEvent ? (int)((ControlChangeEvent)e).Controller : e is PatchChangeEvent ? 128 : e is PitchWheelChangeEvent ? 129 : -1;
@@ -401,11 +295,11 @@ namespace XLib {
 
         void NotesOff() {
             lock (playerLock) {
+                Array.Clear(sentNote, 0, sentNote.Length);
                 for (int c = 0; c < 16; c++) {
                     for (int k = 0; k < 128; k++) {
-                        if (sentNote[c, k] >= 0) {
-                            Out(ChannelCommand.NoteOff, c, sentNote[c, k], 0);
-                            sentNote[c, k] = -1;
+                        if (sentNote[c, k] > 0) {
+                            Out(ChannelCommand.NoteOff, c, sentNote[c, k] - 1, 0);
                         }
                     }
                 }
@@ -423,16 +317,13 @@ namespace XLib {
             }
         }
 
-        /// <summary>
-        /// Sends one event of the file as the settings allow: track, channel mute, key mute and
-        /// transpose (Key channels), transpose (not on the drum channel 10) and the filters.
-        /// </summary>
+        // Sends an event as the settings allow: track, channel mute, key mute and transpose (Key
+        // channels), transpose (not on the drum channel 10), the filters.
         void PlayEvent(MidiEvent e, int track) {
             bool skip = trackOnly >= 0 && track != trackOnly;
             if (e is SysexEvent) {
-                // Adapt MIDI File: the instrument is a Roland; SysEx of other makers (GS/XG
-                // setups of other makers' sound modules) is dropped, Roland's and universal
-                // messages (GM System On, master volume) pass.
+                // Adapt MIDI File: the instrument is a Roland, so the SysEx of other makers
+                // (their sound modules' setups) is dropped; Roland and universal messages pass.
                 byte[] b = SysExBytes((SysexEvent)e);
                 OutputDevice d = outDevice;
                 if (d != null && !skip && !fSysEx && !(adaptOn && b.Length > 2 && b[1] != 0x41 && b[1] < 0x7E)) {
@@ -460,34 +351,24 @@ namespace XLib {
                 }
                 return;
             }
-            ControlChangeEvent c = e as ControlChangeEvent;
-            int cc = c == null ? -1 : (int)c.Controller;
-            if (skip || chanMute[ch] || (cc == 64 ? fHold : cc == 0 || cc == 32 || e is PatchChangeEvent ? fProg : cc >= 0 ? fCtrl : e is PitchWheelChangeEvent ? fPitch : fAfter)) {
+            // The rest goes out as it is (NAudio's command codes are the status bytes); a key
+            // pressure follows its sounding note.
+            int msg = e.GetAsShortMessage(), d1 = (msg >> 8) & 0x7F;
+            int cc = e is ControlChangeEvent ? d1 : -1;
+            if (skip || chanMute[ch] || (cc == 64 ? fHold : cc == 0 || cc == 32 || e is PatchChangeEvent ? fProg : cc >= 0 ? fCtrl : e is PitchWheelChangeEvent ? fPitch : fAfter) ||
+                n != null && (d1 = sentNote[ch, d1]) < 0) {
                 return;
             }
-            if (c != null) {
-                Out(ChannelCommand.Controller, ch, cc, c.ControllerValue);
-            } else if (e is PatchChangeEvent) {
-                Out(ChannelCommand.ProgramChange, ch, ((PatchChangeEvent)e).Patch, 0);
-            } else if (e is PitchWheelChangeEvent) {
-                int p = ((PitchWheelChangeEvent)e).Pitch;
-                Out(ChannelCommand.PitchWheel, ch, p & 0x7F, (p >> 7) & 0x7F);
-            } else if (e is ChannelAfterTouchEvent) {
-                Out(ChannelCommand.ChannelPressure, ch, ((ChannelAfterTouchEvent)e).AfterTouchPressure, 0);
-            } else if (n != null && sentNote[ch, n.NoteNumber] >= 0) {
-                Out(ChannelCommand.PolyPressure, ch, sentNote[ch, n.NoteNumber], n.Velocity);
-            }
+            Out((ChannelCommand)(msg & 0xF0), ch, d1, (msg >> 16) & 0x7F);
         } //PlayEvent
 
-        /// <summary>
-        /// F0 ... F7 of a file's SysEx event. NAudio keeps the length bytes among the data, so
-        /// the event is exported and the length skipped.
-        /// </summary>
+        // F0 ... F7 of a SysEx event: NAudio keeps the length among the data, so it is exported
+        // (delta 00, F0, length, data, F7) and the length skipped.
         static byte[] SysExBytes(SysexEvent e) {
             MemoryStream ms = new MemoryStream();
             long t = e.AbsoluteTime;
             e.Export(ref t, new BinaryWriter(ms));
-            byte[] b = ms.ToArray(); // delta 00, F0, length, data, F7
+            byte[] b = ms.ToArray();
             int i = 2;
             while (i < b.Length - 1 && b[i] >= 0x80) {
                 i++;
@@ -495,9 +376,7 @@ namespace XLib {
             return new byte[] { 0xF0 }.Concat(b.Skip(i + 1)).ToArray();
         }
 
-        /// <summary>
-        /// Runs on the UI thread for what the play thread posts; posts of an ended run are void.
-        /// </summary>
+        // What the play thread posts; posts of an ended run are void.
         void PlayerPosted(int run, bool end) {
             if (run != playRun || isClosing) {
                 return;
@@ -515,9 +394,7 @@ namespace XLib {
             playerCounter.Text = Counter((long)playPos);
         }
 
-        /// <summary>
-        /// measure:beat:tick of a tick, as "001:01:000".
-        /// </summary>
+        // measure:beat:tick, as "001:01:000".
         string Counter(long tick) {
             int m = 0;
             while (m < measureStarts.Count - 2 && measureStarts[m + 1] <= tick) {
@@ -532,27 +409,25 @@ namespace XLib {
             continueRibbonButton.TextLine1 = continueRibbonQATButton.Text = pausing ? "Continue" : "Pause";
         }
 
-        #endregion
 
-        #region Transport
-
-        /// <summary>
-        /// Plays the loaded file from its start (from the loop start when Loop is on); GM sends
-        /// GM System On first.
-        /// </summary>
+        // From the start (the loop start when Loop is on); GM sends GM System On first.
         private void startButton_Click(object sender, EventArgs e) {
             if (midiFile != null && playerGMCB.Checked && outDevice != null) {
-                outDevice.Send(new SysExMessage(GMSystemOn));
+                outDevice.Send(new SysExMessage(new byte[] { 0xF0, 0x7E, 0x7F, 0x09, 0x01, 0xF7 }));
                 wait(100);
             }
             ReadPlayerSettings();
             StartPlayer(playerLoop.Checked ? LoopStartPosition : 0);
         }
 
+        // Stops, silences every channel (panicWorker) and goes back to the start.
         private void stopButton_Click(object sender, EventArgs e) {
             HaltPlayer();
             pausing = false;
-            Silence();
+            NotesOff();
+            if (outDevice != null && !panicWorker.IsBusy) {
+                panicWorker.RunWorkerAsync();
+            }
             SeekPlayer(0, false);
             ShowPlayerPosition();
             UpdateTransport();
@@ -567,20 +442,12 @@ namespace XLib {
             }
         }
 
-        private void playRibbonQATButton_Click(object sender, EventArgs e) {
-            playRibbonButton_Click(sender, e);
-        }
-
         private void continueRibbonButton_Click(object sender, EventArgs e) {
             if (isPlaying) {
                 playPorR(false);
             } else {
                 playerContinueButton_Click(sender, e);
             }
-        }
-
-        private void continueRibbonQATButton_Click(object sender, EventArgs e) {
-            continueRibbonButton_Click(sender, e);
         }
 
         private void stopRibbonButton_Click(object sender, EventArgs e) {
@@ -590,21 +457,13 @@ namespace XLib {
             stopButton_Click(sender, e);
         }
 
-        private void stopRibbonQATButton_Click(object sender, EventArgs e) {
-            stopRibbonButton_Click(sender, e);
-        }
+        private void playRibbonQATButton_Click(object sender, EventArgs e) { playRibbonButton_Click(sender, e); }
+        private void continueRibbonQATButton_Click(object sender, EventArgs e) { continueRibbonButton_Click(sender, e); }
+        private void stopRibbonQATButton_Click(object sender, EventArgs e) { stopRibbonButton_Click(sender, e); }
+        private void playerPlayButton_Click(object sender, EventArgs e) { startButton_Click(sender, e); }
+        private void playerStopButton_Click(object sender, EventArgs e) { stopButton_Click(sender, e); }
 
-        private void playerPlayButton_Click(object sender, EventArgs e) {
-            startButton_Click(sender, e);
-        }
-
-        private void playerStopButton_Click(object sender, EventArgs e) {
-            stopButton_Click(sender, e);
-        }
-
-        /// <summary>
-        /// Pause while playing; otherwise continue from the position.
-        /// </summary>
+        // Pause while playing, else continue from the position.
         private void playerContinueButton_Click(object sender, EventArgs e) {
             if (playing) {
                 HaltPlayer();
@@ -617,34 +476,24 @@ namespace XLib {
         }
 
         private void playerSlider_ValueChanged(object sender, EventArgs e) {
-            if (scrolling || midiFile == null) {
-                return;
+            if (!scrolling && midiFile != null) {
+                SeekPlayer(playerSlider.Value, playing);
+                playerCounter.Text = Counter(playerSlider.Value);
             }
-            SeekPlayer(playerSlider.Value, playing);
-            playerCounter.Text = Counter(playerSlider.Value);
         }
 
-        #endregion
-
-        #region MIDI file browser
 
         private void MidiFilesFolderOpenButtonSpecAny_Click(object sender, EventArgs e) {
             using (FolderBrowserDialog d = new FolderBrowserDialog()) {
                 d.SelectedPath = MidiFilesPathTextBox.Text;
                 if (d.ShowDialog(this) == DialogResult.OK) {
-                    OpenMidiFolder(d.SelectedPath);
+                    MidiFilesPathTextBox.Text = d.SelectedPath;
+                    PhraseTree.Load(d.SelectedPath);
                 }
             }
         }
 
-        internal void OpenMidiFolder(string folder) {
-            MidiFilesPathTextBox.Text = folder;
-            PhraseTree.Load(folder);
-        }
-
-        /// <summary>
-        /// A click on a file loads it (Auto Play plays it); a right-click also opens the phrase menu.
-        /// </summary>
+        // A click on a file loads it (and plays it with Auto Play); a right-click opens the phrase menu.
         private void MidiFileSystemTreeView_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e) {
             string path = FileSystemTreeView.FilePath(e.Node);
             if (path == null) {
@@ -672,13 +521,6 @@ namespace XLib {
             }
         }
 
-        #endregion
-
-        #region Player controls
-
-        private void playerLoop_Click(object sender, EventArgs e) {
-            ReadPlayerSettings();
-        }
 
         private void playerLoopFrom_SelectedIndexChanged(object sender, EventArgs e) {
             if (playerLoopTo.SelectedIndex < playerLoopFrom.SelectedIndex) {
@@ -694,50 +536,22 @@ namespace XLib {
             ReadPlayerSettings();
         }
 
-        private void playerTempo_ValueChanged(object sender, EventArgs e) {
-            ReadPlayerSettings();
-        }
-
-        private void playerUseGlobalTempo_Click(object sender, EventArgs e) {
-            ReadPlayerSettings();
-        }
-
-        /// <summary>
-        /// A new entry begins: nothing typed yet (typing sets transposeEntered).
-        /// </summary>
+        // A new entry begins: nothing typed yet.
         private void playerTranspose_Enter(object sender, EventArgs e) {
             transposeEntered = false;
         }
 
         private void playerTranspose_SelectionChangeCommitted(object sender, EventArgs e) {
+            SetTranspose(playerTranspose.SelectedItem as string);
+        }
+
+        void SetTranspose(string text) {
             transposeEntered = false;
-            SetTranspose(Semitones(playerTranspose.SelectedItem as string));
+            transposeBy = Semitones(text);
+            playerTranspose.Text = SemitoneText(transposeBy);
         }
 
-        /// <summary>
-        /// A typed value applies on Enter or when the box is left.
-        /// </summary>
-        void TransposeTyped() {
-            if (transposeEntered) {
-                transposeEntered = false;
-                SetTranspose(Semitones(playerTranspose.Text));
-            }
-        }
-
-        void SetTranspose(int semitones) {
-            lock (playerLock) {
-                transposeBy = semitones;
-            }
-            playerTranspose.Text = SemitoneText(semitones);
-        }
-
-        private void tracksComboBox_SelectedIndexChanged(object sender, EventArgs e) {
-            ReadPlayerSettings();
-        }
-
-        /// <summary>
-        /// Marking a channel's Key shows its keys in the Key grid.
-        /// </summary>
+        // Marking a channel's Key shows its keys in the Key grid.
         void channelDGV_CellValueChanged(object sender, DataGridViewCellEventArgs e) {
             if (e.RowIndex >= 0 && e.ColumnIndex == ChanKeys.Index && channelDGV.Rows[e.RowIndex].Tag is int ch &&
                 true.Equals(channelDGV.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) {
@@ -746,24 +560,21 @@ namespace XLib {
             ReadPlayerSettings();
         }
 
-        /// <summary>
-        /// The Key grid lists the keys that the channel plays in the file.
-        /// </summary>
+        // The keys the channel plays in the file, with their mute and transpose.
         void ShowKeys(int ch) {
             lock (playerLock) {
                 keyChannel = ch;
             }
             KeyDGV.Rows.Clear();
-            foreach (int k in chanNotes[ch]) {
-                int r = KeyDGV.Rows.Add(k, NoteText(k), keyMute[ch, k], SemitoneText(keyTrans[ch, k]));
+            foreach (int k in KeysOf(ch)) {
+                string name = "C C#D D#E F F#G G#A A#B ".Substring(k % 12 * 2, 2).Trim() + (k / 12 - 1);
+                int r = KeyDGV.Rows.Add(k, name, keyMute[ch, k], SemitoneText(keyTrans[ch, k]));
                 KeyDGV.Rows[r].Tag = k;
             }
             KeyPage.Text = "Key " + (ch + 1);
         }
 
-        /// <summary>
-        /// A pick in a Trans cell applies at once, not only when the cell is left.
-        /// </summary>
+        // A pick in a Trans cell applies at once, not only when the cell is left.
         private void KeyDGV_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e) {
             ComboBox cb = e.Control as ComboBox;
             if (cb != null) {
@@ -776,49 +587,21 @@ namespace XLib {
             KeyDGV.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
-        private void MIDIFileFilterHoldCB_Click(object sender, EventArgs e) {
-            ReadPlayerSettings();
-        }
+        private void playerLoop_Click(object sender, EventArgs e) { ReadPlayerSettings(); }
+        private void playerTempo_ValueChanged(object sender, EventArgs e) { ReadPlayerSettings(); }
+        private void playerUseGlobalTempo_Click(object sender, EventArgs e) { ReadPlayerSettings(); }
+        private void tracksComboBox_SelectedIndexChanged(object sender, EventArgs e) { ReadPlayerSettings(); }
+        private void MIDIFileFilterHoldCB_Click(object sender, EventArgs e) { ReadPlayerSettings(); }
+        private void MIDIFIleFilterNoteCB_Click(object sender, EventArgs e) { ReadPlayerSettings(); }
+        private void MIDIFileFilterAftertouchCB_Click(object sender, EventArgs e) { ReadPlayerSettings(); }
+        private void MIDIFileFilterSysExCB_Click(object sender, EventArgs e) { ReadPlayerSettings(); }
+        private void MIDIFileFilterProgCB_Click(object sender, EventArgs e) { ReadPlayerSettings(); }
+        private void MIDIFileFilterPitchBendCB_Click(object sender, EventArgs e) { ReadPlayerSettings(); }
+        private void MIDIFileFilterControllerCB_Click(object sender, EventArgs e) { ReadPlayerSettings(); }
+        private void MIDIFileFilterMetaCB_Click(object sender, EventArgs e) { ReadPlayerSettings(); }
+        private void MIDIFileChaseEventsCB_Click(object sender, EventArgs e) { ReadPlayerSettings(); }
+        private void MIDIFileAdaptCB_Click(object sender, EventArgs e) { ReadPlayerSettings(); }
 
-        private void MIDIFIleFilterNoteCB_Click(object sender, EventArgs e) {
-            ReadPlayerSettings();
-        }
-
-        private void MIDIFileFilterAftertouchCB_Click(object sender, EventArgs e) {
-            ReadPlayerSettings();
-        }
-
-        private void MIDIFileFilterSysExCB_Click(object sender, EventArgs e) {
-            ReadPlayerSettings();
-        }
-
-        private void MIDIFileFilterProgCB_Click(object sender, EventArgs e) {
-            ReadPlayerSettings();
-        }
-
-        private void MIDIFileFilterPitchBendCB_Click(object sender, EventArgs e) {
-            ReadPlayerSettings();
-        }
-
-        private void MIDIFileFilterControllerCB_Click(object sender, EventArgs e) {
-            ReadPlayerSettings();
-        }
-
-        private void MIDIFileFilterMetaCB_Click(object sender, EventArgs e) {
-            ReadPlayerSettings();
-        }
-
-        private void MIDIFileChaseEventsCB_Click(object sender, EventArgs e) {
-            ReadPlayerSettings();
-        }
-
-        private void MIDIFileAdaptCB_Click(object sender, EventArgs e) {
-            ReadPlayerSettings();
-        }
-
-        #endregion
-
-        #region Save MIDI file as
 
         private void SaveMIDIFileAs_Click(object sender, EventArgs e) {
             if (midiFile == null) {
@@ -832,18 +615,17 @@ namespace XLib {
             }
         }
 
-        /// <summary>
-        /// Writes the loaded file: format -1 as loaded, 0 as one track, 1 as a track of the meta
-        /// and SysEx events followed by one track per channel.
-        /// </summary>
+        // Writes the loaded file as loaded (format -1), as format 0, or as format 1 with the meta
+        // and SysEx events in the first track and one track per channel after it.
         internal bool SaveMidiFile(string path, int format) {
             MidiEventCollection events = midiFile.Events;
             if (format >= 0) {
-                List<int> chans = midiEvents.Where(x => x.e.CommandCode < MidiCommandCode.Sysex).Select(x => x.e.Channel - 1).Distinct().OrderBy(c => c).ToList();
+                // Added as of track 0, NAudio keeps a type 1 collection's channel events apart,
+                // one track per channel; PrepareForExport drops the empty tracks.
                 events = new MidiEventCollection(format, filePPQN);
                 foreach (var x in midiEvents) {
                     if (!MidiEvent.IsEndTrack(x.e)) {
-                        events.AddEvent(x.e, format == 1 && x.e.CommandCode < MidiCommandCode.Sysex ? 1 + chans.IndexOf(x.e.Channel - 1) : 0);
+                        events.AddEvent(x.e, 0);
                     }
                 }
                 events.PrepareForExport();
@@ -854,20 +636,15 @@ namespace XLib {
                 messageBox("Cannot save " + path + ": " + ex.Message, "Error", MessageBoxButtons.OK);
                 return false;
             }
-            infoBox.AppendText(path + " saved as " + (format < 0 ? "format " + midiFile.FileFormat : "format " + format) + ".\r\n");
+            infoBox.AppendText(path + " saved as format " + (format < 0 ? midiFile.FileFormat : format) + ".\r\n");
             return true;
         }
 
-        #endregion
 
-        #region Phrase to pattern
-
-        /// <summary>
-        /// The loaded phrase (its first channel) becomes each selected Arpeggio or Rhythm Pattern:
-        /// its keys, lowest first, are the record's 16 patterns (Pattern.setNote), and each note on
-        /// sets its velocity on its step (Pattern.setStep, 32 steps, 0 = rest) at the checked
-        /// steps per quarter note, over one measure or as many whole measures as fit.
-        /// </summary>
+        // The loaded phrase (its first channel) becomes each selected Arpeggio or Rhythm Pattern:
+        // its keys, lowest first, are the record's 16 patterns (setNote), each note on puts its
+        // velocity on its step (setStep: 32 steps, 0 = rest), at the checked steps per quarter
+        // note, over one measure or as many whole measures as fit.
         private void SendToItem_Click(object sender, EventArgs e) {
             DragNDropGrid grid = GetActiveTypeGrid();
             KryptonPage type = GetActiveType();
@@ -879,7 +656,7 @@ namespace XLib {
             int q = Quantize8Item.Checked ? 4 : Quantize32Item.Checked ? 16 : 8;
             int perBar = (int)Math.Max(1, (measureStarts[1] - measureStarts[0]) * q / filePPQN);
             int steps = SingleMeasureItem.Checked || perBar >= 32 ? Math.Min(32, perBar) : 32 / perBar * perBar;
-            List<int> keys = chanNotes[FirstChanInFile].Take(16).ToList();
+            List<int> keys = KeysOf(FirstChanInFile).Take(16).ToList();
             string name = Path.GetFileNameWithoutExtension(midiFilePath);
             foreach (DataGridViewRow row in grid.SelectedRows) {
                 Welsalio.Pattern[] pat;
@@ -914,32 +691,18 @@ namespace XLib {
             infoBox.AppendText(name + " sent to " + grid.SelectedRows.Count + " " + type.Text + " (" + steps + " steps, " + q + " per quarter note).\r\n");
         } //SendToItem_Click
 
+        // The Quantize items (steps per quarter note) and the measure items each check one only.
         static void CheckOnly(ToolStripMenuItem item, params ToolStripMenuItem[] group) {
             foreach (ToolStripMenuItem i in group) {
                 i.Checked = i == item;
             }
         }
 
-        private void Quantize8Item_Click(object sender, EventArgs e) {
-            CheckOnly(Quantize8Item, Quantize8Item, Quantize16Item, Quantize32Item);
-        }
+        private void Quantize8Item_Click(object sender, EventArgs e) { CheckOnly(Quantize8Item, Quantize8Item, Quantize16Item, Quantize32Item); }
+        private void Quantize16Item_Click(object sender, EventArgs e) { CheckOnly(Quantize16Item, Quantize8Item, Quantize16Item, Quantize32Item); }
+        private void Quantize32Item_Click(object sender, EventArgs e) { CheckOnly(Quantize32Item, Quantize8Item, Quantize16Item, Quantize32Item); }
+        private void SingleMeasureItem_Click(object sender, EventArgs e) { CheckOnly(SingleMeasureItem, SingleMeasureItem, MaxMeasuresItem); }
+        private void MaxMeasuresItem_Click(object sender, EventArgs e) { CheckOnly(MaxMeasuresItem, SingleMeasureItem, MaxMeasuresItem); }
 
-        private void Quantize16Item_Click(object sender, EventArgs e) {
-            CheckOnly(Quantize16Item, Quantize8Item, Quantize16Item, Quantize32Item);
-        }
-
-        private void Quantize32Item_Click(object sender, EventArgs e) {
-            CheckOnly(Quantize32Item, Quantize8Item, Quantize16Item, Quantize32Item);
-        }
-
-        private void SingleMeasureItem_Click(object sender, EventArgs e) {
-            CheckOnly(SingleMeasureItem, SingleMeasureItem, MaxMeasuresItem);
-        }
-
-        private void MaxMeasuresItem_Click(object sender, EventArgs e) {
-            CheckOnly(MaxMeasuresItem, SingleMeasureItem, MaxMeasuresItem);
-        }
-
-        #endregion
     }
 }
