@@ -125,6 +125,36 @@ namespace XLib.Tests
             form.Close();
         }
 
+        /// <summary>
+        /// One byte of the instrument's memory, asked for through the window's open ports.
+        /// </summary>
+        static byte AskInstrument(MainForm form, byte[] addr)
+        {
+            byte[] answer = null;
+            InputDevice i = Ui.Get<InputDevice>(form, "inDevice");
+            i.SysExMessageReceived += (s, e) => { if (e.Message[1] == 0x41) answer = e.Message.GetBytes(); };
+            Ui.Get<OutputDevice>(form, "outDevice").Send(new SysExMessage(
+                Fantom.SysExWithCS(FANTOM_TYPE.FantomX, 0x10, SysExMsgType.RQ1, addr, new byte[] { 0, 0, 0, 1 })));
+            Wait(() => answer != null);
+            return answer[11];
+        }
+
+        [Fact]
+        public void PreviewPlaysThePatchOnTheInstrumentAndStopEndsIt()
+        {
+            MainForm form = Online();
+            KryptonPage page = (KryptonPage)Ui.Call(form, "NewLibrary", FANTOM_TYPE.FantomX);
+            Patches(page);
+            byte[] preview = { 0x0f, 0x00, 0x10, 0x00 };
+
+            Ui.Click(form, "playRibbonButton_Click");
+            Assert.Equal(1, AskInstrument(form, preview));
+            Assert.True(Ui.Get<bool>(form, "isPlaying"));
+            Ui.Click(form, "stopRibbonButton_Click");
+            Assert.Equal(0, AskInstrument(form, preview));
+            form.Close();
+        }
+
         [Fact]
         public void ModeWritesTheInstrumentsParameterAndShowsIt()
         {
@@ -132,14 +162,7 @@ namespace XLib.Tests
             Ui.Click(form, "performanceMode_Click");
             Assert.Equal("Performance", Ui.Get<KryptonRibbonGroupButton>(form, "modeRibbonButton").TextLine1);
 
-            // Asked back from the instrument, the mode parameter holds 1.
-            OutputDevice o = Ui.Get<OutputDevice>(form, "outDevice");
-            byte[] answer = null;
-            InputDevice i = Ui.Get<InputDevice>(form, "inDevice");
-            i.SysExMessageReceived += (s, e) => { if (e.Message[1] == 0x41) answer = e.Message.GetBytes(); };
-            o.Send(new SysExMessage(Fantom.SysExWithCS(FANTOM_TYPE.FantomX, 0x10, SysExMsgType.RQ1, new byte[4], new byte[] { 0, 0, 0, 1 })));
-            Wait(() => answer != null);
-            Assert.Equal(1, answer[11]);
+            Assert.Equal(1, AskInstrument(form, new byte[4]));
             form.Close();
         }
 

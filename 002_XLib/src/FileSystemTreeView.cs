@@ -4,20 +4,13 @@ using System.Linq;
 using System.Windows.Forms;
 
 namespace XLib {
-    /// <summary>
-    /// A tree of a folder's sub folders and MIDI files. Each node's Tag is its full path; a
-    /// folder's content is read when it is first expanded.
-    /// </summary>
+    // A tree of a folder's sub folders and files; a node's Tag is its full path, a folder's
+    // content is read when it is first expanded.
     public class FileSystemTreeView : TreeView {
-        /// <summary>
-        /// File patterns separated by ';', as "*.mid;*.kar". Case does not matter.
-        /// </summary>
+        // File patterns separated by ';', as "*.mid;*.kar", of any case.
         public string SearchPattern { get; set; } = "*.*";
         public bool ShowFiles { get; set; } = true;
 
-        /// <summary>
-        /// Shows the folder as the only root node, expanded.
-        /// </summary>
         public void Load(string folder) {
             BeginUpdate();
             Nodes.Clear();
@@ -28,9 +21,7 @@ namespace XLib {
             EndUpdate();
         }
 
-        /// <summary>
-        /// The full path of a file node; null for a folder node or none.
-        /// </summary>
+        // The full path of a file node; null for a folder node or none.
         public static string FilePath(TreeNode node) {
             string path = node == null ? null : node.Tag as string;
             return path != null && File.Exists(path) ? path : null;

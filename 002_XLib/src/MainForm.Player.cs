@@ -12,17 +12,14 @@ using Sanford.Multimedia.Midi;
 
 namespace XLib {
     public partial class MainForm : KryptonForm {
-
         MidiFile midiFile;
         string midiFilePath;
         // The events of all tracks in time order, each with its track.
         List<(MidiEvent e, int track)> midiEvents = new List<(MidiEvent e, int track)>();
         List<TempoEvent> midiTempos = new List<TempoEvent>();
-        // Start tick and beat length of each measure; the last start is the end of the file.
-        List<long> measureStarts = new List<long>();
-        List<int> beatTicks = new List<int>();
+        // Measures and beats follow the file's first time signature.
         long fileLength;
-        int filePPQN = 96;
+        int filePPQN = 96, beatTicks = 96, barTicks = 384;
 
         // Shared with the play thread under playerLock; ReadPlayerSettings fills it from the controls.
         readonly object playerLock = new object();
@@ -73,42 +70,29 @@ namespace XLib {
             if (playing || pausing) {
                 stopButton_Click(null, null);
             }
-            List<TimeSignatureEvent> sigs;
-            List<int> chans;
-            lock (playerLock) {
-                midiFile = mf;
-                midiFilePath = path;
-                filePPQN = Math.Max(1, mf.DeltaTicksPerQuarterNote);
-                midiEvents = mf.Events.SelectMany((t, i) => t.Select(e => (e: e, track: i))).OrderBy(x => x.e.AbsoluteTime).ToList();
-                midiTempos = midiEvents.Select(x => x.e).OfType<TempoEvent>().ToList();
-                sigs = midiEvents.Select(x => x.e).OfType<TimeSignatureEvent>().ToList();
-                fileLength = midiEvents.Count > 0 ? midiEvents[midiEvents.Count - 1].e.AbsoluteTime : 0;
-                // A time signature takes effect at the next bar line.
-                measureStarts.Clear();
-                beatTicks.Clear();
-                long t = 0;
-                int num = 4, den = 4, si = 0;
-                do {
-                    for (; si < sigs.Count && sigs[si].AbsoluteTime <= t; si++) {
-                        num = Math.Max(1, sigs[si].Numerator);
-                        den = 1 << Math.Min(6, sigs[si].Denominator);
-                    }
-                    measureStarts.Add(t);
-                    beatTicks.Add(Math.Max(1, filePPQN * 4 / den));
-                    t += Math.Max(1, (long)filePPQN * 4 * num / den);
-                } while (t < fileLength);
-                measureStarts.Add(t);
-                chans = midiEvents.Where(x => x.e.CommandCode < MidiCommandCode.Sysex).Select(x => x.e.Channel - 1).Distinct().ToList();
-                FirstChanInFile = chans.Count > 0 ? chans[0] : 0;
-                Array.Clear(keyMute, 0, keyMute.Length);
-                Array.Clear(keyTrans, 0, keyTrans.Length);
-                playPos = playIndex = 0;
+            // No play thread runs now.
+            midiFile = mf;
+            midiFilePath = path;
+            filePPQN = Math.Max(1, mf.DeltaTicksPerQuarterNote);
+            midiEvents = mf.Events.SelectMany((t, i) => t.Select(e => (e: e, track: i))).OrderBy(x => x.e.AbsoluteTime).ToList();
+            midiTempos = midiEvents.Select(x => x.e).OfType<TempoEvent>().ToList();
+            TimeSignatureEvent sig = midiEvents.Select(x => x.e).OfType<TimeSignatureEvent>().FirstOrDefault();
+            int num = sig != null ? Math.Max(1, sig.Numerator) : 4, den = sig != null ? 1 << Math.Min(6, sig.Denominator) : 4;
+            fileLength = midiEvents.Count > 0 ? midiEvents[midiEvents.Count - 1].e.AbsoluteTime : 0;
+            beatTicks = Math.Max(1, filePPQN * 4 / den);
+            barTicks = beatTicks * num;
+            long measures = Math.Max(1, (fileLength + barTicks - 1) / barTicks);
+            List<int> chans = midiEvents.Where(x => x.e.CommandCode < MidiCommandCode.Sysex).Select(x => x.e.Channel - 1).Distinct().ToList();
+            FirstChanInFile = chans.Count > 0 ? chans[0] : 0;
+            foreach (Array a in new Array[] { chanMute, chanKeys, keyMute, keyTrans }) {
+                Array.Clear(a, 0, a.Length);
             }
+            playPos = playIndex = 0;
 
             MIDIFileFormatLabel.Text = "Format " + mf.FileFormat;
             MIDIFilePPQNLabel.Text = filePPQN + " PPQN";
             MIDIFileLengthLabel.Text = "Length: " + Counter(fileLength);
-            playerTimeSig.Text = sigs.Count > 0 ? sigs[0].Numerator + "/" + (1 << sigs[0].Denominator) : "4/4";
+            playerTimeSig.Text = num + "/" + den;
             double bpm = Math.Round(60000000.0 / (midiTempos.Count > 0 ? midiTempos[0].MicrosecondsPerQuarterNote : 500000));
             playerTempo.Value = (decimal)Math.Max((double)playerTempo.Minimum, Math.Min((double)playerTempo.Maximum, bpm));
 
@@ -126,23 +110,20 @@ namespace XLib {
                 int r = channelDGV.Rows.Add(c + 1, c == 9 ? "Drums" : pc != null ? PatchChangeEvent.GetPatchName(pc.Patch) : "", false, false);
                 channelDGV.Rows[r].Tag = c;
             }
-            playerLoopFrom.Items.Clear();
-            playerLoopTo.Items.Clear();
-            for (int m = 1; m < measureStarts.Count; m++) {
-                playerLoopFrom.Items.Add(m.ToString());
-                playerLoopTo.Items.Add(m.ToString());
+            foreach (ComboBox box in new ComboBox[] { playerLoopFrom, playerLoopTo }) {
+                box.Items.Clear();
+                box.Items.AddRange(Enumerable.Range(1, (int)measures).Select(m => (object)m.ToString()).ToArray());
             }
             playerLoopFrom.SelectedIndex = 0;
             playerLoopTo.SelectedIndex = playerLoopTo.Items.Count - 1;
             scrolling = true;
-            playerSlider.Minimum = 0;
             playerSlider.Maximum = (int)Math.Max(1, fileLength);
             scrolling = false;
             ReadPlayerSettings();
             ShowPlayerPosition();
             infoBox.AppendText(path + " loaded.\r\n");
             return true;
-        } //LoadMidiFile
+        }
 
         void ReadPlayerSettings() {
             lock (playerLock) {
@@ -160,14 +141,10 @@ namespace XLib {
                 chaseOn = MIDIFileChaseEventsCB.Checked;
                 adaptOn = MIDIFileAdaptCB.Checked;
                 loopOn = playerLoop.Checked;
-                int n = measureStarts.Count - 1;
-                if (n > 0) {
-                    int from = Math.Min(Math.Max(playerLoopFrom.SelectedIndex, 0), n - 1);
-                    int to = Math.Min(Math.Max(playerLoopTo.SelectedIndex, from), n - 1);
-                    LoopMeasures = to - from + 1;
-                    LoopStartPosition = (int)measureStarts[from];
-                    LoopEndPosition = (int)measureStarts[to + 1];
-                }
+                int from = Math.Max(playerLoopFrom.SelectedIndex, 0), to = Math.Max(playerLoopTo.SelectedIndex, from);
+                LoopMeasures = to - from + 1;
+                LoopStartPosition = from * barTicks;
+                LoopEndPosition = (to + 1) * barTicks;
                 foreach (DataGridViewRow r in channelDGV.Rows) {
                     if (r.Tag is int c) {
                         chanMute[c] = true.Equals(r.Cells[ChanMute.Index].Value);
@@ -181,7 +158,7 @@ namespace XLib {
                     }
                 }
             }
-        } //ReadPlayerSettings
+        }
 
         // The keys a channel plays in the file, lowest first.
         List<int> KeysOf(int ch) {
@@ -189,14 +166,12 @@ namespace XLib {
         }
 
         static int Semitones(string s) {
-            int v;
-            return int.TryParse((s ?? "").Trim().TrimStart('+'), out v) ? Math.Max(-36, Math.Min(36, v)) : 0;
+            return int.TryParse((s ?? "").Trim().TrimStart('+'), out int v) ? Math.Max(-36, Math.Min(36, v)) : 0;
         }
 
         static string SemitoneText(int v) {
             return v > 0 ? "+" + v : v.ToString();
         }
-
 
         // Plays from a tick on a background thread; with no port open nothing sounds, but the
         // counter and the slider run all the same.
@@ -261,7 +236,7 @@ namespace XLib {
             } catch (Exception ex) {
                 context.Post(delegate { infoBox.AppendText("Player: " + ex.Message + "\r\n"); PlayerPosted(run, true); }, null);
             }
-        } //PlayLoop
+        }
 
         void PlayUntil(double tick) {
             for (; playIndex < midiEvents.Count && midiEvents[playIndex].e.AbsoluteTime < tick; playIndex++) {
@@ -295,7 +270,6 @@ namespace XLib {
 
         void NotesOff() {
             lock (playerLock) {
-                Array.Clear(sentNote, 0, sentNote.Length);
                 for (int c = 0; c < 16; c++) {
                     for (int k = 0; k < 128; k++) {
                         if (sentNote[c, k] > 0) {
@@ -303,16 +277,18 @@ namespace XLib {
                         }
                     }
                 }
+                Array.Clear(sentNote, 0, sentNote.Length);
             }
         }
 
+        // Sends a channel message and lists it in the Monitor (on the form's thread).
         void Out(ChannelCommand cmd, int ch, int data1, int data2) {
             OutputDevice d = outDevice;
             if (d != null) {
                 ChannelMessage m = new ChannelMessage(cmd, ch, data1, data2);
                 d.Send(m);
                 if (Properties.Settings.Default.MonitorIsOn) {
-                    context.Post(delegate { MonitorChannel(m, "Out"); }, null);
+                    context.Post(delegate { if (!isClosing) MonitorChannel(m, "Out"); }, null);
                 }
             }
         }
@@ -338,14 +314,14 @@ namespace XLib {
             NoteEvent n = e as NoteEvent;
             if (n != null && e.CommandCode != MidiCommandCode.KeyAfterTouch) {
                 int k = n.NoteNumber;
-                if (sentNote[ch, k] >= 0) {
-                    Out(ChannelCommand.NoteOff, ch, sentNote[ch, k], 0);
-                    sentNote[ch, k] = -1;
+                if (sentNote[ch, k] > 0) {
+                    Out(ChannelCommand.NoteOff, ch, sentNote[ch, k] - 1, 0);
+                    sentNote[ch, k] = 0;
                 }
                 if (e.CommandCode == MidiCommandCode.NoteOn && n.Velocity > 0 && !skip && !fNote && !chanMute[ch] && !(chanKeys[ch] && keyMute[ch, k])) {
                     int t = k + (chanKeys[ch] ? keyTrans[ch, k] : 0) + (ch == 9 ? 0 : transposeBy);
                     if (t >= 0 && t < 128) {
-                        sentNote[ch, k] = t;
+                        sentNote[ch, k] = t + 1;
                         Out(ChannelCommand.NoteOn, ch, t, n.Velocity);
                     }
                 }
@@ -356,11 +332,11 @@ namespace XLib {
             int msg = e.GetAsShortMessage(), d1 = (msg >> 8) & 0x7F;
             int cc = e is ControlChangeEvent ? d1 : -1;
             if (skip || chanMute[ch] || (cc == 64 ? fHold : cc == 0 || cc == 32 || e is PatchChangeEvent ? fProg : cc >= 0 ? fCtrl : e is PitchWheelChangeEvent ? fPitch : fAfter) ||
-                n != null && (d1 = sentNote[ch, d1]) < 0) {
+                n != null && (d1 = sentNote[ch, d1] - 1) < 0) {
                 return;
             }
             Out((ChannelCommand)(msg & 0xF0), ch, d1, (msg >> 16) & 0x7F);
-        } //PlayEvent
+        }
 
         // F0 ... F7 of a SysEx event: NAudio keeps the length among the data, so it is exported
         // (delta 00, F0, length, data, F7) and the length skipped.
@@ -396,19 +372,12 @@ namespace XLib {
 
         // measure:beat:tick, as "001:01:000".
         string Counter(long tick) {
-            int m = 0;
-            while (m < measureStarts.Count - 2 && measureStarts[m + 1] <= tick) {
-                m++;
-            }
-            long inBar = tick - (measureStarts.Count > 0 ? measureStarts[m] : 0);
-            int beat = beatTicks.Count > 0 ? beatTicks[m] : filePPQN;
-            return string.Format("{0:D3}:{1:D2}:{2:D3}", m + 1, inBar / beat + 1, inBar % beat);
+            return string.Format("{0:D3}:{1:D2}:{2:D3}", tick / barTicks + 1, tick % barTicks / beatTicks + 1, tick % beatTicks);
         }
 
         void UpdateTransport() {
             continueRibbonButton.TextLine1 = continueRibbonQATButton.Text = pausing ? "Continue" : "Pause";
         }
-
 
         // From the start (the loop start when Loop is on); GM sends GM System On first.
         private void startButton_Click(object sender, EventArgs e) {
@@ -466,8 +435,7 @@ namespace XLib {
         // Pause while playing, else continue from the position.
         private void playerContinueButton_Click(object sender, EventArgs e) {
             if (playing) {
-                HaltPlayer();
-                NotesOff();
+                StopPlayer();
                 pausing = true;
                 UpdateTransport();
             } else {
@@ -481,7 +449,6 @@ namespace XLib {
                 playerCounter.Text = Counter(playerSlider.Value);
             }
         }
-
 
         private void MidiFilesFolderOpenButtonSpecAny_Click(object sender, EventArgs e) {
             using (FolderBrowserDialog d = new FolderBrowserDialog()) {
@@ -521,20 +488,16 @@ namespace XLib {
             }
         }
 
-
-        private void playerLoopFrom_SelectedIndexChanged(object sender, EventArgs e) {
-            if (playerLoopTo.SelectedIndex < playerLoopFrom.SelectedIndex) {
-                playerLoopTo.SelectedIndex = playerLoopFrom.SelectedIndex;
+        // The loop keeps From <= To: the box not changed follows.
+        void LoopChanged(ComboBox follow, int index) {
+            if (index >= 0 && (follow == playerLoopTo ? follow.SelectedIndex < index : follow.SelectedIndex > index)) {
+                follow.SelectedIndex = index;
             }
             ReadPlayerSettings();
         }
 
-        private void playerLoopTo_SelectedIndexChanged(object sender, EventArgs e) {
-            if (playerLoopTo.SelectedIndex >= 0 && playerLoopTo.SelectedIndex < playerLoopFrom.SelectedIndex) {
-                playerLoopFrom.SelectedIndex = playerLoopTo.SelectedIndex;
-            }
-            ReadPlayerSettings();
-        }
+        private void playerLoopFrom_SelectedIndexChanged(object sender, EventArgs e) { LoopChanged(playerLoopTo, playerLoopFrom.SelectedIndex); }
+        private void playerLoopTo_SelectedIndexChanged(object sender, EventArgs e) { LoopChanged(playerLoopFrom, playerLoopTo.SelectedIndex); }
 
         // A new entry begins: nothing typed yet.
         private void playerTranspose_Enter(object sender, EventArgs e) {
@@ -562,9 +525,7 @@ namespace XLib {
 
         // The keys the channel plays in the file, with their mute and transpose.
         void ShowKeys(int ch) {
-            lock (playerLock) {
-                keyChannel = ch;
-            }
+            keyChannel = ch;
             KeyDGV.Rows.Clear();
             foreach (int k in KeysOf(ch)) {
                 string name = "C C#D D#E F F#G G#A A#B ".Substring(k % 12 * 2, 2).Trim() + (k / 12 - 1);
@@ -601,7 +562,6 @@ namespace XLib {
         private void MIDIFileFilterMetaCB_Click(object sender, EventArgs e) { ReadPlayerSettings(); }
         private void MIDIFileChaseEventsCB_Click(object sender, EventArgs e) { ReadPlayerSettings(); }
         private void MIDIFileAdaptCB_Click(object sender, EventArgs e) { ReadPlayerSettings(); }
-
 
         private void SaveMIDIFileAs_Click(object sender, EventArgs e) {
             if (midiFile == null) {
@@ -640,7 +600,6 @@ namespace XLib {
             return true;
         }
 
-
         // The loaded phrase (its first channel) becomes each selected Arpeggio or Rhythm Pattern:
         // its keys, lowest first, are the record's 16 patterns (setNote), each note on puts its
         // velocity on its step (setStep: 32 steps, 0 = rest), at the checked steps per quarter
@@ -654,7 +613,7 @@ namespace XLib {
             }
             Welsalio.Fantom bank = (Welsalio.Fantom)grid.Columns[0].Tag;
             int q = Quantize8Item.Checked ? 4 : Quantize32Item.Checked ? 16 : 8;
-            int perBar = (int)Math.Max(1, (measureStarts[1] - measureStarts[0]) * q / filePPQN);
+            int perBar = Math.Max(1, barTicks * q / filePPQN);
             int steps = SingleMeasureItem.Checked || perBar >= 32 ? Math.Min(32, perBar) : 32 / perBar * perBar;
             List<int> keys = KeysOf(FirstChanInFile).Take(16).ToList();
             string name = Path.GetFileNameWithoutExtension(midiFilePath);
@@ -689,7 +648,7 @@ namespace XLib {
             updateHeaderGroups(grid);
             UpdateOptions();
             infoBox.AppendText(name + " sent to " + grid.SelectedRows.Count + " " + type.Text + " (" + steps + " steps, " + q + " per quarter note).\r\n");
-        } //SendToItem_Click
+        }
 
         // The Quantize items (steps per quarter note) and the measure items each check one only.
         static void CheckOnly(ToolStripMenuItem item, params ToolStripMenuItem[] group) {
