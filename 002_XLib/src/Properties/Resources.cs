@@ -4,13 +4,18 @@ namespace XLib.Properties
 
     /// <summary>
     /// The program's images. The art is not part of the project, so each image is a blank
-    /// placeholder of its size.
+    /// placeholder of its size: an empty frame.
     /// </summary>
     internal class Resources
     {
         static Bitmap Blank(int size)
         {
-            return new Bitmap(size, size);
+            Bitmap b = new Bitmap(size, size);
+            using (Graphics g = Graphics.FromImage(b))
+            {
+                g.DrawRectangle(Pens.Gray, 1, 1, size - 3, size - 3);
+            }
+            return b;
         }
 
         internal static Bitmap Info { get { return Blank(16); } }
