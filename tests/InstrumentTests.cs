@@ -78,14 +78,17 @@ namespace XLib.Tests
             Assert.Equal("Sent", grid.Rows[7].Cells[1].Value);
             Assert.True(xlb.isDirty);
 
-            // The monitor lists what went out and what came back.
+            // The monitor lists what went out and what came back, in the chosen SysEx format.
             Properties.Settings.Default.MonitorIsOn = true;
+            Properties.Settings.Default.formatSysEx = 1;
             Select(grid, 0);
             Ui.Click(form, "receiveFromUser_Click");
             DataGridView monitor = Ui.Get<DataGridView>(form, "MonitorGrid");
-            Assert.Contains(monitor.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[2].Value == "RQ1");
+            Assert.Contains(monitor.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[2].Value == "RQ1"
+                && ((string)r.Cells[5].Value).StartsWith("0xF0, 0x41, 0x10, "));
             Assert.Contains(monitor.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[6].Value == "In");
             Properties.Settings.Default.MonitorIsOn = false;
+            Properties.Settings.Default.formatSysEx = 0;
             form.Close();
         }
 

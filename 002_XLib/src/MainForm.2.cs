@@ -48,25 +48,7 @@ namespace XLib {
                                "",
                                "Out: " + info};
 
-                string s = "";
-
-                // One of three hex styles is used, for example "F0 41 " or "0xF0, 0x41, " or "F0H,
-                // 41H, ". Any other formatSysEx value leaves the dump empty.
-                for (int i = 0; i < syx.Length; i++) {
-                    if (Properties.Settings.Default.formatSysEx == 0) {
-                        s += string.Format("{0:X2} ", syx[i]);
-                    } else  if (Properties.Settings.Default.formatSysEx == 1) {
-                        s += string.Format("0x{0:X2}, ", syx[i]);
-                    } else if (Properties.Settings.Default.formatSysEx == 2) {
-                        s += string.Format("{0:X2}H, ", syx[i]);
-                    }
-
-                    // A line break follows every 16 bytes, so a 40-byte message fills three lines
-                    // of 16, 16 and 8 bytes.
-                    if ((i + 1) % 16 == 0) {
-                        s += "\r\n";
-                    }
-                }
+                string s = HexDump(syx);
 
                 o[5] = s;
 
