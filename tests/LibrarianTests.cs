@@ -218,5 +218,20 @@ namespace XLib.Tests
             Assert.Equal("XLib 1.0.0 [unregistered]", form.Text);
             form.Close();
         }
+
+        [Fact]
+        public void TheOpenLibrariesReopenAtStartWhenRestoreIsSet()
+        {
+            string file = SavedLibrary("restore.xlb", "Restored");
+            MainForm form = Ui.Start(file);
+            form.Close();
+
+            Properties.Settings.Default.restoreOpenCB = true;
+            form = Ui.Start();
+            Properties.Settings.Default.restoreOpenCB = false;
+            KryptonPage page = Ui.Get<KryptonWorkspace>(form, "targetWorkspace").AllPages().Single();
+            Assert.Equal("Restored", ((XLB)page.Tag).User.Patch[3].GetName());
+            form.Close();
+        }
     }
 }
