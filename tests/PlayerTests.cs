@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Navigator;
@@ -18,36 +17,15 @@ namespace XLib.Tests
     /// </summary>
     public class PlayerTests
     {
-        const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        static object Call(object o, string name, params object[] args)
-        {
-            return o.GetType().GetMethods(All).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args);
-        }
-
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, All).GetValue(o);
-        }
-
-        static void Handler(object o, string name)
-        {
-            Call(o, name, null, EventArgs.Empty);
-        }
-
         /// <summary>
         /// The window as the program builds it, its message boxes answered, its output port open.
         /// </summary>
         static MainForm Start()
         {
-            MainForm form = new MainForm(new string[0]);
-            form.GetType().GetField("messageBox", All).SetValue(form,
-                (Func<string, string, MessageBoxButtons, DialogResult>)((t, c, b) => DialogResult.No));
-            form.Show();
-            Application.DoEvents();
-            if (Get<OutputDevice>(form, "outDevice") == null)
+            MainForm form = Ui.Start();
+            if (Ui.Get<OutputDevice>(form, "outDevice") == null)
             {
-                form.GetType().GetField("outDevice", All).SetValue(form, new OutputDevice(0));
+                Ui.Set(form, "outDevice", new OutputDevice(0));
             }
             return form;
         }
@@ -89,35 +67,35 @@ namespace XLib.Tests
                     .Concat(Note(0, 1, 60, 100, 48)).Concat(Note(96, 1, 62, 90, 48)).ToArray(),
                 Note(48, 10, 36, 110, 24));
             MainForm form = Start();
-            Assert.True((bool)Call(form, "LoadMidiFile", path));
-            Assert.Equal("Format 1", Get<Control>(form, "MIDIFileFormatLabel").Text);
-            Assert.Equal("96 PPQN", Get<Control>(form, "MIDIFilePPQNLabel").Text);
-            Assert.Equal("4/4", Get<Control>(form, "playerTimeSig").Text);
-            Assert.Equal(4, Get<ComboBox>(form, "tracksComboBox").Items.Count);
-            Assert.Equal(new object[] { 1, 10 }, Get<DataGridView>(form, "channelDGV").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray());
+            Assert.True((bool)Ui.Call(form, "LoadMidiFile", path));
+            Assert.Equal("Format 1", Ui.Get<Control>(form, "MIDIFileFormatLabel").Text);
+            Assert.Equal("96 PPQN", Ui.Get<Control>(form, "MIDIFilePPQNLabel").Text);
+            Assert.Equal("4/4", Ui.Get<Control>(form, "playerTimeSig").Text);
+            Assert.Equal(4, Ui.Get<ComboBox>(form, "tracksComboBox").Items.Count);
+            Assert.Equal(new object[] { 1, 10 }, Ui.Get<DataGridView>(form, "channelDGV").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray());
 
-            ComboBox transpose = Get<ComboBox>(form, "playerTranspose");
+            ComboBox transpose = Ui.Get<ComboBox>(form, "playerTranspose");
             transpose.SelectedItem = "+2";
-            Handler(form, "playerTranspose_SelectionChangeCommitted");
+            Ui.Click(form, "playerTranspose_SelectionChangeCommitted");
             // Channel 10 marked Key: its key 36 (not transposed by the player: drums) goes up one.
-            DataGridView channels = Get<DataGridView>(form, "channelDGV");
+            DataGridView channels = Ui.Get<DataGridView>(form, "channelDGV");
             channels.Rows[1].Cells[3].Value = true;
-            DataGridView keys = Get<DataGridView>(form, "KeyDGV");
+            DataGridView keys = Ui.Get<DataGridView>(form, "KeyDGV");
             Assert.Equal(new object[] { 36 }, keys.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray());
             keys.Rows[0].Cells[3].Value = "+1";
-            Get<CheckBox>(form, "MIDIFileFilterHoldCB").Checked = true;
-            Handler(form, "MIDIFileFilterHoldCB_Click");
+            Ui.Get<CheckBox>(form, "MIDIFileFilterHoldCB").Checked = true;
+            Ui.Click(form, "MIDIFileFilterHoldCB_Click");
             Instrument.ClearReceivedChannelMessages();
 
-            Handler(form, "playerPlayButton_Click");
-            Assert.True(Get<bool>(form, "playing"));
+            Ui.Click(form, "playerPlayButton_Click");
+            Assert.True(Ui.Get<bool>(form, "playing"));
             Stopwatch sw = Stopwatch.StartNew();
-            while (Get<bool>(form, "playing") && sw.ElapsedMilliseconds < 10000)
+            while (Ui.Get<bool>(form, "playing") && sw.ElapsedMilliseconds < 10000)
             {
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
-            Assert.False(Get<bool>(form, "playing"));
+            Assert.False(Ui.Get<bool>(form, "playing"));
             Assert.InRange(sw.ElapsedMilliseconds, 100, 5000);
 
             ChannelMessage[] got = Instrument.ReceivedChannelMessages;
@@ -130,15 +108,15 @@ namespace XLib.Tests
             Assert.Equal(new[] { 5 }, data1(ChannelCommand.ProgramChange, 0));
             Assert.Contains(7, data1(ChannelCommand.Controller, 0));
             Assert.DoesNotContain(got, m => m.Command == ChannelCommand.Controller && m.Data1 == 64 && m.Data2 == 127);
-            Assert.Equal("001:01:000", Get<Control>(form, "playerCounter").Text);
+            Assert.Equal("001:01:000", Ui.Get<Control>(form, "playerCounter").Text);
 
             // Channel 1 muted, program changes filtered: the drum note alone.
             channels.Rows[0].Cells[2].Value = true;
-            Get<CheckBox>(form, "MIDIFileFilterProgCB").Checked = true;
-            Handler(form, "MIDIFileFilterProgCB_Click");
+            Ui.Get<CheckBox>(form, "MIDIFileFilterProgCB").Checked = true;
+            Ui.Click(form, "MIDIFileFilterProgCB_Click");
             Instrument.ClearReceivedChannelMessages();
-            Handler(form, "startButton_Click");
-            for (sw.Restart(); Get<bool>(form, "playing") && sw.ElapsedMilliseconds < 10000; Thread.Sleep(10))
+            Ui.Click(form, "startButton_Click");
+            for (sw.Restart(); Ui.Get<bool>(form, "playing") && sw.ElapsedMilliseconds < 10000; Thread.Sleep(10))
             {
                 Application.DoEvents();
             }
@@ -155,13 +133,13 @@ namespace XLib.Tests
             string path = MidiFileOf("save.mid", 1, 500000,
                 Note(0, 1, 60, 100, 48).Concat(Note(48, 10, 64, 100, 48)).Concat(Note(96, 1, 67, 100, 48)).ToArray());
             MainForm form = Start();
-            Assert.True((bool)Call(form, "LoadMidiFile", path));
+            Assert.True((bool)Ui.Call(form, "LoadMidiFile", path));
             string f0 = Path.Combine(Path.GetTempPath(), "save0.mid");
             string f1 = Path.Combine(Path.GetTempPath(), "save1.mid");
             string orig = Path.Combine(Path.GetTempPath(), "saveOrig.mid");
-            Assert.True((bool)Call(form, "SaveMidiFile", f0, 0));
-            Assert.True((bool)Call(form, "SaveMidiFile", f1, 1));
-            Assert.True((bool)Call(form, "SaveMidiFile", orig, -1));
+            Assert.True((bool)Ui.Call(form, "SaveMidiFile", f0, 0));
+            Assert.True((bool)Ui.Call(form, "SaveMidiFile", f1, 1));
+            Assert.True((bool)Ui.Call(form, "SaveMidiFile", orig, -1));
             form.Close();
 
             MidiFile m0 = new MidiFile(f0, false);
@@ -193,7 +171,7 @@ namespace XLib.Tests
             string path = MidiFileOf("phrase.mid", 0, 500000,
                 Enumerable.Range(0, 16).SelectMany(i => Note(i * 48, 1, keys[i % 3], 20 + i, 24)).ToArray());
             MainForm form = Start();
-            KryptonPage library = (KryptonPage)Call(form, "NewLibrary", Welsalio.FANTOM_TYPE.FantomX);
+            KryptonPage library = (KryptonPage)Ui.Call(form, "NewLibrary", Welsalio.FANTOM_TYPE.FantomX);
             KryptonNavigator banks = (KryptonNavigator)library.Controls[0];
             KryptonNavigator types = (KryptonNavigator)banks.SelectedPage.Controls[0];
             types.SelectedPage = types.Pages.Cast<KryptonPage>().First(p => p.Text == "Arpeggios");
@@ -201,17 +179,17 @@ namespace XLib.Tests
             grid.ClearSelection();
             grid.Rows[2].Selected = true;
             Welsalio.XLB xlb = (Welsalio.XLB)library.Tag;
-            Assert.True((bool)Call(form, "LoadMidiFile", path));
+            Assert.True((bool)Ui.Call(form, "LoadMidiFile", path));
 
             foreach (var res in new[] { ("Quantize8Item", 4, "MaxMeasuresItem", 32), ("Quantize16Item", 8, "MaxMeasuresItem", 32),
                 ("Quantize32Item", 16, "MaxMeasuresItem", 32), ("Quantize8Item", 4, "SingleMeasureItem", 16) })
             {
-                Handler(form, res.Item1 + "_Click");
-                Handler(form, res.Item3 + "_Click");
-                Assert.Equal(1, new[] { "Quantize8Item", "Quantize16Item", "Quantize32Item" }.Count(i => Get<ToolStripMenuItem>(form, i).Checked));
-                Assert.Equal(1, new[] { "SingleMeasureItem", "MaxMeasuresItem" }.Count(i => Get<ToolStripMenuItem>(form, i).Checked));
+                Ui.Click(form, res.Item1 + "_Click");
+                Ui.Click(form, res.Item3 + "_Click");
+                Assert.Equal(1, new[] { "Quantize8Item", "Quantize16Item", "Quantize32Item" }.Count(i => Ui.Get<ToolStripMenuItem>(form, i).Checked));
+                Assert.Equal(1, new[] { "SingleMeasureItem", "MaxMeasuresItem" }.Count(i => Ui.Get<ToolStripMenuItem>(form, i).Checked));
                 xlb.isDirty = false;
-                Handler(form, "SendToItem_Click");
+                Ui.Click(form, "SendToItem_Click");
 
                 Welsalio.Pattern[] pat = xlb.User.Arpeggio[2].Pattern;
                 for (int line = 0; line < 16; line++)
