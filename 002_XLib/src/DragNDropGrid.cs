@@ -97,6 +97,18 @@ namespace XLib {
             }
         }
 
+        /// <summary>
+        /// The indexes of the selected rows, in row order.
+        /// </summary>
+        public List<int> SelectedRowIndexes() {
+            List<int> rows = new List<int>();
+            foreach (DataGridViewRow r in SelectedRows) {
+                rows.Add(r.Index);
+            }
+            rows.Sort();
+            return rows;
+        }
+
         int TargetRow(DragEventArgs e) {
             Point p = PointToClient(new Point(e.X, e.Y));
             return HitTest(p.X, p.Y).RowIndex;
@@ -107,11 +119,7 @@ namespace XLib {
         /// as this grid has rows.
         /// </summary>
         public void DropRowsFrom(DragNDropGrid source, int row) {
-            List<int> rows = new List<int>();
-            foreach (DataGridViewRow r in source.SelectedRows) {
-                rows.Add(r.Index);
-            }
-            rows.Sort();
+            List<int> rows = source.SelectedRowIndexes();
             for (int i = 0; i < rows.Count && row + i < RowCount; i++) {
                 DragNDropSingleEventArgs e = new DragNDropSingleEventArgs(this, row + i);
                 e.SourceGrid = source;

@@ -426,6 +426,35 @@ namespace XLib {
         }
 
         /// <summary>
+        /// One message a block for the selected records of the grid (for Temp only the first):
+        /// DT1 with the block's data, or RQ1 for its size, which then waits in sysExBuffer for
+        /// the answer that fills the block. Returns the rows.
+        /// </summary>
+        List<int> TransferRecords(DragNDropGrid grid, bool temp, SysExMsgType msg) {
+            Fantom f = (Fantom)grid.Columns[0].Tag;
+            string type = GridType(grid);
+            int set = getLinkedSelectedRow(grid);
+            List<int> rows = grid.SelectedRowIndexes();
+            if (temp) {
+                rows.RemoveRange(1, rows.Count - 1);
+            }
+            transmitting = true;
+            foreach (int row in rows) {
+                int addr = RecordAddress(type, row, set, temp);
+                foreach (byte[][] block in Blocks(type, f, row, set)) {
+                    byte[] data = Concat(block);
+                    byte[] m = SendSysEx(Fantom.SysExWithCS(f.DstModelID, Properties.Settings.Default.DeviceID - 1, msg,
+                        Addr(addr), msg == SysExMsgType.DT1 ? data : Addr(data.Length)), type + " " + (row + 1).ToString());
+                    if (msg == SysExMsgType.RQ1) {
+                        sysExBuffer.Add(new SYSEX_BUFFER(m, block, type, row, addr, data.Length));
+                    }
+                    addr += 0x100;
+                }
+            }
+            return rows;
+        }
+
+        /// <summary>
         /// DT1 messages for the selected records of the active grid, one a block.
         /// </summary>
         internal void SendRecords(bool temp) {
@@ -433,24 +462,9 @@ namespace XLib {
             if (grid == null || outDevice == null || grid.SelectedRows.Count == 0) {
                 return;
             }
-            Fantom f = (Fantom)grid.Columns[0].Tag;
-            string type = GridType(grid);
-            int set = getLinkedSelectedRow(grid);
-            transmitting = true;
-            List<int> rows = SelectedRowIndexes(grid);
-            foreach (int row in rows) {
-                int addr = RecordAddress(type, row, set, temp);
-                foreach (byte[][] block in Blocks(type, f, row, set)) {
-                    SendSysEx(Fantom.SysExWithCS(f.DstModelID, Properties.Settings.Default.DeviceID - 1, SysExMsgType.DT1,
-                        Addr(addr), Concat(block)), type + " " + (row + 1).ToString());
-                    addr += 0x100;
-                }
-                if (temp) {
-                    break;
-                }
-            }
+            List<int> rows = TransferRecords(grid, temp, SysExMsgType.DT1);
             transmitting = false;
-            infoBox.AppendText(type + ": " + (temp ? 1 : rows.Count).ToString() + " sent" + (temp ? " to Temp" : " to User") + ".\r\n");
+            infoBox.AppendText(GridType(grid) + ": " + rows.Count.ToString() + " sent" + (temp ? " to Temp" : " to User") + ".\r\n");
         }
 
         /// <summary>
@@ -462,25 +476,8 @@ namespace XLib {
             if (grid == null || outDevice == null || inDevice == null || grid.SelectedRows.Count == 0) {
                 return;
             }
-            Fantom f = (Fantom)grid.Columns[0].Tag;
-            string type = GridType(grid);
-            int set = getLinkedSelectedRow(grid);
-            transmitting = true;
             sysExBuffer.Clear();
-            List<int> rows = SelectedRowIndexes(grid);
-            foreach (int row in rows) {
-                int addr = RecordAddress(type, row, set, temp);
-                foreach (byte[][] block in Blocks(type, f, row, set)) {
-                    int size = Concat(block).Length;
-                    byte[] rq = SendSysEx(Fantom.SysExWithCS(f.DstModelID, Properties.Settings.Default.DeviceID - 1, SysExMsgType.RQ1,
-                        Addr(addr), Addr(size)), type + " " + (row + 1).ToString());
-                    sysExBuffer.Add(new SYSEX_BUFFER(rq, block, type, row, addr, size));
-                    addr += 0x100;
-                }
-                if (temp) {
-                    break;
-                }
-            }
+            List<int> rows = TransferRecords(grid, temp, SysExMsgType.RQ1);
             // Waits while answers keep coming, at most a second after the last one.
             DateTime end = DateTime.Now.AddMilliseconds(1000);
             for (int left = sysExBuffer.Count; left > 0 && DateTime.Now < end; ) {
@@ -496,23 +493,11 @@ namespace XLib {
             transmitting = false;
             foreach (int row in rows) {
                 grid_UpdateRow(grid, new DragNDropSingleEventArgs(grid, row));
-                if (temp) {
-                    break;
-                }
             }
             ((XLB)grid.Columns[3].Tag).isDirty = true;
             updateHeaderGroups(grid);
             UpdateOptions();
-            infoBox.AppendText(type + " received" + (lost > 0 ? ", " + lost.ToString() + " requests without answer" : "") + ".\r\n");
-        }
-
-        static List<int> SelectedRowIndexes(DataGridView grid) {
-            List<int> rows = new List<int>();
-            foreach (DataGridViewRow r in grid.SelectedRows) {
-                rows.Add(r.Index);
-            }
-            rows.Sort();
-            return rows;
+            infoBox.AppendText(GridType(grid) + " received" + (lost > 0 ? ", " + lost.ToString() + " requests without answer" : "") + ".\r\n");
         }
 
         private void receiveRibbonButton_Click(object sender, EventArgs e) {
