@@ -58,6 +58,27 @@ namespace XLib.Tests
             Assert.True(lb.isDirty);
             Assert.False(la.isDirty);
 
+            // Rows 10-12 dropped on row 11 of their own grid get the records as they were.
+            for (int i = 10; i < 13; i++)
+            {
+                lb.User.Patch[i].SetName("Row " + i);
+            }
+            Select(to, 10, 11, 12);
+            to.DropRowsFrom(to, 11);
+            Assert.Equal("Row 10", lb.User.Patch[11].GetName());
+            Assert.Equal("Row 11", lb.User.Patch[12].GetName());
+            Assert.Equal("Row 12", lb.User.Patch[13].GetName());
+
+            // A press on a selected row keeps the selection for a drag; a click selects the row.
+            System.Drawing.Rectangle r = to.GetRowDisplayRectangle(2, false);
+            MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, r.X + 40, r.Y + r.Height / 2, 0);
+            Select(to, 1, 2, 3);
+            Ui.Call(to, "OnMouseDown", press);
+            Assert.Equal(3, to.SelectedRows.Count);
+            Ui.Call(to, "OnMouseUp", press);
+            Assert.Equal(1, to.SelectedRows.Count);
+            Assert.True(to.Rows[2].Selected);
+
             // An Arpeggio dropped on a Rhythm Pattern, and a record type that has no copy.
             la.User.Arpeggio[0].Pattern[3].setStep(2, 9);
             DragNDropGrid arps = Grid(a, "Arpeggios");
@@ -92,6 +113,15 @@ namespace XLib.Tests
             Assert.Equal(21, k.Common2[2]);
             Assert.Equal("Snare", keys.Rows[10].Cells[1].Value);
 
+            // A Rhythm Set dropped on the selected set shows its keys at once.
+            KryptonPage b = NewLibrary(form, "source");
+            DragNDropGrid sets = Grid(b, "Rhythm Sets");
+            DragNDropGrid setKeys = Grid(b, "Rhythm Keys");
+            Select(sets, 0);
+            Select(Grid(a, "Rhythm Sets"), 0);
+            sets.DropRowsFrom(Grid(a, "Rhythm Sets"), 0);
+            Assert.Equal("Snare", setKeys.Rows[10].Cells[1].Value);
+
             Select(keys, 10);
             patches.DropRowsFrom(keys, 7);
             Patch back = lib.User.Patch[7];
@@ -122,6 +152,12 @@ namespace XLib.Tests
             KryptonContextMenuItems cat1 = Ui.Get<KryptonContextMenuItems>(form, "cat1ItemsCM");
             KryptonContextMenuItem ep = cat1.Items.OfType<KryptonContextMenuItem>().First(i => i.Text == "EP");
             ep.Checked = true;
+            // The Wizard acts on the Source half: with the Target half active it is off.
+            ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton wizard = Ui.Get<ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton>(form, "wizardRibbonButton");
+            Ui.Call(form, "targetWorkspace_Enter", null, System.EventArgs.Empty);
+            Assert.False(wizard.Enabled);
+            Ui.Call(form, "sourceWorkspace_Enter", null, System.EventArgs.Empty);
+            Assert.True(wizard.Enabled);
             Ui.Click(form, "wizardRibbonButton_Click");
 
             XLB lib = (XLB)made.Tag;

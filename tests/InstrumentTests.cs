@@ -18,8 +18,6 @@ namespace XLib.Tests
         /// </summary>
         static MainForm Online()
         {
-            Instrument.Connected = true;
-            Instrument.ClearMemory();
             Properties.Settings.Default.midiInput = Instrument.PortName;
             Properties.Settings.Default.midiOutput = Instrument.PortName;
             Properties.Settings.Default.SysExTime = 10;
@@ -77,6 +75,8 @@ namespace XLib.Tests
             Assert.Equal(p.tmt[2].Data, q.tmt[2].Data);
             Assert.Equal("Sent", grid.Rows[7].Cells[1].Value);
             Assert.True(xlb.isDirty);
+            // The transfers went between PC mode on and off (off writes 1 to 0F 00 10 01).
+            Assert.Equal(1, AskInstrument(form, new byte[] { 0x0f, 0x00, 0x10, 0x01 }));
 
             // The monitor lists what went out and what came back, in the chosen SysEx format.
             Properties.Settings.Default.MonitorIsOn = true;
@@ -98,13 +98,18 @@ namespace XLib.Tests
             MainForm form = Online();
             KryptonPage page = (KryptonPage)Ui.Call(form, "NewLibrary", FANTOM_TYPE.FantomX);
             Select(Patches(page), 2);
-            Instrument.Connected = false;
+            // The instrument answers its own device ID only.
+            Properties.Settings.Default.DeviceID = 18;
 
             Ui.Click(form, "receiveFromTemp_Click");
 
             Assert.Equal(9, Ui.Get<ArrayList>(form, "dropOuts").Count);
             Assert.Equal(" - 9 DropOuts", Ui.Get<ToolStripStatusLabel>(form, "statusDropOut").Text);
-            Instrument.Connected = true;
+            Properties.Settings.Default.DeviceID = 17;
+
+            // Refresh empties the DropOuts too.
+            Ui.Click(form, "refreshRibbonButton_Click");
+            Assert.Empty(Ui.Get<ArrayList>(form, "dropOuts"));
             form.Close();
         }
 
@@ -118,13 +123,22 @@ namespace XLib.Tests
             Assert.Equal("online", online.Text);
             Assert.Equal(new byte[] { 0xf0, 0x7e, 0x10, 0x06, 0x02, 0x41, 0x6b, 0x01 }, Ui.Get<byte[]>(form, "ID_Reply").Take(8).ToArray());
 
-            Instrument.Connected = false;
-            Wait(() => !Ui.Get<System.ComponentModel.BackgroundWorker>(form, "onlineCheckWorker").IsBusy);
+            // Another device ID gets no answer: offline, and the request is a DropOut.
+            System.ComponentModel.BackgroundWorker worker = Ui.Get<System.ComponentModel.BackgroundWorker>(form, "onlineCheckWorker");
+            Wait(() => !worker.IsBusy);
+            Properties.Settings.Default.DeviceID = 18;
             Ui.Click(form, "timer1_Tick");
-            Wait(() => online.Text == "offline");
+            Wait(() => !worker.IsBusy);
+            Properties.Settings.Default.DeviceID = 17;
             Assert.Equal("offline", online.Text);
             Assert.Single(Ui.Get<ArrayList>(form, "dropOuts"));
-            Instrument.Connected = true;
+
+            // The ports closed while the check runs: the status stays offline.
+            Ui.Click(form, "timer1_Tick");
+            Wait(() => online.Text == "online");
+            Ui.Click(form, "midiRibbonButton_Click");
+            Wait(() => !worker.IsBusy);
+            Assert.Equal("offline", online.Text);
             form.Close();
         }
 
@@ -135,7 +149,7 @@ namespace XLib.Tests
         {
             byte[] answer = null;
             InputDevice i = Ui.Get<InputDevice>(form, "inDevice");
-            i.SysExMessageReceived += (s, e) => { if (e.Message[1] == 0x41) answer = e.Message.GetBytes(); };
+            i.SysExMessageReceived += (s, e) => { if (e.Message.GetBytes()[1] == 0x41) answer = e.Message.GetBytes(); };
             Ui.Get<OutputDevice>(form, "outDevice").Send(new SysExMessage(
                 Fantom.SysExWithCS(FANTOM_TYPE.FantomX, 0x10, SysExMsgType.RQ1, addr, new byte[] { 0, 0, 0, 1 })));
             Wait(() => answer != null);
@@ -182,6 +196,11 @@ namespace XLib.Tests
 
             Assert.NotNull(Ui.Get<OutputDevice>(form, "outDevice"));
             Assert.Equal("On", Ui.Get<KryptonRibbonGroupButton>(form, "midiRibbonButton").TextLine2);
+            // With no input port a record can be sent, not received.
+            Select(Patches((KryptonPage)Ui.Call(form, "NewLibrary", FANTOM_TYPE.FantomX)), 1);
+            Ui.Call(form, "UpdateOptions");
+            Assert.True(Ui.Get<KryptonRibbonGroupButton>(form, "sendRibbonButton").Enabled);
+            Assert.False(Ui.Get<KryptonRibbonGroupButton>(form, "receiveRibbonButton").Enabled);
             Assert.Empty(Ui.Get<ArrayList>(form, "dropOuts"));
             Assert.False(Properties.Settings.Default.ResetSysExBuffers);
 
@@ -203,13 +222,11 @@ namespace XLib.Tests
 
             Properties.Settings.Default.DoubleClickOnRowHeader = false;
             Properties.Settings.Default.KbdPatchRxTxChannel = 3;
-            Instrument.ClearReceivedChannelMessages();
+            Properties.Settings.Default.MonitorIsOn = true;
             Ui.Call(form, "grid_RowHeaderMouseDoubleClick", grid, click);
-            ChannelMessage pc = Instrument.ReceivedChannelMessages.Last();
-            Assert.Equal(ChannelCommand.ProgramChange, pc.Command);
-            Assert.Equal(2, pc.MidiChannel);
-            Assert.Equal(5, pc.Data1);
-            Assert.Equal(1, Instrument.ReceivedChannelMessages.First(m => m.Data1 == 32).Data2);
+            Properties.Settings.Default.MonitorIsOn = false;
+            Assert.Equal(new[] { "3 5 0" }, Ui.Sent(form, "ProgramChange"));
+            Assert.Equal(new[] { "3 0 87", "3 32 1" }, Ui.Sent(form, "Controller"));
 
             // Send to Temp: the record is in the instrument's temporary area.
             Properties.Settings.Default.DoubleClickOnRowHeader = true;

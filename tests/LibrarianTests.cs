@@ -173,6 +173,13 @@ namespace XLib.Tests
             Assert.Equal(1, target.CellCount);
             Assert.Equal(2, target.PageCount);
 
+            // A half collapsed with its arrow comes back with the other half's arrow.
+            SplitContainer halves = Ui.Get<SplitContainer>(form, "workspaceSplitContainer");
+            Ui.Click(form, "buttonSpecTargetLeft_Click");
+            Assert.True(halves.Panel1Collapsed);
+            Ui.Click(form, "buttonSpecSourceRight_Click");
+            Assert.False(halves.Panel1Collapsed || halves.Panel2Collapsed);
+
             // Refresh empties the SysEx buffers.
             System.Collections.ArrayList buffer = Ui.Get<System.Collections.ArrayList>(form, "sysExBuffer");
             buffer.Add(null);

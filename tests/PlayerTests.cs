@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -85,7 +86,7 @@ namespace XLib.Tests
             keys.Rows[0].Cells[3].Value = "+1";
             Ui.Get<CheckBox>(form, "MIDIFileFilterHoldCB").Checked = true;
             Ui.Click(form, "MIDIFileFilterHoldCB_Click");
-            Instrument.ClearReceivedChannelMessages();
+            Properties.Settings.Default.MonitorIsOn = true;
 
             Ui.Click(form, "playerPlayButton_Click");
             Assert.True(Ui.Get<bool>(form, "playing"));
@@ -98,31 +99,63 @@ namespace XLib.Tests
             Assert.False(Ui.Get<bool>(form, "playing"));
             Assert.InRange(sw.ElapsedMilliseconds, 100, 5000);
 
-            ChannelMessage[] got = Instrument.ReceivedChannelMessages;
-            Func<ChannelCommand, int, int[]> data1 = (cmd, ch) => got.Where(m => m.Command == cmd && m.MidiChannel == ch).Select(m => m.Data1).ToArray();
-            Assert.Equal(new[] { 62, 64 }, data1(ChannelCommand.NoteOn, 0));
-            Assert.Equal(new[] { 37 }, data1(ChannelCommand.NoteOn, 9));
-            Assert.Equal(new[] { 37 }, data1(ChannelCommand.NoteOff, 9));
-            Assert.Contains(62, data1(ChannelCommand.NoteOff, 0));
-            Assert.Contains(64, data1(ChannelCommand.NoteOff, 0));
-            Assert.Equal(new[] { 5 }, data1(ChannelCommand.ProgramChange, 0));
-            Assert.Contains(7, data1(ChannelCommand.Controller, 0));
-            Assert.DoesNotContain(got, m => m.Command == ChannelCommand.Controller && m.Data1 == 64 && m.Data2 == 127);
+            Assert.Equal(new[] { "1 62 100", "10 37 110", "1 64 90" }, Ui.Sent(form, "NoteOn"));
+            List<string> offs = Ui.Sent(form, "NoteOff");
+            Assert.Contains("1 62 0", offs);
+            Assert.Contains("1 64 0", offs);
+            Assert.Contains("10 37 0", offs);
+            Assert.Equal(new[] { "1 5 0" }, Ui.Sent(form, "ProgramChange"));
+            Assert.Contains("1 7 100", Ui.Sent(form, "Controller"));
+            Assert.DoesNotContain("1 64 127", Ui.Sent(form, "Controller"));
             Assert.Equal("001:01:000", Ui.Get<Control>(form, "playerCounter").Text);
 
             // Channel 1 muted, program changes filtered: the drum note alone.
             channels.Rows[0].Cells[2].Value = true;
             Ui.Get<CheckBox>(form, "MIDIFileFilterProgCB").Checked = true;
             Ui.Click(form, "MIDIFileFilterProgCB_Click");
-            Instrument.ClearReceivedChannelMessages();
+            Ui.Get<DataGridView>(form, "MonitorGrid").Rows.Clear();
             Ui.Click(form, "startButton_Click");
             for (sw.Restart(); Ui.Get<bool>(form, "playing") && sw.ElapsedMilliseconds < 10000; Thread.Sleep(10))
             {
                 Application.DoEvents();
             }
-            Assert.Equal(new[] { "NoteOn 9 37" }, Instrument.ReceivedChannelMessages.Where(m => m.Command == ChannelCommand.NoteOn)
-                .Select(m => m.Command + " " + m.MidiChannel + " " + m.Data1).ToArray());
-            Assert.DoesNotContain(Instrument.ReceivedChannelMessages, m => m.Command == ChannelCommand.ProgramChange);
+            Properties.Settings.Default.MonitorIsOn = false;
+            Assert.Equal(new[] { "10 37 110" }, Ui.Sent(form, "NoteOn"));
+            Assert.Empty(Ui.Sent(form, "ProgramChange"));
+            form.Close();
+        }
+
+        [Fact]
+        public void ALoopToTheLastMeasureRepeatsAndTheMonitorListsWhatThePlayerSends()
+        {
+            // One measure at 480 BPM (half a second): a Roland SysEx and one note.
+            MidiEvent sysEx = MidiEvent.ReadNextEvent(new BinaryReader(new MemoryStream(new byte[] { 0x00, 0xF0, 0x0A, 0x41, 0x10, 0x42, 0x12, 0x40, 0x00, 0x7F, 0x00, 0x41, 0xF7 })), null);
+            string path = MidiFileOf("loop.mid", 0, 125000, new MidiEvent[] { sysEx }.Concat(Note(0, 1, 60, 100, 48)).ToArray());
+            MainForm form = Start();
+            Assert.True((bool)Ui.Call(form, "LoadMidiFile", path));
+            Ui.Get<ComponentFactory.Krypton.Toolkit.KryptonCheckBox>(form, "playerLoop").Checked = true;
+            Ui.Get<ComponentFactory.Krypton.Toolkit.KryptonCheckBox>(form, "playerGMCB").Checked = true;
+            Ui.Click(form, "playerLoop_Click");
+            Properties.Settings.Default.MonitorIsOn = true;
+
+            Ui.Click(form, "playerPlayButton_Click");
+            for (Stopwatch sw = Stopwatch.StartNew(); sw.ElapsedMilliseconds < 1300; Thread.Sleep(10))
+            {
+                Application.DoEvents();
+            }
+            Assert.True(Ui.Get<bool>(form, "playing"));
+            Assert.InRange(Ui.Sent(form, "NoteOn").Count, 2, 4);
+
+            // GM System On, the file's SysEx and Stop's All Sound Off on every channel.
+            Ui.Click(form, "playerStopButton_Click");
+            for (Stopwatch sw = Stopwatch.StartNew(); sw.ElapsedMilliseconds < 300; Thread.Sleep(10))
+            {
+                Application.DoEvents();
+            }
+            Properties.Settings.Default.MonitorIsOn = false;
+            Assert.Single(Ui.Sent(form, "RQ1"));
+            Assert.InRange(Ui.Sent(form, "DT1").Count, 2, 4);
+            Assert.Contains("16 120 0", Ui.Sent(form, "Controller"));
             form.Close();
         }
 

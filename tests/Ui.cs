@@ -31,6 +31,23 @@ namespace XLib.Tests
             Set(form, "messageBox", (Func<string, string, MessageBoxButtons, DialogResult>)((t, c, b) => { LastMessage = t; return result; }));
         }
 
+        /// <summary>
+        /// What the Monitor lists as sent, of one type: a "channel data" text a row.
+        /// </summary>
+        public static System.Collections.Generic.List<string> Sent(MainForm form, string type)
+        {
+            Application.DoEvents();
+            System.Collections.Generic.List<string> sent = new System.Collections.Generic.List<string>();
+            foreach (DataGridViewRow r in Get<DataGridView>(form, "MonitorGrid").Rows)
+            {
+                if (((string)r.Cells[6].Value).StartsWith("Out") && (string)r.Cells[2].Value == type)
+                {
+                    sent.Add(r.Cells[3].Value + " " + r.Cells[5].Value);
+                }
+            }
+            return sent;
+        }
+
         public static object Call(object o, string name, params object[] args)
         {
             MethodInfo m = o.GetType().GetMethods(All).First(x => x.Name == name && x.GetParameters().Length == args.Length);

@@ -23,25 +23,36 @@ namespace XLib {
     /// <summary>
     /// A record grid whose selected rows can be dragged onto a row of another grid, or of the same
     /// one: each dragged row raises RowDropped on the target grid for the target row and the rows
-    /// after it, in the order of the source rows.
+    /// after it.
     /// </summary>
     public class DragNDropGrid : KryptonDataGridView {
         /// <summary>
-        /// For a Rhythm Keys grid, the Rhythm Sets grid whose selected set it shows.
+        /// A Rhythm Keys grid and the Rhythm Sets grid whose selected set it shows link to each
+        /// other.
         /// </summary>
         public DragNDropGrid LinkedGrid;
 
         public event EventHandler<DragNDropSingleEventArgs> RowDropped;
 
         Rectangle dragBox = Rectangle.Empty;
+        MouseEventArgs heldPress;
 
         public DragNDropGrid() {
             AllowDrop = true;
         }
 
+        /// <summary>
+        /// A plain press on a selected row keeps the selection, so that a drag carries all the
+        /// selected rows; should no drag follow, the press selects its row on release.
+        /// </summary>
         protected override void OnMouseDown(MouseEventArgs e) {
-            base.OnMouseDown(e);
             HitTestInfo hit = HitTest(e.X, e.Y);
+            heldPress = null;
+            if (e.Button == MouseButtons.Left && hit.RowIndex >= 0 && Rows[hit.RowIndex].Selected && ModifierKeys == Keys.None) {
+                heldPress = e;
+            } else {
+                base.OnMouseDown(e);
+            }
             dragBox = Rectangle.Empty;
             if (e.Button == MouseButtons.Left && hit.RowIndex >= 0 && Rows[hit.RowIndex].Selected) {
                 Size s = SystemInformation.DragSize;
@@ -58,6 +69,10 @@ namespace XLib {
         }
 
         protected override void OnMouseUp(MouseEventArgs e) {
+            if (heldPress != null && dragBox != Rectangle.Empty) {
+                base.OnMouseDown(heldPress);
+            }
+            heldPress = null;
             base.OnMouseUp(e);
             dragBox = Rectangle.Empty;
         }
@@ -116,17 +131,33 @@ namespace XLib {
 
         /// <summary>
         /// Raises RowDropped for each selected row of the source, from the target row on, as far
-        /// as this grid has rows.
+        /// as this grid has rows. Within one grid a row that moves down is dropped after the rows
+        /// below it, so that each target row gets its source record as it was before the drop.
         /// </summary>
         public void DropRowsFrom(DragNDropGrid source, int row) {
             List<int> rows = source.SelectedRowIndexes();
-            for (int i = 0; i < rows.Count && row + i < RowCount; i++) {
-                DragNDropSingleEventArgs e = new DragNDropSingleEventArgs(this, row + i);
-                e.SourceGrid = source;
-                e.SourceRow = rows[i];
-                if (RowDropped != null) {
-                    RowDropped(this, e);
+            int n = Math.Min(rows.Count, RowCount - row);
+            for (int i = n - 1; i >= 0; i--) {
+                if (source == this && rows[i] < row + i) {
+                    DropRow(source, rows[i], row + i);
                 }
+            }
+            for (int i = 0; i < n; i++) {
+                if (source != this || rows[i] >= row + i) {
+                    DropRow(source, rows[i], row + i);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Raises RowDropped for one source row dropped on one row of this grid.
+        /// </summary>
+        void DropRow(DragNDropGrid source, int sourceRow, int row) {
+            DragNDropSingleEventArgs e = new DragNDropSingleEventArgs(this, row);
+            e.SourceGrid = source;
+            e.SourceRow = sourceRow;
+            if (RowDropped != null) {
+                RowDropped(this, e);
             }
         }
     }

@@ -188,8 +188,8 @@ namespace XLib {
                         setsGrid = grid;
                     } else if (type == "Rhythm Keys") {
                         grid.LinkedGrid = setsGrid;
-                        DragNDropGrid keysGrid = grid;
-                        setsGrid.SelectionChanged += delegate { if (!isOpeningXLB && !Disposing) FillGrid(keysGrid); };
+                        setsGrid.LinkedGrid = grid;
+                        setsGrid.SelectionChanged += setsGrid_SelectionChanged;
                     }
                     typePage.Controls.Add(grid);
                     types.Pages.Add(typePage);
@@ -252,6 +252,15 @@ namespace XLib {
             grid.Enter += delegate { activeWorkspace = IsIn(grid, sourceWorkspace) ? sourceWorkspace : targetWorkspace; };
             return grid;
         } //CreateGrid
+
+        /// <summary>
+        /// The Rhythm Keys grid shows the keys of the newly selected set.
+        /// </summary>
+        private void setsGrid_SelectionChanged(object sender, EventArgs e) {
+            if (!isOpeningXLB && !Disposing) {
+                FillGrid(((DragNDropGrid)sender).LinkedGrid);
+            }
+        }
 
         static bool IsIn(Control c, Control parent) {
             for (; c != null; c = c.Parent) {
@@ -422,8 +431,8 @@ namespace XLib {
             saveAllAppButton.Enabled = closeAppButton.Enabled = closeAllAppButton.Enabled = anyLib;
             printRibbonGroupButton.Enabled = printQATButton.Enabled = printAppButton.Enabled = grid != null;
             sendRibbonButton.Enabled = sendRibbonQATButton.Enabled = rows && midi;
-            receiveRibbonButton.Enabled = receiveRibbonQATButton.Enabled = rows && midi;
-            wizardRibbonButton.Enabled = GetActiveGrid(sourceWorkspace) != null;
+            receiveRibbonButton.Enabled = receiveRibbonQATButton.Enabled = rows && midi && inDevice != null;
+            wizardRibbonButton.Enabled = activeWorkspace == sourceWorkspace && grid != null;
             buttonSingleGroupArrange.Enabled = buttonGridArrange.Enabled = activeWorkspace.PageCount > 0;
             buttonVerticalArrange.Enabled = buttonHorizontalArrange.Enabled = activeWorkspace.PageCount > 0;
             playRibbonButton.Enabled = stopRibbonButton.Enabled = midi;
@@ -715,14 +724,22 @@ namespace XLib {
             buttonHorizontalArrange_Click(sender, e);
         }
 
+        /// <summary>
+        /// Collapses the Target half; with one half collapsed, shows both again.
+        /// </summary>
         private void buttonSpecTargetLeft_Click(object sender, EventArgs e) {
+            bool both = !workspaceSplitContainer.Panel1Collapsed && !workspaceSplitContainer.Panel2Collapsed;
             workspaceSplitContainer.Panel2Collapsed = false;
-            workspaceSplitContainer.Panel1Collapsed = !workspaceSplitContainer.Panel1Collapsed;
+            workspaceSplitContainer.Panel1Collapsed = both;
         }
 
+        /// <summary>
+        /// Collapses the Source half; with one half collapsed, shows both again.
+        /// </summary>
         private void buttonSpecSourceRight_Click(object sender, EventArgs e) {
+            bool both = !workspaceSplitContainer.Panel1Collapsed && !workspaceSplitContainer.Panel2Collapsed;
             workspaceSplitContainer.Panel1Collapsed = false;
-            workspaceSplitContainer.Panel2Collapsed = !workspaceSplitContainer.Panel2Collapsed;
+            workspaceSplitContainer.Panel2Collapsed = both;
         }
 
         /// <summary>
@@ -742,6 +759,7 @@ namespace XLib {
             }
             SplashOff();
             sysExBuffer.Clear();
+            dropOuts.Clear();
             statusDropOut.Text = " - 0 DropOuts";
             updateHeaderGroups(grid);
             UpdateOptions();

@@ -162,8 +162,12 @@ namespace XLib {
             System.Threading.Thread.Sleep(500);
         }
 
+        /// <summary>
+        /// An unanswered identity request is a DropOut and leaves the status offline; a check
+        /// that the closing of the ports cut short changes nothing.
+        /// </summary>
         private void onlineCheckWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
-            if (isClosing) {
+            if (isClosing || inDevice == null || outDevice == null) {
                 return;
             }
             bool answered = true;
@@ -258,6 +262,35 @@ namespace XLib {
         }
 
         /// <summary>
+        /// Lists a SysEx message in the monitor unless the monitor is off or a filter drops it;
+        /// outgoing ones pass the filters that SendSysEx applies.
+        /// </summary>
+        void MonitorSysEx(byte[] m, string direction) {
+            Properties.Settings s = Properties.Settings.Default;
+            bool filtered = direction == "In" ? s.filterInput || s.filterSysEx : s.filterOutput;
+            if (s.MonitorIsOn && !filtered) {
+                MonitorRow(new object[] { "", "SysEx", m.Length > 6 && m[1] == 0x41 ? "DT1" : "Universal", "",
+                    "Len: " + m.Length.ToString() + " bytes", HexDump(m), direction });
+            }
+        }
+
+        /// <summary>
+        /// Lists a message that another thread sent, a ChannelMessage or a SysEx message's bytes,
+        /// once it is posted to the form's thread.
+        /// </summary>
+        void MonitorOut(object message) {
+            if (isClosing) {
+                return;
+            }
+            ChannelMessage m = message as ChannelMessage;
+            if (m != null) {
+                MonitorChannel(m, "Out");
+            } else {
+                MonitorSysEx((byte[])message, "Out");
+            }
+        }
+
+        /// <summary>
         /// Sends a channel message and lists it in the monitor.
         /// </summary>
         void SendChannel(ChannelMessage m) {
@@ -275,11 +308,7 @@ namespace XLib {
             if (isClosing) {
                 return;
             }
-            Properties.Settings s = Properties.Settings.Default;
-            if (s.MonitorIsOn && !s.filterInput && !s.filterSysEx) {
-                MonitorRow(new object[] { "", "SysEx", m.Length > 6 && m[1] == 0x41 ? "DT1" : "Universal", "",
-                    "Len: " + m.Length.ToString() + " bytes", HexDump(m), "In" });
-            }
+            MonitorSysEx(m, "In");
 
             if (m.Length > 5 && m[1] == 0x7e && m[3] == 0x06 && m[4] == 0x02) {
                 ID_Reply = m;
@@ -426,9 +455,10 @@ namespace XLib {
         }
 
         /// <summary>
-        /// One message a block for the selected records of the grid (for Temp only the first):
-        /// DT1 with the block's data, or RQ1 for its size, which then waits in sysExBuffer for
-        /// the answer that fills the block. Returns the rows.
+        /// PC mode on, then one message a block for the selected records of the grid (for Temp
+        /// only the first): DT1 with the block's data, or RQ1 for its size, which then waits in
+        /// sysExBuffer for the answer that fills the block. The caller ends PC mode. Returns the
+        /// rows.
         /// </summary>
         List<int> TransferRecords(DragNDropGrid grid, bool temp, SysExMsgType msg) {
             Fantom f = (Fantom)grid.Columns[0].Tag;
@@ -439,6 +469,7 @@ namespace XLib {
                 rows.RemoveRange(1, rows.Count - 1);
             }
             transmitting = true;
+            SendFantomPCModeOn(f);
             foreach (int row in rows) {
                 int addr = RecordAddress(type, row, set, temp);
                 foreach (byte[][] block in Blocks(type, f, row, set)) {
@@ -463,6 +494,7 @@ namespace XLib {
                 return;
             }
             List<int> rows = TransferRecords(grid, temp, SysExMsgType.DT1);
+            SendFantomPCModeOff((Fantom)grid.Columns[0].Tag);
             transmitting = false;
             infoBox.AppendText(GridType(grid) + ": " + rows.Count.ToString() + " sent" + (temp ? " to Temp" : " to User") + ".\r\n");
         }
@@ -490,6 +522,7 @@ namespace XLib {
             }
             int lost = sysExBuffer.Count;
             MoveToDropOuts(true);
+            SendFantomPCModeOff((Fantom)grid.Columns[0].Tag);
             transmitting = false;
             foreach (int row in rows) {
                 grid_UpdateRow(grid, new DragNDropSingleEventArgs(grid, row));
@@ -697,14 +730,10 @@ namespace XLib {
         /// All Sound Off, Reset All Controllers and All Notes Off on all 16 channels.
         /// </summary>
         private void panicWorker_DoWork(object sender, DoWorkEventArgs e) {
-            OutputDevice o = outDevice;
-            if (o == null) {
-                return;
-            }
             for (int ch = 0; ch < 16; ch++) {
-                o.Send(new ChannelMessage(ChannelCommand.Controller, ch, 120, 0));
-                o.Send(new ChannelMessage(ChannelCommand.Controller, ch, 121, 0));
-                o.Send(new ChannelMessage(ChannelCommand.Controller, ch, 123, 0));
+                Out(ChannelCommand.Controller, ch, 120, 0);
+                Out(ChannelCommand.Controller, ch, 121, 0);
+                Out(ChannelCommand.Controller, ch, 123, 0);
             }
         }
 

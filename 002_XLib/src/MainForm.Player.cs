@@ -223,7 +223,7 @@ namespace XLib {
                         } else {
                             PlayUntil(next);
                             playPos = next;
-                            end = playPos > fileLength;
+                            end = playPos > fileLength && (!loopOn || playPos >= LoopEndPosition);
                         }
                     }
                     last = now;
@@ -287,9 +287,7 @@ namespace XLib {
             if (d != null) {
                 ChannelMessage m = new ChannelMessage(cmd, ch, data1, data2);
                 d.Send(m);
-                if (Properties.Settings.Default.MonitorIsOn) {
-                    context.Post(delegate { if (!isClosing) MonitorChannel(m, "Out"); }, null);
-                }
+                context.Post(MonitorOut, m);
             }
         }
 
@@ -304,6 +302,7 @@ namespace XLib {
                 OutputDevice d = outDevice;
                 if (d != null && !skip && !fSysEx && !(adaptOn && b.Length > 2 && b[1] != 0x41 && b[1] < 0x7E)) {
                     d.Send(new SysExMessage(b));
+                    context.Post(MonitorOut, b);
                 }
                 return;
             }
@@ -382,7 +381,7 @@ namespace XLib {
         // From the start (the loop start when Loop is on); GM sends GM System On first.
         private void startButton_Click(object sender, EventArgs e) {
             if (midiFile != null && playerGMCB.Checked && outDevice != null) {
-                outDevice.Send(new SysExMessage(new byte[] { 0xF0, 0x7E, 0x7F, 0x09, 0x01, 0xF7 }));
+                SendSysEx(new byte[] { 0xF0, 0x7E, 0x7F, 0x09, 0x01, 0xF7 }, "GM System On");
                 wait(100);
             }
             ReadPlayerSettings();

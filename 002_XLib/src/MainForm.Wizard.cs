@@ -64,6 +64,9 @@ namespace XLib {
             }
 
             grid_UpdateRow(e.Grid, e);
+            if (to == "Rhythm Sets") {
+                FillGrid(e.Grid.LinkedGrid);
+            }
             ((XLB)e.Grid.Columns[3].Tag).isDirty = true;
             updateHeaderGroups(e.Grid);
             UpdateOptions();

@@ -33,21 +33,16 @@ namespace Sanford.Multimedia.Midi
             {
                 throw new ArgumentOutOfRangeException(nameof(deviceID), deviceID, "no such MIDI input port");
             }
-            DeviceID = deviceID;
         }
 
         public event EventHandler<ChannelMessageEventArgs> ChannelMessageReceived;
 
         public event EventHandler<SysExMessageEventArgs> SysExMessageReceived;
 
-        public event EventHandler<ErrorEventArgs> Error;
-
         public static int DeviceCount
         {
             get { return 1; }
         }
-
-        public int DeviceID { get; }
 
         public static MidiInCaps GetDeviceCapabilities(int id)
         {
@@ -95,7 +90,7 @@ namespace Sanford.Multimedia.Midi
         }
 
         /// <summary>Hands a message from the instrument to every recording input port.</summary>
-        internal static void Deliver(object message)
+        internal static void Deliver(SysExMessage message)
         {
             InputDevice[] targets;
             lock (recordingDevices)
@@ -108,33 +103,11 @@ namespace Sanford.Multimedia.Midi
             }
         }
 
-        private void Raise(object message)
+        private void Raise(SysExMessage message)
         {
-            if (!recording || closed)
+            if (recording && !closed)
             {
-                return;
-            }
-            try
-            {
-                if (message is SysExMessage sysEx)
-                {
-                    SysExMessageReceived?.Invoke(this, new SysExMessageEventArgs(sysEx));
-                }
-                else if (message is ChannelMessage channel)
-                {
-                    ChannelMessageReceived?.Invoke(this, new ChannelMessageEventArgs(channel));
-                }
-            }
-            catch (Exception e)
-            {
-                // A handler's exception must not end the port's thread; report it instead.
-                try
-                {
-                    Error?.Invoke(this, new ErrorEventArgs(e));
-                }
-                catch (Exception)
-                {
-                }
+                SysExMessageReceived?.Invoke(this, new SysExMessageEventArgs(message));
             }
         }
     }
@@ -169,10 +142,7 @@ namespace Sanford.Multimedia.Midi
             {
                 throw new ArgumentOutOfRangeException(nameof(deviceID), deviceID, "no such MIDI output port");
             }
-            DeviceID = deviceID;
         }
-
-        public int DeviceID { get; }
 
         public void Send(SysExMessage message)
         {
@@ -180,14 +150,8 @@ namespace Sanford.Multimedia.Midi
             Instrument.Receive(message.GetBytes());
         }
 
+        /// <summary>The instrument answers no channel message.</summary>
         public void Send(ChannelMessage message)
-        {
-            CheckOpen();
-            Instrument.Receive(message);
-        }
-
-        /// <summary>Resets the port; the stand-in port holds no state, so nothing else happens.</summary>
-        public void Reset()
         {
             CheckOpen();
         }

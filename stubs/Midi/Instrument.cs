@@ -8,20 +8,21 @@ using System.Threading;
 namespace Sanford.Multimedia.Midi.StandIn
 {
     /// <summary>
-    /// A Roland-style instrument. DT1 (0x12) writes data bytes into an address map, RQ1 (0x11)
-    /// is answered with DT1 messages read from that map (unwritten addresses read 0, at most
-    /// 128 data bytes per message), and the universal identity request F0 7E dev 06 01 F7 is
-    /// answered with F0 7E dev 06 02 41 6B 01 00 00 00 00 00 00 F7 (manufacturer 41 = Roland,
-    /// family 6B 01, family number 00 00, revision 00 00 00 00: made-up values). The instrument
-    /// listens on every device ID and answers with the ID it was addressed by (0x10 when
-    /// addressed by the broadcast ID 0x7F). A Roland message with a wrong checksum gets no
-    /// answer and changes nothing; channel messages are kept for tests and get no answer.
-    /// Answers reach the recording input ports from the instrument's own thread.
+    /// A Roland-style instrument with the device ID 0x10 (17 in the program's settings). DT1
+    /// (0x12) writes data bytes into an address map, RQ1 (0x11) is answered with DT1 messages
+    /// read from that map (unwritten addresses read 0, at most 128 data bytes per message), and
+    /// the universal identity request F0 7E dev 06 01 F7, to its ID or to the broadcast ID 0x7F,
+    /// is answered with F0 7E 10 06 02 41 6B 01 00 00 00 00 00 00 F7 (manufacturer 41 = Roland,
+    /// family 6B 01, family number 00 00, revision 00 00 00 00: made-up values). Messages to
+    /// another device ID, and a Roland message with a wrong checksum, get no answer and change
+    /// nothing; channel messages get no answer. Answers reach the recording input ports from the
+    /// instrument's own thread.
     /// </summary>
     public static class Instrument
     {
         public const string PortName = "XLib Instrument";
-        public const byte BroadcastReplyDeviceId = 0x10;
+        public const byte DeviceId = 0x10;
+        private const byte BroadcastId = 0x7F;
         private static readonly byte[] IdentityData = { 0x41, 0x6B, 0x01, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
 
         private const byte DT1 = 0x12;
@@ -30,9 +31,7 @@ namespace Sanford.Multimedia.Midi.StandIn
         private const int MaxRequestSize = 1 << 20;
 
         private static readonly Dictionary<int, byte> memory = new Dictionary<int, byte>();
-        private static readonly List<ChannelMessage> channelMessages = new List<ChannelMessage>();
-        private static readonly BlockingCollection<object> answers = new BlockingCollection<object>();
-        private static volatile bool connected = true;
+        private static readonly BlockingCollection<SysExMessage> answers = new BlockingCollection<SysExMessage>();
 
         static Instrument()
         {
@@ -40,77 +39,16 @@ namespace Sanford.Multimedia.Midi.StandIn
             worker.Start();
         }
 
-        /// <summary>Test hook: false acts as an instrument switched off or unplugged (no answers).</summary>
-        public static bool Connected
-        {
-            get { return connected; }
-            set { connected = value; }
-        }
-
-        /// <summary>Test hook: a copy of the channel messages received so far, oldest first.</summary>
-        public static ChannelMessage[] ReceivedChannelMessages
-        {
-            get
-            {
-                lock (channelMessages)
-                {
-                    return channelMessages.ToArray();
-                }
-            }
-        }
-
-        /// <summary>Test hook: forgets the received channel messages.</summary>
-        public static void ClearReceivedChannelMessages()
-        {
-            lock (channelMessages)
-            {
-                channelMessages.Clear();
-            }
-        }
-
-        /// <summary>Test hook: forgets everything written by DT1 (all addresses read 0 again).</summary>
-        public static void ClearMemory()
-        {
-            lock (memory)
-            {
-                memory.Clear();
-            }
-        }
-
-        internal static void Receive(ChannelMessage message)
-        {
-            if (!connected)
-            {
-                return;
-            }
-            lock (channelMessages)
-            {
-                channelMessages.Add(message);
-            }
-        }
-
         internal static void Receive(byte[] m)
         {
-            if (!connected)
+            if (m.Length == 6 && m[1] == 0x7E && (m[2] == DeviceId || m[2] == BroadcastId) && m[3] == 0x06 && m[4] == 0x01)
             {
-                return;
-            }
-            for (int i = 1; i < m.Length - 1; i++)
-            {
-                if (m[i] > 0x7F)
-                {
-                    return;
-                }
-            }
-            if (m.Length == 6 && m[1] == 0x7E && m[3] == 0x06 && m[4] == 0x01)
-            {
-                byte dev = m[2] == 0x7F ? BroadcastReplyDeviceId : m[2];
-                var reply = new List<byte> { 0xF0, 0x7E, dev, 0x06, 0x02 };
+                var reply = new List<byte> { 0xF0, 0x7E, DeviceId, 0x06, 0x02 };
                 reply.AddRange(IdentityData);
                 reply.Add(0xF7);
                 answers.Add(new SysExMessage(reply.ToArray()));
             }
-            else if (m.Length >= 9 && m[1] == 0x41)
+            else if (m.Length >= 9 && m[1] == 0x41 && m[2] == DeviceId)
             {
                 ReceiveRoland(m);
             }
@@ -157,8 +95,8 @@ namespace Sanford.Multimedia.Midi.StandIn
 
         /// <summary>
         /// The index of the command byte. Roland model IDs are 00-prefixed when longer than one
-        /// byte (00 10, 00 00 6B), so the ID ends at its first non-zero byte; should the byte
-        /// after it not be a command, the first 0x11/0x12 at index 5 or 6 is taken instead.
+        /// byte (00 10, 00 00 6B), so the ID ends at its first non-zero byte; -1 when no command
+        /// follows it.
         /// </summary>
         private static int CommandIndex(byte[] m)
         {
@@ -168,18 +106,7 @@ namespace Sanford.Multimedia.Midi.StandIn
                 i++;
             }
             i++;
-            if (i < m.Length && IsCommand(m[i]))
-            {
-                return i;
-            }
-            for (i = 5; i <= 6 && i < m.Length; i++)
-            {
-                if (IsCommand(m[i]))
-                {
-                    return i;
-                }
-            }
-            return -1;
+            return i < m.Length && IsCommand(m[i]) ? i : -1;
         }
 
         private static bool IsCommand(byte b)
@@ -233,12 +160,9 @@ namespace Sanford.Multimedia.Midi.StandIn
         /// <summary>The instrument's thread: sends the answers, in order, to the input ports.</summary>
         private static void SendAnswers()
         {
-            foreach (object answer in answers.GetConsumingEnumerable())
+            foreach (SysExMessage answer in answers.GetConsumingEnumerable())
             {
-                if (connected)
-                {
-                    InputDevice.Deliver(answer);
-                }
+                InputDevice.Deliver(answer);
             }
         }
     }

@@ -47,17 +47,6 @@ namespace Sanford.Multimedia.Midi
 
         public int Data2 { get; }
 
-        /// <summary>The packed message: status | data1 &lt;&lt; 8 | data2 &lt;&lt; 16.</summary>
-        public int Message
-        {
-            get { return ((int)Command | MidiChannel) | (Data1 << 8) | (Data2 << 16); }
-        }
-
-        public override string ToString()
-        {
-            return Command + " ch " + MidiChannel + " " + Data1 + " " + Data2;
-        }
-
         private static void Check(int value, int max, string name)
         {
             if (value < 0 || value > max)
@@ -85,25 +74,10 @@ namespace Sanford.Multimedia.Midi
             data = (byte[])message.Clone();
         }
 
-        public int Length
-        {
-            get { return data.Length; }
-        }
-
-        public byte this[int index]
-        {
-            get { return data[index]; }
-        }
-
         /// <summary>A copy of the message's bytes.</summary>
         public byte[] GetBytes()
         {
             return (byte[])data.Clone();
-        }
-
-        public override string ToString()
-        {
-            return BitConverter.ToString(data).Replace('-', ' ');
         }
     }
 
@@ -125,16 +99,5 @@ namespace Sanford.Multimedia.Midi
         }
 
         public SysExMessage Message { get; }
-    }
-
-    /// <summary>An error that a port reports through its Error event.</summary>
-    public class ErrorEventArgs : EventArgs
-    {
-        public ErrorEventArgs(Exception error)
-        {
-            Error = error;
-        }
-
-        public Exception Error { get; }
     }
 }
