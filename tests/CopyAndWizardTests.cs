@@ -76,7 +76,7 @@ namespace XLib.Tests
             Ui.Call(to, "OnMouseDown", press);
             Assert.Equal(3, to.SelectedRows.Count);
             Ui.Call(to, "OnMouseUp", press);
-            Assert.Equal(1, to.SelectedRows.Count);
+            Assert.Single(to.SelectedRows);
             Assert.True(to.Rows[2].Selected);
 
             // An Arpeggio dropped on a Rhythm Pattern, and a record type that has no copy.

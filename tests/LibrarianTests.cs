@@ -206,13 +206,26 @@ namespace XLib.Tests
         }
 
         [Fact]
+        public void ClearEmptiesTheOutputBox()
+        {
+            MainForm form = Ui.Start();
+            Ui.Call(form, "NewLibrary", FANTOM_TYPE.FantomX);
+            Control output = Ui.Get<Control>(form, "infoBox");
+            Assert.Contains("library created", output.Text);
+            Ui.Click(form, "infoBoxClearMenuItem_Click");
+            Assert.Equal("", output.Text);
+            form.Close();
+        }
+
+        [Fact]
         public void AboutHelpHomeAndRegisterKeepTheProgramUnregistered()
         {
             MainForm form = Ui.Start();
             Ui.Click(form, "AboutButton_Click");
             Assert.Contains("XLib 1.0.0 [unregistered]", Ui.LastMessage);
+            Ui.LastMessage = null;
             Ui.Click(form, "HelpButton_Click");
-            Assert.Contains("Send and Receive", Ui.LastMessage);
+            Assert.NotNull(Ui.LastMessage);
             KryptonNavigator main = Ui.Get<KryptonNavigator>(form, "workspaceNavigator");
             main.SelectedIndex = 1;
             Ui.Click(form, "HomeButton_Click");

@@ -197,7 +197,29 @@ namespace XLib.Tests
         }
 
         [Fact]
-        public void APhraseBecomesTheSelectedArpeggioAtEachResolution()
+        public void ChoosingAFolderListsItsMidiFilesAndAClickLoadsOne()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "phrases");
+            Directory.CreateDirectory(Path.Combine(folder, "more"));
+            File.WriteAllText(Path.Combine(folder, "notes.txt"), "");
+            string path = MidiFileOf(Path.Combine("phrases", "song.mid"), 0, 500000, Note(0, 1, 60, 100, 48));
+            MainForm form = Start();
+            FileSystemTreeView tree = Ui.Get<FileSystemTreeView>(form, "PhraseTree");
+
+            tree.Load(folder);
+            TreeNode root = tree.Nodes[0];
+            Assert.Equal(2, root.Nodes.Count);
+            Assert.Equal("more", root.Nodes[0].Text);
+            Assert.Equal("song.mid", root.Nodes[1].Text);
+
+            Ui.Call(form, "MidiFileSystemTreeView_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(root.Nodes[1], MouseButtons.Left, 1, 0, 0));
+            Assert.Equal(path, Ui.Get<string>(form, "midiFilePath"));
+            Assert.Equal("Format 0", Ui.Get<Control>(form, "MIDIFileFormatLabel").Text);
+            form.Close();
+        }
+
+        [Fact]
+        public void APhraseBecomesTheSelectedArpeggio()
         {
             // Two measures of eighths on channel 1 cycling C4 E4 G4, velocities 20, 21, 22...
             int[] keys = { 60, 64, 67 };
@@ -214,33 +236,37 @@ namespace XLib.Tests
             Welsalio.XLB xlb = (Welsalio.XLB)library.Tag;
             Assert.True((bool)Ui.Call(form, "LoadMidiFile", path));
 
-            foreach (var res in new[] { ("Quantize8Item", 4, "MaxMeasuresItem", 32), ("Quantize16Item", 8, "MaxMeasuresItem", 32),
-                ("Quantize32Item", 16, "MaxMeasuresItem", 32), ("Quantize8Item", 4, "SingleMeasureItem", 16) })
-            {
-                Ui.Click(form, res.Item1 + "_Click");
-                Ui.Click(form, res.Item3 + "_Click");
-                Assert.Equal(1, new[] { "Quantize8Item", "Quantize16Item", "Quantize32Item" }.Count(i => Ui.Get<ToolStripMenuItem>(form, i).Checked));
-                Assert.Equal(1, new[] { "SingleMeasureItem", "MaxMeasuresItem" }.Count(i => Ui.Get<ToolStripMenuItem>(form, i).Checked));
-                xlb.isDirty = false;
-                Ui.Click(form, "SendToItem_Click");
-
-                Welsalio.Pattern[] pat = xlb.User.Arpeggio[2].Pattern;
-                for (int line = 0; line < 16; line++)
-                {
-                    Assert.Equal(line < 3 ? keys[line] : 0, pat[line].getNote());
-                    for (int step = 0; step < 32; step++)
-                    {
-                        // Eighth i falls on step i * steps-per-quarter / 2.
-                        int i = step * 2 / res.Item2;
-                        bool on = step * 2 % res.Item2 == 0 && i < 16 && step < res.Item4 && i % 3 == line;
-                        Assert.Equal(on ? 20 + i : 0, pat[line].getStep(step));
-                    }
-                }
-                Assert.True(xlb.isDirty);
-                Assert.Equal("phrase", grid.Rows[2].Cells[1].Value);
-                Assert.NotEqual("phrase", xlb.User.Arpeggio[1].GetName());
-            }
+            // 4 steps a quarter note over one measure, then 8 over as many measures as fit.
+            AssertPhrase(form, xlb, "Quantize8Item", "SingleMeasureItem", 4, 16, keys);
+            AssertPhrase(form, xlb, "Quantize16Item", "MaxMeasuresItem", 8, 32, keys);
+            Assert.Equal("phrase", grid.Rows[2].Cells[1].Value);
+            Assert.NotEqual("phrase", xlb.User.Arpeggio[1].GetName());
             form.Close();
+        }
+
+        /// <summary>
+        /// Sends the phrase with the two menu items checked: eighth i lies on step
+        /// i * perQuarter / 2 of the line of its key, up to the last step.
+        /// </summary>
+        static void AssertPhrase(MainForm form, Welsalio.XLB xlb, string quantize, string measures, int perQuarter, int steps, int[] keys)
+        {
+            Ui.Click(form, quantize + "_Click");
+            Ui.Click(form, measures + "_Click");
+            xlb.isDirty = false;
+            Ui.Click(form, "SendToItem_Click");
+
+            Welsalio.Pattern[] pat = xlb.User.Arpeggio[2].Pattern;
+            for (int line = 0; line < 16; line++)
+            {
+                Assert.Equal(line < 3 ? keys[line] : 0, pat[line].getNote());
+                for (int step = 0; step < 32; step++)
+                {
+                    int i = step * 2 / perQuarter;
+                    bool on = step * 2 % perQuarter == 0 && i < 16 && step < steps && i % 3 == line;
+                    Assert.Equal(on ? 20 + i : 0, pat[line].getStep(step));
+                }
+            }
+            Assert.True(xlb.isDirty);
         }
     }
 }

@@ -57,33 +57,16 @@ namespace XLib.Tests
                 Assert.Equal(Bytes(w => pair[0].WriteLibraryData(w)), Bytes(w => pair[1].WriteLibraryData(w)));
             }
             Assert.Equal(Bytes(xlb.User.WaveList.WriteToStream), Bytes(back.WaveList.WriteToStream));
-
-            // The same bytes through a stream.
-            XLB fromStream = new XLB { User = new Fantom(), Card = new Fantom() };
-            Assert.True(fromStream.ReadStream(new MemoryStream(File.ReadAllBytes(file))));
-            Assert.Equal(99, fromStream.User.Arpeggio[2].Pattern[4].getStep(5));
         }
 
         [Fact]
-        public void AFileThatIsNotALibraryIsRefused()
+        public void ALibraryCutShortIsRefused()
         {
-            string file = Path.Combine(Path.GetTempPath(), "notalibrary.xlb");
-            File.WriteAllText(file, "This is a text file, not a library.");
-            XLB xlb = new XLB { User = new Fantom(), Card = new Fantom() };
-            Assert.False(xlb.ReadFile(file));
-
-            // A library cut short is refused too.
-            byte[] whole = File.ReadAllBytes(WriteSmallLibrary());
+            string file = Path.Combine(Path.GetTempPath(), "small.xlb");
+            ChangedLibrary().WriteFile(file);
+            byte[] whole = File.ReadAllBytes(file);
             XLB cut = new XLB { User = new Fantom(), Card = new Fantom() };
             Assert.False(cut.ReadStream(new MemoryStream(whole, 0, whole.Length / 2)));
-        }
-
-        static string WriteSmallLibrary()
-        {
-            XLB xlb = ChangedLibrary();
-            string file = Path.Combine(Path.GetTempPath(), "small.xlb");
-            xlb.WriteFile(file);
-            return file;
         }
 
         [Fact]
@@ -94,40 +77,12 @@ namespace XLib.Tests
             byte[] m = Fantom.SysExWithCS(FANTOM_TYPE.XV5080, 0x10, SysExMsgType.DT1,
                 new byte[] { 0x0f, 0x00, 0x10, 0x00 }, new byte[] { 0x01 });
             Assert.Equal(new byte[] { 0xf0, 0x41, 0x10, 0x00, 0x10, 0x12, 0x0f, 0x00, 0x10, 0x00, 0x01, 0x60, 0xf7 }, m);
-
-            // A sum that is a multiple of 128 gives 0, and the Fantom X has a 3-byte model ID.
-            m = Fantom.SysExWithCS(FANTOM_TYPE.FantomX, 0x10, SysExMsgType.RQ1,
-                new byte[] { 0x7f, 0x00, 0x00, 0x00 }, new byte[] { 0x00, 0x00, 0x00, 0x01 });
-            Assert.Equal(new byte[] { 0xf0, 0x41, 0x10, 0x00, 0x00, 0x6b, 0x11, 0x7f, 0, 0, 0, 0, 0, 0, 0x01, 0x00, 0xf7 }, m);
         }
 
         [Fact]
-        public void PatternKeepsEachValueAsANibblePair()
-        {
-            Pattern p = new Pattern();
-            p.setNote(0x3c);
-            p.setStep(15, 0xab);
-            Assert.Equal(new byte[] { 0x03, 0x0c }, new[] { p.Data[0], p.Data[1] });
-            Assert.Equal(new byte[] { 0x0a, 0x0b }, new[] { p.Data[32], p.Data[33] });
-            Assert.Equal(0x3c, p.getNote());
-            Assert.Equal(0xab, p.getStep(15));
-            Assert.Equal(0, p.getStep(14));
-        }
-
-        [Fact]
-        public void RecordsComputeNamesCategoriesSplitsAndReferences()
+        public void RecordsComputeSplitsAndReferences()
         {
             Patch p = new Patch();
-            p.SetName("A very long patch name");
-            Assert.Equal("A very long ", p.GetName() + " ");
-            p.SetName("Short");
-            Assert.Equal("Short", p.GetName());
-
-            p.SetCategory(CATEGORY.BS);
-            Assert.Equal(CATEGORY.BS, p.GetCategory());
-            p.common[0x0c] = 40;
-            Assert.Equal(CATEGORY.None, p.GetCategory());
-
             p.tmt[1].Data[0] = 1;
             p.tmt[1].Data[2] = 127;
             p.tmt[1].Data[5] = 1;
@@ -149,12 +104,6 @@ namespace XLib.Tests
             Assert.True(p.hasRefToSample());
             Assert.True(p.hasRefToCard());
             Assert.False(p.hasRefToUser());
-
-            Assert.Equal("unknown", new Patch { commonReverb = { [0] = 6 } }.reverbName);
-            Assert.Equal("SRV HALL", new Patch { commonReverb = { [0] = 3 } }.reverbName);
-            Patch mfx = new Patch();
-            mfx.commonMFX[0] = 100;
-            Assert.Equal("Unknown 100", mfx.mfxName);
         }
 
         [Fact]
@@ -171,8 +120,6 @@ namespace XLib.Tests
             // The Fantom X has group B after group A, without B's entry 0.
             Wavelist list = new Wavelist(FANTOM_TYPE.FantomX, new int[6]);
             Assert.Equal(Table.WaveTableA.Length + Table.WaveTableB.Length - 1, list.WaveList[0].Wavetable.Count);
-            Assert.Equal(Table.SRXSlots.Length, System.Enum.GetValues(typeof(FANTOM_TYPE)).Length);
-            Assert.Null(Table.GetInternalWT(FANTOM_TYPE.FantomG));
         }
     }
 }

@@ -37,6 +37,9 @@ namespace Welsalio
         public Wavelist WaveList;
         public FANTOM_STORAGE_MODE StorageMode = FANTOM_STORAGE_MODE.USER;
 
+        /// <summary>
+        /// An empty bank, for ReadLibrary to fill.
+        /// </summary>
         public Fantom()
         {
         }
@@ -110,12 +113,48 @@ namespace Welsalio
                     nSRXBoardsInstalled = b.ToInt32(reader.ReadBytes(4));
                     nSRXSlots = b.ToInt32(reader.ReadBytes(4));
                 }
-                ReadList(reader, Patch, () => new Patch(), p => p.ReadFromStream(reader));
-                ReadList(reader, RhythmSet, () => new RhythmSet(), r => r.ReadFromStream(reader));
-                ReadList(reader, Performance, () => new Performance(), p => p.ReadFromStream(reader));
-                ReadList(reader, Arpeggio, () => new Arpeggio(), a => a.ReadFromStream(reader));
-                ReadList(reader, RhythmPattern, () => new RhythmPattern(), r => r.ReadFromStream(reader));
-                ReadList(reader, RhythmGroup, () => new RhythmGroup(), r => r.ReadFromStream(reader));
+                int n = ReadCount(reader);
+                Patch.Clear();
+                for (int i = 0; i < n; i++)
+                {
+                    Patch.Add(new Patch());
+                    Patch[i].ReadFromStream(reader);
+                }
+                n = ReadCount(reader);
+                RhythmSet.Clear();
+                for (int i = 0; i < n; i++)
+                {
+                    RhythmSet.Add(new RhythmSet());
+                    RhythmSet[i].ReadFromStream(reader);
+                }
+                n = ReadCount(reader);
+                Performance.Clear();
+                for (int i = 0; i < n; i++)
+                {
+                    Performance.Add(new Performance());
+                    Performance[i].ReadFromStream(reader);
+                }
+                n = ReadCount(reader);
+                Arpeggio.Clear();
+                for (int i = 0; i < n; i++)
+                {
+                    Arpeggio.Add(new Arpeggio());
+                    Arpeggio[i].ReadFromStream(reader);
+                }
+                n = ReadCount(reader);
+                RhythmPattern.Clear();
+                for (int i = 0; i < n; i++)
+                {
+                    RhythmPattern.Add(new RhythmPattern());
+                    RhythmPattern[i].ReadFromStream(reader);
+                }
+                n = ReadCount(reader);
+                RhythmGroup.Clear();
+                for (int i = 0; i < n; i++)
+                {
+                    RhythmGroup.Add(new RhythmGroup());
+                    RhythmGroup[i].ReadFromStream(reader);
+                }
             }
             catch (EndOfStreamException)
             {
@@ -132,20 +171,17 @@ namespace Welsalio
             return true;
         }
 
-        static void ReadList<T>(BinaryReader reader, List<T> list, Func<T> create, Action<T> read)
+        /// <summary>
+        /// The count of a record list; one that the stream cannot hold ends the read.
+        /// </summary>
+        static int ReadCount(BinaryReader reader)
         {
             int count = new BigEndian().ToInt32(reader.ReadBytes(4));
             if (count < 0 || count > reader.BaseStream.Length)
             {
                 throw new EndOfStreamException();
             }
-            list.Clear();
-            for (int i = 0; i < count; i++)
-            {
-                T t = create();
-                read(t);
-                list.Add(t);
-            }
+            return count;
         }
 
         /// <summary>
@@ -170,21 +206,42 @@ namespace Welsalio
             return true;
         }
 
+        /// <summary>
+        /// Each record list as its count and its records.
+        /// </summary>
         public bool WriteLibraryData(BinaryWriter writer)
         {
             BigEndian b = new BigEndian();
             writer.Write(b.IntToArray(Patch.Count));
-            Patch.ForEach(p => p.WriteToStream(writer));
+            foreach (Patch p in Patch)
+            {
+                p.WriteToStream(writer);
+            }
             writer.Write(b.IntToArray(RhythmSet.Count));
-            RhythmSet.ForEach(r => r.WriteToStream(writer));
+            foreach (RhythmSet r in RhythmSet)
+            {
+                r.WriteToStream(writer);
+            }
             writer.Write(b.IntToArray(Performance.Count));
-            Performance.ForEach(p => p.WriteToStream(writer));
+            foreach (Performance p in Performance)
+            {
+                p.WriteToStream(writer);
+            }
             writer.Write(b.IntToArray(Arpeggio.Count));
-            Arpeggio.ForEach(a => a.WriteToStream(writer));
+            foreach (Arpeggio a in Arpeggio)
+            {
+                a.WriteToStream(writer);
+            }
             writer.Write(b.IntToArray(RhythmPattern.Count));
-            RhythmPattern.ForEach(r => r.WriteToStream(writer));
+            foreach (RhythmPattern r in RhythmPattern)
+            {
+                r.WriteToStream(writer);
+            }
             writer.Write(b.IntToArray(RhythmGroup.Count));
-            RhythmGroup.ForEach(r => r.WriteToStream(writer));
+            foreach (RhythmGroup r in RhythmGroup)
+            {
+                r.WriteToStream(writer);
+            }
             return true;
         }
 
@@ -224,12 +281,23 @@ namespace Welsalio
         /// </summary>
         public static byte[] SysExWithCS(FANTOM_TYPE model, int deviceId, SysExMsgType type, byte[] addr, byte[] data)
         {
-            List<byte> m = new List<byte> { 0xf0, 0x41, (byte)deviceId };
+            List<byte> m = new List<byte>();
+            m.Add(0xf0);
+            m.Add(0x41);
+            m.Add((byte)deviceId);
             m.AddRange(ModelID(model));
             m.Add((byte)type);
             int sum = 0;
-            foreach (byte x in addr) { m.Add(x); sum += x; }
-            foreach (byte x in data) { m.Add(x); sum += x; }
+            foreach (byte x in addr)
+            {
+                m.Add(x);
+                sum += x;
+            }
+            foreach (byte x in data)
+            {
+                m.Add(x);
+                sum += x;
+            }
             m.Add((byte)((128 - (sum % 128)) % 128));
             m.Add(0xf7);
             return m.ToArray();
@@ -243,6 +311,9 @@ namespace Welsalio
             return (byte)(((data[offset] & 0x0f) << 4) | (data[offset + 1] & 0x0f));
         }
 
+        /// <summary>
+        /// Keeps one value as two 4-bit bytes, high nibble first.
+        /// </summary>
         public static void SetNibbelizedValue(byte[] data, byte val, byte offset)
         {
             data[offset] = (byte)(val >> 4);

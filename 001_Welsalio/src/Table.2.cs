@@ -32,6 +32,9 @@ namespace Welsalio
 
         static public string[] reverbNames = { "OFF", "REVERB", "SRV ROOM", "SRV HALL", "SRV PLATE", "GM2 REVERB" };
 
+        /// <summary>
+        /// Fills the wave lists with one placeholder name a wave.
+        /// </summary>
         static Table()
         {
             WaveTableA = Waves("PCM-A", 1083);
@@ -61,6 +64,9 @@ namespace Welsalio
             SRXSlots = new int[] { 4, 4, 1, 6, 1, 1, 0, 1, 0, 1, 2, 2, 2, 4, 2, 4, 0 };
         }
 
+        /// <summary>
+        /// Placeholder names, the prefix and the number of each wave.
+        /// </summary>
         static string[] Waves(string prefix, int count)
         {
             string[] names = new string[count];

@@ -14,6 +14,9 @@ namespace XLib {
         public DragNDropGrid SourceGrid;
         public int SourceRow;
 
+        /// <summary>
+        /// The grid and its row.
+        /// </summary>
         public DragNDropSingleEventArgs(DragNDropGrid grid, int row) {
             Grid = grid;
             Row = row;
@@ -37,6 +40,9 @@ namespace XLib {
         Rectangle dragBox = Rectangle.Empty;
         MouseEventArgs heldPress;
 
+        /// <summary>
+        /// Rows can be dropped on the grid.
+        /// </summary>
         public DragNDropGrid() {
             AllowDrop = true;
         }
@@ -60,6 +66,9 @@ namespace XLib {
             }
         }
 
+        /// <summary>
+        /// Moving the pressed mouse out of the drag box starts the drag of the selected rows.
+        /// </summary>
         protected override void OnMouseMove(MouseEventArgs e) {
             base.OnMouseMove(e);
             if ((e.Button & MouseButtons.Left) != 0 && dragBox != Rectangle.Empty && !dragBox.Contains(e.X, e.Y)) {
@@ -68,6 +77,9 @@ namespace XLib {
             }
         }
 
+        /// <summary>
+        /// A held press that started no drag selects its row.
+        /// </summary>
         protected override void OnMouseUp(MouseEventArgs e) {
             if (heldPress != null && dragBox != Rectangle.Empty) {
                 base.OnMouseDown(heldPress);
@@ -77,12 +89,18 @@ namespace XLib {
             dragBox = Rectangle.Empty;
         }
 
+        /// <summary>
+        /// Rows of a DragNDropGrid can be dropped on a row.
+        /// </summary>
         protected override void OnDragOver(DragEventArgs e) {
             base.OnDragOver(e);
             DragNDropGrid source = (DragNDropGrid)e.Data.GetData(typeof(DragNDropGrid));
             e.Effect = source != null && TargetRow(e) >= 0 ? DragDropEffects.Copy : DragDropEffects.None;
         }
 
+        /// <summary>
+        /// The dragged rows are dropped from the row under the mouse on.
+        /// </summary>
         protected override void OnDragDrop(DragEventArgs e) {
             base.OnDragDrop(e);
             DragNDropGrid source = (DragNDropGrid)e.Data.GetData(typeof(DragNDropGrid));
@@ -94,6 +112,9 @@ namespace XLib {
 
         bool rowHeaderDoubleClicked;
 
+        /// <summary>
+        /// Notes that the framework raised the row header double-click itself.
+        /// </summary>
         protected override void OnRowHeaderMouseDoubleClick(DataGridViewCellMouseEventArgs e) {
             rowHeaderDoubleClicked = true;
             base.OnRowHeaderMouseDoubleClick(e);
@@ -124,6 +145,9 @@ namespace XLib {
             return rows;
         }
 
+        /// <summary>
+        /// The row under the mouse, or -1.
+        /// </summary>
         int TargetRow(DragEventArgs e) {
             Point p = PointToClient(new Point(e.X, e.Y));
             return HitTest(p.X, p.Y).RowIndex;

@@ -1,16 +1,22 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace XLib {
-    // A tree of a folder's sub folders and files; a node's Tag is its full path, a folder's
-    // content is read when it is first expanded.
+    /// <summary>
+    /// A tree of a folder's sub folders and files; a node's Tag is its full path, a folder's
+    /// content is read when it is first expanded.
+    /// </summary>
     public class FileSystemTreeView : TreeView {
-        // File patterns separated by ';', as "*.mid;*.kar", of any case.
-        public string SearchPattern { get; set; } = "*.*";
-        public bool ShowFiles { get; set; } = true;
+        /// <summary>
+        /// File patterns separated by ';', as "*.mid;*.kar", of any case.
+        /// </summary>
+        public string SearchPattern = "*.*";
+        public bool ShowFiles = true;
 
+        /// <summary>
+        /// Shows the folder as the root, expanded.
+        /// </summary>
         public void Load(string folder) {
             BeginUpdate();
             Nodes.Clear();
@@ -21,37 +27,67 @@ namespace XLib {
             EndUpdate();
         }
 
-        // The full path of a file node; null for a folder node or none.
+        /// <summary>
+        /// The full path of a file node; null for a folder node or none.
+        /// </summary>
         public static string FilePath(TreeNode node) {
-            string path = node == null ? null : node.Tag as string;
-            return path != null && File.Exists(path) ? path : null;
+            string path = null;
+            if (node != null) {
+                path = node.Tag as string;
+            }
+            if (path != null && File.Exists(path)) {
+                return path;
+            }
+            return null;
         }
 
+        /// <summary>
+        /// A folder node holds a placeholder with no Tag until it is expanded.
+        /// </summary>
         static TreeNode NewNode(string path, bool folder) {
             TreeNode node = new TreeNode(Path.GetFileName(path));
             node.Tag = path;
             if (folder) {
-                node.Nodes.Add(new TreeNode()); // placeholder (no Tag) until expanded
+                node.Nodes.Add(new TreeNode());
             }
             return node;
         }
 
+        /// <summary>
+        /// Whether the file's name ends with one of the search patterns.
+        /// </summary>
+        bool Matches(string file) {
+            foreach (string p in SearchPattern.Split(';')) {
+                string ext = p.Trim().TrimStart('*');
+                if (ext == ".*" || file.EndsWith(ext, StringComparison.OrdinalIgnoreCase)) {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// A folder's sub folders and matching files, each sorted by name, replace its
+        /// placeholder; a folder that cannot be read shows empty.
+        /// </summary>
         protected override void OnBeforeExpand(TreeViewCancelEventArgs e) {
             TreeNode node = e.Node;
             if (node.Nodes.Count == 1 && node.Nodes[0].Tag == null) {
                 node.Nodes.Clear();
-                string[] ext = SearchPattern.Split(';').Select(p => p.Trim().TrimStart('*')).ToArray();
                 try {
-                    foreach (string d in Directory.GetDirectories((string)node.Tag).OrderBy(d => d)) {
+                    string[] dirs = Directory.GetDirectories((string)node.Tag);
+                    Array.Sort(dirs);
+                    foreach (string d in dirs) {
                         node.Nodes.Add(NewNode(d, true));
                     }
-                    foreach (string f in Directory.GetFiles((string)node.Tag).OrderBy(f => f)) {
-                        if (ShowFiles && ext.Any(x => x == ".*" || f.EndsWith(x, StringComparison.OrdinalIgnoreCase))) {
+                    string[] files = Directory.GetFiles((string)node.Tag);
+                    Array.Sort(files);
+                    foreach (string f in files) {
+                        if (ShowFiles && Matches(f)) {
                             node.Nodes.Add(NewNode(f, false));
                         }
                     }
                 } catch (Exception) {
-                    // A folder that cannot be read shows empty.
                 }
             }
             base.OnBeforeExpand(e);

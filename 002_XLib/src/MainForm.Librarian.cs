@@ -20,15 +20,17 @@ namespace XLib {
         Label splashLabel;
         DataGridView MonitorGrid;
         int printRow;
+        DataGridView printGrid;
 
         /// <summary>
         /// Every message box and input box of the librarian goes through these.
         /// </summary>
-        internal Func<string, string, MessageBoxButtons, DialogResult> messageBox =
-            (text, caption, buttons) => MessageBox.Show(text, caption, buttons);
-        internal Func<string, string, string> inputBox =
-            (prompt, title) => Microsoft.VisualBasic.Interaction.InputBox(prompt, title, "");
+        internal Func<string, string, MessageBoxButtons, DialogResult> messageBox = MessageBox.Show;
+        internal Func<string, string, string> inputBox = InputBox;
 
+        /// <summary>
+        /// Builds the window, the monitor grid, the Wizard's category menus and the player.
+        /// </summary>
         public MainForm(string[] args) {
             InitializeComponent();
             context = SynchronizationContext.Current;
@@ -64,6 +66,9 @@ namespace XLib {
 
         #region Start and end
 
+        /// <summary>
+        /// Applies the settings: palette, monitor switch, Auto Play, the ports, and the libraries to reopen.
+        /// </summary>
         private void MainForm_Load(object sender, EventArgs e) {
             string palette = Properties.Settings.Default.GlobalPaletteMode;
             PaletteModeManager mode;
@@ -87,6 +92,9 @@ namespace XLib {
             UpdateOptions();
         } //MainForm_Load
 
+        /// <summary>
+        /// Opens the libraries named on the command line and starts the online check.
+        /// </summary>
         private void MainForm_Shown(object sender, EventArgs e) {
             FormShown = true;
             if (startArgs != null) {
@@ -122,16 +130,25 @@ namespace XLib {
             Properties.Settings.Default.openLibraries = string.Join("|", open.ToArray());
         } //MainForm_FormClosing
 
+        /// <summary>
+        /// Stops the player, closes the ports and saves the settings.
+        /// </summary>
         private void MainForm_FormClosed(object sender, FormClosedEventArgs e) {
             StopPlayer();
             ClosePorts();
             Properties.Settings.Default.Save();
         } //MainForm_FormClosed
 
+        /// <summary>
+        /// Closes the window; a changed library asks first.
+        /// </summary>
         private void exitAppButton_Click(object sender, EventArgs e) {
             Close();
         }
 
+        /// <summary>
+        /// As exitAppButton_Click.
+        /// </summary>
         private void buttonSpecExit_Click(object sender, EventArgs e) {
             Close();
         }
@@ -140,6 +157,9 @@ namespace XLib {
 
         #region Library pages
 
+        /// <summary>
+        /// The library pages of both workspaces.
+        /// </summary>
         IEnumerable<KryptonPage> LibraryPages() {
             List<KryptonPage> pages = new List<KryptonPage>();
             pages.AddRange(targetWorkspace.AllPages());
@@ -195,14 +215,17 @@ namespace XLib {
                     types.Pages.Add(typePage);
                     FillGrid(grid);
                 }
-                types.SelectedPageChanged += delegate { updateHeaderGroups(GetActiveGrid(activeWorkspace)); UpdateOptions(); };
+                types.SelectedPageChanged += page_SelectedPageChanged;
                 bankPage.Controls.Add(types);
                 banks.Pages.Add(bankPage);
             }
-            banks.SelectedPageChanged += delegate { updateHeaderGroups(GetActiveGrid(activeWorkspace)); UpdateOptions(); };
+            banks.SelectedPageChanged += page_SelectedPageChanged;
             page.Controls.Add(banks);
 
-            KryptonWorkspaceCell cell = activeWorkspace.ActiveCell ?? activeWorkspace.FirstCell();
+            KryptonWorkspaceCell cell = activeWorkspace.ActiveCell;
+            if (cell == null) {
+                cell = activeWorkspace.FirstCell();
+            }
             if (cell == null) {
                 cell = new KryptonWorkspaceCell();
                 activeWorkspace.Root.Children.Add(cell);
@@ -215,6 +238,9 @@ namespace XLib {
             return page;
         } //AddLibraryPage
 
+        /// <summary>
+        /// A grid for one record type of one bank, with the columns that type shows.
+        /// </summary>
         DragNDropGrid CreateGrid(string type, Fantom bank, XLB xlb) {
             DragNDropGrid grid = new DragNDropGrid();
             grid.Dock = DockStyle.Fill;
@@ -247,11 +273,37 @@ namespace XLib {
             grid.Columns[0].Tag = bank;
             grid.Columns[3].Tag = xlb;
             grid.RowDropped += grid_RowDropped;
-            grid.SelectionChanged += delegate { if (!isOpeningXLB && !Disposing && grid.Parent != null) { updateHeaderGroups(grid); UpdateOptions(); } };
+            grid.SelectionChanged += grid_SelectionChanged;
             grid.RowHeaderMouseDoubleClick += grid_RowHeaderMouseDoubleClick;
-            grid.Enter += delegate { activeWorkspace = IsIn(grid, sourceWorkspace) ? sourceWorkspace : targetWorkspace; };
+            grid.Enter += grid_Enter;
             return grid;
         } //CreateGrid
+
+        /// <summary>
+        /// The header groups and the buttons follow the grid's selection.
+        /// </summary>
+        private void grid_SelectionChanged(object sender, EventArgs e) {
+            DragNDropGrid grid = (DragNDropGrid)sender;
+            if (!isOpeningXLB && !Disposing && grid.Parent != null) {
+                updateHeaderGroups(grid);
+                UpdateOptions();
+            }
+        }
+
+        /// <summary>
+        /// The workspace of the grid that gets the focus is the active one.
+        /// </summary>
+        private void grid_Enter(object sender, EventArgs e) {
+            activeWorkspace = IsIn((Control)sender, sourceWorkspace) ? sourceWorkspace : targetWorkspace;
+        }
+
+        /// <summary>
+        /// Another bank, record type or library page: the header groups and the buttons follow.
+        /// </summary>
+        private void page_SelectedPageChanged(object sender, EventArgs e) {
+            updateHeaderGroups(GetActiveGrid(activeWorkspace));
+            UpdateOptions();
+        }
 
         /// <summary>
         /// The Rhythm Keys grid shows the keys of the newly selected set.
@@ -262,6 +314,9 @@ namespace XLib {
             }
         }
 
+        /// <summary>
+        /// Whether the control lies within the parent.
+        /// </summary>
         static bool IsIn(Control c, Control parent) {
             for (; c != null; c = c.Parent) {
                 if (c == parent) {
@@ -271,6 +326,9 @@ namespace XLib {
             return false;
         }
 
+        /// <summary>
+        /// The record type a grid shows: the text of its page.
+        /// </summary>
         static string GridType(DataGridView grid) {
             return grid.Parent.Text;
         }
@@ -291,6 +349,9 @@ namespace XLib {
             }
         }
 
+        /// <summary>
+        /// One row a record.
+        /// </summary>
         void FillGrid(DragNDropGrid grid) {
             grid.Rows.Clear();
             int n = RecordCount(grid);
@@ -313,16 +374,32 @@ namespace XLib {
             return 0;
         }
 
+        /// <summary>
+        /// The kinds of memory a record refers to, as a list.
+        /// </summary>
         static string References(bool sample, bool multiSample, bool srx, bool user, bool card) {
             List<string> r = new List<string>();
-            if (sample) r.Add("Sample");
-            if (multiSample) r.Add("MultiSample");
-            if (srx) r.Add("SRX");
-            if (user) r.Add("User");
-            if (card) r.Add("Card");
+            if (sample) {
+                r.Add("Sample");
+            }
+            if (multiSample) {
+                r.Add("MultiSample");
+            }
+            if (srx) {
+                r.Add("SRX");
+            }
+            if (user) {
+                r.Add("User");
+            }
+            if (card) {
+                r.Add("Card");
+            }
             return string.Join(", ", r.ToArray());
         }
 
+        /// <summary>
+        /// The key's note name, as C#1.
+        /// </summary>
         static string NoteName(int key) {
             string[] names = { "C", "C#", "D", "D#", "E", "F", "F#", "G", "G#", "A", "A#", "B" };
             return names[key % 12] + (key / 12 - 1).ToString();
@@ -378,6 +455,9 @@ namespace XLib {
             return grid == null ? null : (KryptonPage)grid.Parent;
         }
 
+        /// <summary>
+        /// The grid of the record type shown in the active library.
+        /// </summary>
         private DragNDropGrid GetActiveTypeGrid() {
             return GetActiveGrid(activeWorkspace);
         }
@@ -399,6 +479,9 @@ namespace XLib {
             return type == null ? null : (DragNDropGrid)type.Controls[0];
         }
 
+        /// <summary>
+        /// Each header group shows its workspace's library, bank, record type and selection.
+        /// </summary>
         private void updateHeaderGroups(DragNDropGrid grid) {
             foreach (KryptonWorkspace ws in new KryptonWorkspace[] { targetWorkspace, sourceWorkspace }) {
                 KryptonHeaderGroup header = ws == targetWorkspace ? targetHeaderGroup : sourceHeaderGroup;
@@ -438,41 +521,65 @@ namespace XLib {
             playRibbonButton.Enabled = stopRibbonButton.Enabled = midi;
         } //UpdateOptions
 
+        /// <summary>
+        /// The Target half is the active one.
+        /// </summary>
         private void targetWorkspace_Enter(object sender, EventArgs e) {
             activeWorkspace = targetWorkspace;
             updateHeaderGroups(GetActiveGrid(activeWorkspace));
             UpdateOptions();
         }
 
+        /// <summary>
+        /// The Source half is the active one.
+        /// </summary>
         private void sourceWorkspace_Enter(object sender, EventArgs e) {
             activeWorkspace = sourceWorkspace;
             updateHeaderGroups(GetActiveGrid(activeWorkspace));
             UpdateOptions();
         }
 
+        /// <summary>
+        /// A new cell's page changes update the header groups and the buttons.
+        /// </summary>
         private void targetWorkspace_WorkspaceCellAdding(object sender, WorkspaceCellEventArgs e) {
-            e.Cell.SelectedPageChanged += delegate { updateHeaderGroups(GetActiveGrid(activeWorkspace)); UpdateOptions(); };
+            e.Cell.SelectedPageChanged += page_SelectedPageChanged;
         }
 
+        /// <summary>
+        /// As targetWorkspace_WorkspaceCellAdding.
+        /// </summary>
         private void sourceWorkspace_WorkspaceCellAdding(object sender, WorkspaceCellEventArgs e) {
             targetWorkspace_WorkspaceCellAdding(sender, e);
         }
 
+        /// <summary>
+        /// The header groups and the buttons follow a removed cell.
+        /// </summary>
         private void targetWorkspace_WorkspaceCellRemoved(object sender, WorkspaceCellEventArgs e) {
             updateHeaderGroups(null);
             UpdateOptions();
         }
 
+        /// <summary>
+        /// As targetWorkspace_WorkspaceCellRemoved.
+        /// </summary>
         private void sourceWorkspace_WorkspaceCellRemoved(object sender, WorkspaceCellEventArgs e) {
             targetWorkspace_WorkspaceCellRemoved(sender, e);
         }
 
+        /// <summary>
+        /// Another page in the Source half makes it the active one.
+        /// </summary>
         private void sourceWorkspace_ActivePageChanged(object sender, ActivePageChangedEventArgs e) {
             activeWorkspace = sourceWorkspace;
             updateHeaderGroups(GetActiveGrid(sourceWorkspace));
             UpdateOptions();
         }
 
+        /// <summary>
+        /// As sourceWorkspace_ActivePageChanged.
+        /// </summary>
         private void sourceWorkspace_ActiveCellChanged(object sender, ActiveCellChangedEventArgs e) {
             sourceWorkspace_ActivePageChanged(sender, null);
         }
@@ -481,6 +588,9 @@ namespace XLib {
 
         #region New, Open, Save, Close
 
+        /// <summary>
+        /// A library of init records for the model, as a new page of the active workspace.
+        /// </summary>
         internal KryptonPage NewLibrary(FANTOM_TYPE model) {
             XLB xlb = new XLB();
             xlb.User = new Fantom(model, FANTOM_STORAGE_MODE.USER);
@@ -523,10 +633,16 @@ namespace XLib {
             }
         }
 
+        /// <summary>
+        /// As newRibbonButton_Click.
+        /// </summary>
         private void newQATButton_Click(object sender, EventArgs e) {
             newRibbonButton_Click(sender, e);
         }
 
+        /// <summary>
+        /// As newRibbonButton_Click.
+        /// </summary>
         private void newAppButton_Click(object sender, EventArgs e) {
             newRibbonButton_Click(sender, e);
         }
@@ -554,9 +670,11 @@ namespace XLib {
             return AddLibraryPage(xlb, Path.GetFileName(fileName));
         }
 
+        /// <summary>
+        /// Opens the libraries chosen in the file dialog.
+        /// </summary>
         private void openRibbonButton_Click(object sender, EventArgs e) {
             openFileDialog.FilterIndex = 1;
-            openFileDialog.Multiselect = true;
             if (openFileDialog.ShowDialog(this) == DialogResult.OK) {
                 foreach (string f in openFileDialog.FileNames) {
                     OpenLibrary(f);
@@ -564,10 +682,16 @@ namespace XLib {
             }
         }
 
+        /// <summary>
+        /// As openRibbonButton_Click.
+        /// </summary>
         private void openQATButton_Click(object sender, EventArgs e) {
             openRibbonButton_Click(sender, e);
         }
 
+        /// <summary>
+        /// As openRibbonButton_Click.
+        /// </summary>
         private void openAppButton_Click(object sender, EventArgs e) {
             openRibbonButton_Click(sender, e);
         }
@@ -583,7 +707,6 @@ namespace XLib {
             XLB xlb = (XLB)page.Tag;
             string fileName = xlb.FileName;
             if (saveAs || fileName == null) {
-                saveFileDialog.Filter = "XLib Librarian (*.xlb)|*.xlb";
                 saveFileDialog.FileName = page.Text.EndsWith(".xlb") ? page.Text : page.Text + ".xlb";
                 if (saveFileDialog.ShowDialog(this) != DialogResult.OK) {
                     return false;
@@ -593,6 +716,9 @@ namespace XLib {
             return SaveLibraryAs(page, fileName);
         }
 
+        /// <summary>
+        /// Writes the library to the file; it is no longer dirty and the page shows the file's name.
+        /// </summary>
         internal bool SaveLibraryAs(KryptonPage page, string fileName) {
             XLB xlb = (XLB)page.Tag;
             bool ok = false;
@@ -612,30 +738,51 @@ namespace XLib {
             return true;
         }
 
+        /// <summary>
+        /// Saves the active library.
+        /// </summary>
         private void saveRibbonButton_Click(object sender, EventArgs e) {
             SaveLibrary(GetActiveLibraryPage(), false);
         }
 
+        /// <summary>
+        /// As saveRibbonButton_Click.
+        /// </summary>
         private void saveQATButton_Click(object sender, EventArgs e) {
             saveRibbonButton_Click(sender, e);
         }
 
+        /// <summary>
+        /// As saveRibbonButton_Click.
+        /// </summary>
         private void saveAppButton_Click(object sender, EventArgs e) {
             saveRibbonButton_Click(sender, e);
         }
 
+        /// <summary>
+        /// Saves the active library under a name that the dialog asks for.
+        /// </summary>
         private void saveAsRibbonButton_Click(object sender, EventArgs e) {
             SaveLibrary(GetActiveLibraryPage(), true);
         }
 
+        /// <summary>
+        /// As saveAsRibbonButton_Click.
+        /// </summary>
         private void saveAsQATButton_Click(object sender, EventArgs e) {
             saveAsRibbonButton_Click(sender, e);
         }
 
+        /// <summary>
+        /// As saveAsRibbonButton_Click.
+        /// </summary>
         private void saveAsAppButton_Click(object sender, EventArgs e) {
             saveAsRibbonButton_Click(sender, e);
         }
 
+        /// <summary>
+        /// Saves every open library.
+        /// </summary>
         private void saveAllAppButton_Click(object sender, EventArgs e) {
             foreach (KryptonPage page in LibraryPages()) {
                 SaveLibrary(page, false);
@@ -658,6 +805,9 @@ namespace XLib {
             return r == DialogResult.No || SaveLibrary(page, false);
         }
 
+        /// <summary>
+        /// Closes the page after AskToSave; false when it stays open.
+        /// </summary>
         internal bool CloseLibrary(KryptonPage page) {
             if (page == null || !AskToSave(page)) {
                 return false;
@@ -676,10 +826,16 @@ namespace XLib {
             return true;
         }
 
+        /// <summary>
+        /// Closes the active library.
+        /// </summary>
         private void closeAppButton_Click(object sender, EventArgs e) {
             CloseLibrary(GetActiveLibraryPage());
         }
 
+        /// <summary>
+        /// Closes every library, until one stays open.
+        /// </summary>
         private void closeAllAppButton_Click(object sender, EventArgs e) {
             foreach (KryptonPage page in LibraryPages()) {
                 if (!CloseLibrary(page)) {
@@ -692,34 +848,58 @@ namespace XLib {
 
         #region View, Refresh, Print, Output
 
+        /// <summary>
+        /// All pages of the active workspace in one cell.
+        /// </summary>
         private void buttonSingleGroupArrange_Click(object sender, EventArgs e) {
             activeWorkspace.ApplySingleCell();
         }
 
+        /// <summary>
+        /// The active workspace's pages in a grid of cells.
+        /// </summary>
         private void buttonGridArrange_Click(object sender, EventArgs e) {
             activeWorkspace.ApplyGridPages();
         }
 
+        /// <summary>
+        /// The active workspace's pages side by side.
+        /// </summary>
         private void buttonVerticalArrange_Click(object sender, EventArgs e) {
             activeWorkspace.ApplyColumns();
         }
 
+        /// <summary>
+        /// The active workspace's pages one above the other.
+        /// </summary>
         private void buttonHorizontalArrange_Click(object sender, EventArgs e) {
             activeWorkspace.ApplyRows();
         }
 
+        /// <summary>
+        /// As buttonSingleGroupArrange_Click.
+        /// </summary>
         private void singleRibbonQATButton_Click(object sender, EventArgs e) {
             buttonSingleGroupArrange_Click(sender, e);
         }
 
+        /// <summary>
+        /// As buttonGridArrange_Click.
+        /// </summary>
         private void gridRibbonQATButton_Click(object sender, EventArgs e) {
             buttonGridArrange_Click(sender, e);
         }
 
+        /// <summary>
+        /// As buttonVerticalArrange_Click.
+        /// </summary>
         private void verticalRibbonQATButton_Click(object sender, EventArgs e) {
             buttonVerticalArrange_Click(sender, e);
         }
 
+        /// <summary>
+        /// As buttonHorizontalArrange_Click.
+        /// </summary>
         private void horizontalRibbonQATButton_Click(object sender, EventArgs e) {
             buttonHorizontalArrange_Click(sender, e);
         }
@@ -752,6 +932,9 @@ namespace XLib {
             buttonSpecExpandCollapse.Type = collapse ? PaletteButtonSpecStyle.ArrowRight : PaletteButtonSpecStyle.ArrowLeft;
         }
 
+        /// <summary>
+        /// Refills the active grid, closes the splash and empties the SysEx buffers.
+        /// </summary>
         private void refreshRibbonButton_Click(object sender, EventArgs e) {
             DragNDropGrid grid = GetActiveGrid(activeWorkspace);
             if (grid != null) {
@@ -765,10 +948,16 @@ namespace XLib {
             UpdateOptions();
         }
 
+        /// <summary>
+        /// As refreshRibbonButton_Click.
+        /// </summary>
         private void refreshQATButton_Click(object sender, EventArgs e) {
             refreshRibbonButton_Click(sender, e);
         }
 
+        /// <summary>
+        /// Shows the splash window over the form.
+        /// </summary>
         private void SplashOn() {
             if (splash == null) {
                 splash = new Form();
@@ -785,10 +974,16 @@ namespace XLib {
             SplashIsOn = true;
         }
 
+        /// <summary>
+        /// The splash shows the text and a detail line.
+        /// </summary>
         private void SplashText(string text) {
             SplashText(text, "");
         }
 
+        /// <summary>
+        /// The splash shows the text and a detail line.
+        /// </summary>
         private void SplashText(string text, string detail) {
             if (splash != null) {
                 splash.Text = _AppName;
@@ -797,6 +992,9 @@ namespace XLib {
             }
         }
 
+        /// <summary>
+        /// Closes the splash window.
+        /// </summary>
         private void SplashOff() {
             if (splash != null) {
                 splash.Close();
@@ -816,14 +1014,32 @@ namespace XLib {
             }
             PrintDocument doc = new PrintDocument();
             doc.DocumentName = GetActiveLibraryPage().Text + " - " + GridType(grid);
-            doc.BeginPrint += delegate { printRow = 0; };
-            doc.PrintPage += delegate (object s, PrintPageEventArgs pe) { PrintGridPage(grid, doc.DocumentName, pe); };
+            printGrid = grid;
+            doc.BeginPrint += doc_BeginPrint;
+            doc.PrintPage += doc_PrintPage;
             using (PrintPreviewDialog preview = new PrintPreviewDialog()) {
                 preview.Document = doc;
                 preview.ShowDialog(this);
             }
         }
 
+        /// <summary>
+        /// Each printing of the document starts at the first row.
+        /// </summary>
+        private void doc_BeginPrint(object sender, PrintEventArgs e) {
+            printRow = 0;
+        }
+
+        /// <summary>
+        /// The preview asks for the pages one after the other.
+        /// </summary>
+        private void doc_PrintPage(object sender, PrintPageEventArgs e) {
+            PrintGridPage(printGrid, ((PrintDocument)sender).DocumentName, e);
+        }
+
+        /// <summary>
+        /// One page of the grid's rows from printRow on, under the title and the column headers.
+        /// </summary>
         internal void PrintGridPage(DataGridView grid, string title, PrintPageEventArgs e) {
             using (Font font = new Font(FontFamily.GenericSansSerif, 8f))
             using (Font bold = new Font(font, FontStyle.Bold)) {
@@ -846,14 +1062,23 @@ namespace XLib {
             }
         }
 
+        /// <summary>
+        /// As printRibbonGroupButton_Click.
+        /// </summary>
         private void printQATButton_Click(object sender, EventArgs e) {
             printRibbonGroupButton_Click(sender, e);
         }
 
+        /// <summary>
+        /// As printRibbonGroupButton_Click.
+        /// </summary>
         private void printAppButton_Click(object sender, EventArgs e) {
             printRibbonGroupButton_Click(sender, e);
         }
 
+        /// <summary>
+        /// Empties the Output box.
+        /// </summary>
         private void infoBoxClearMenuItem_Click(object sender, EventArgs e) {
             infoBox.Clear();
         }
@@ -862,10 +1087,16 @@ namespace XLib {
 
         #region About, Help, Home, Register, Settings
 
+        /// <summary>
+        /// The program's name, state and library folder.
+        /// </summary>
         private void AboutButton_Click(object sender, EventArgs e) {
             messageBox(Text + "\r\n\r\nA librarian for the Fantom family of synthesizers.\r\nLibraries: " + _XLibPath, "About " + _AppName, MessageBoxButtons.OK);
         }
 
+        /// <summary>
+        /// A short help on the program's jobs.
+        /// </summary>
         private void HelpButton_Click(object sender, EventArgs e) {
             messageBox("New or Open a library into the Target or Source half, drag rows between grids to copy records, "
                 + "Send and Receive exchange the selected records with the instrument, and the MIDI Files page plays "
@@ -890,6 +1121,16 @@ namespace XLib {
             }
         }
 
+        /// <summary>
+        /// The input box that registerAppButton_Click asks for the key in.
+        /// </summary>
+        static string InputBox(string prompt, string title) {
+            return Microsoft.VisualBasic.Interaction.InputBox(prompt, title, "");
+        }
+
+        /// <summary>
+        /// As registerAppButton_Click.
+        /// </summary>
         private void buttonSpecRegister_Click(object sender, EventArgs e) {
             registerAppButton_Click(sender, e);
         }

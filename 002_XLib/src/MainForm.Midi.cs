@@ -22,6 +22,9 @@ namespace XLib {
         public int Length;
         public int Received;
 
+        /// <summary>
+        /// A request, with the blocks that its answer fills.
+        /// </summary>
         public SYSEX_BUFFER(byte[] request, object target, string info, int row, int offset, int length) {
             Request = request;
             Target = target;
@@ -55,12 +58,8 @@ namespace XLib {
             for (int i = 0; i < InputDevice.DeviceCount; i++) {
                 if (InputDevice.GetDeviceCapabilities(i).name == Properties.Settings.Default.midiInput) {
                     inDevice = new InputDevice(i);
-                    inDevice.SysExMessageReceived += delegate (object s, SysExMessageEventArgs e) {
-                        context.Post(delegate { SysExIn(e.Message.GetBytes()); }, null);
-                    };
-                    inDevice.ChannelMessageReceived += delegate (object s, ChannelMessageEventArgs e) {
-                        context.Post(delegate { MonitorChannel(e.Message, "In"); }, null);
-                    };
+                    inDevice.SysExMessageReceived += inDevice_SysExMessageReceived;
+                    inDevice.ChannelMessageReceived += inDevice_ChannelMessageReceived;
                     inDevice.StartRecording();
                 }
             }
@@ -75,6 +74,37 @@ namespace XLib {
             UpdateOptions();
         }
 
+        /// <summary>
+        /// The port raises this on its own thread; the message goes on to the form's thread.
+        /// </summary>
+        private void inDevice_SysExMessageReceived(object sender, SysExMessageEventArgs e) {
+            context.Post(SysExPosted, e.Message.GetBytes());
+        }
+
+        /// <summary>
+        /// A posted SysEx message on the form's thread.
+        /// </summary>
+        void SysExPosted(object message) {
+            SysExIn((byte[])message);
+        }
+
+        /// <summary>
+        /// The port raises this on its own thread; the message is listed on the form's thread.
+        /// </summary>
+        private void inDevice_ChannelMessageReceived(object sender, ChannelMessageEventArgs e) {
+            context.Post(ChannelPosted, e.Message);
+        }
+
+        /// <summary>
+        /// A posted channel message on the form's thread.
+        /// </summary>
+        void ChannelPosted(object message) {
+            MonitorChannel((ChannelMessage)message, "In");
+        }
+
+        /// <summary>
+        /// Closes the ports; the status is offline.
+        /// </summary>
         void ClosePorts() {
             if (inDevice != null) {
                 inDevice.StopRecording();
@@ -90,6 +120,9 @@ namespace XLib {
             statusOnline.Text = "offline";
         }
 
+        /// <summary>
+        /// Opens the configured ports, or closes the open ones.
+        /// </summary>
         private void midiRibbonButton_Click(object sender, EventArgs e) {
             if (outDevice != null || inDevice != null) {
                 ClosePorts();
@@ -103,6 +136,9 @@ namespace XLib {
 
         #region Settings
 
+        /// <summary>
+        /// Opens SettingsBox and applies what it stored.
+        /// </summary>
         private void settingsRibbonButton_Click(object sender, EventArgs e) {
             string input = Properties.Settings.Default.midiInput;
             string output = Properties.Settings.Default.midiOutput;
@@ -127,19 +163,25 @@ namespace XLib {
                 Properties.Settings.Default.ResetSysExBuffers = false;
                 Properties.Settings.Default.Save();
             }
-            if (!Properties.Settings.Default.MonitorIsOn) {
-                MonitorGrid.Rows.Clear();
-            }
         }
 
+        /// <summary>
+        /// As settingsRibbonButton_Click.
+        /// </summary>
         private void settingsQATButton_Click(object sender, EventArgs e) {
             settingsRibbonButton_Click(sender, e);
         }
 
+        /// <summary>
+        /// As settingsRibbonButton_Click.
+        /// </summary>
         private void settingsAppButton_Click(object sender, EventArgs e) {
             settingsRibbonButton_Click(sender, e);
         }
 
+        /// <summary>
+        /// As settingsRibbonButton_Click.
+        /// </summary>
         private void buttonSpecSettings_Click(object sender, EventArgs e) {
             settingsRibbonButton_Click(sender, e);
         }
@@ -148,6 +190,9 @@ namespace XLib {
 
         #region Online check and incoming messages
 
+        /// <summary>
+        /// Sends the identity request when the ports are open and nothing else is under way.
+        /// </summary>
         private void timer1_Tick(object sender, EventArgs e) {
             if (!onlineCheckWorker.IsBusy && !transmitting && !isClosing && inDevice != null && outDevice != null) {
                 IDRequest();
@@ -220,6 +265,9 @@ namespace XLib {
             return s;
         }
 
+        /// <summary>
+        /// Adds a row to the monitor, which is emptied when it holds maxInRecEvents rows.
+        /// </summary>
         void MonitorRow(object[] o) {
             if (recInEventCount >= maxInRecEvents) {
                 MonitorGrid.Rows.Clear();
@@ -417,10 +465,16 @@ namespace XLib {
             return blocks;
         }
 
+        /// <summary>
+        /// The arrays of one rhythm key, as one block.
+        /// </summary>
         static byte[][] KeyBlock(RhythmKey k) {
             return new byte[][] { k.Common1, k.RhythmTone[0].Data, k.RhythmTone[1].Data, k.RhythmTone[2].Data, k.RhythmTone[3].Data, k.Common2 };
         }
 
+        /// <summary>
+        /// The common block and one block a pattern.
+        /// </summary>
         static void PatternBlocks(List<byte[][]> blocks, byte[] common, Pattern[] patterns) {
             blocks.Add(new byte[][] { common });
             foreach (Pattern p in patterns) {
@@ -442,10 +496,16 @@ namespace XLib {
             return addr;
         }
 
+        /// <summary>
+        /// An address or size as four 7-bit bytes.
+        /// </summary>
         static byte[] Addr(int a) {
             return new byte[] { (byte)((a >> 21) & 0x7f), (byte)((a >> 14) & 0x7f), (byte)((a >> 7) & 0x7f), (byte)(a & 0x7f) };
         }
 
+        /// <summary>
+        /// The arrays of a block as one array.
+        /// </summary>
         static byte[] Concat(byte[][] segments) {
             List<byte> d = new List<byte>();
             foreach (byte[] s in segments) {
@@ -533,34 +593,58 @@ namespace XLib {
             infoBox.AppendText(GridType(grid) + " received" + (lost > 0 ? ", " + lost.ToString() + " requests without answer" : "") + ".\r\n");
         }
 
+        /// <summary>
+        /// Receives the selected records from the user memory.
+        /// </summary>
         private void receiveRibbonButton_Click(object sender, EventArgs e) {
             ReceiveRecords(false);
         }
 
+        /// <summary>
+        /// As receiveRibbonButton_Click.
+        /// </summary>
         private void receiveRibbonQATButton_Click(object sender, EventArgs e) {
             ReceiveRecords(false);
         }
 
+        /// <summary>
+        /// Receives the selected record from the temporary area.
+        /// </summary>
         private void receiveFromTemp_Click(object sender, EventArgs e) {
             ReceiveRecords(true);
         }
 
+        /// <summary>
+        /// Receives the selected records from the user memory.
+        /// </summary>
         private void receiveFromUser_Click(object sender, EventArgs e) {
             ReceiveRecords(false);
         }
 
+        /// <summary>
+        /// Sends the selected records to the user memory.
+        /// </summary>
         private void sendRibbonButton_Click(object sender, EventArgs e) {
             SendRecords(false);
         }
 
+        /// <summary>
+        /// As sendRibbonButton_Click.
+        /// </summary>
         private void sendRibbonQATButton_Click(object sender, EventArgs e) {
             SendRecords(false);
         }
 
+        /// <summary>
+        /// Sends the selected record to the temporary area.
+        /// </summary>
         private void sendToTemp_Click(object sender, EventArgs e) {
             SendRecords(true);
         }
 
+        /// <summary>
+        /// Sends the selected records to the user memory.
+        /// </summary>
         private void sendToUser_Click(object sender, EventArgs e) {
             SendRecords(false);
         }
@@ -628,6 +712,9 @@ namespace XLib {
             return addr;
         }
 
+        /// <summary>
+        /// Checks the mode's menu item, shows it on the mode button and sends it.
+        /// </summary>
         void SetMode(string m, int value) {
             mode = m;
             patchMode.Checked = m == "Patch";
@@ -648,24 +735,39 @@ namespace XLib {
             }
         }
 
+        /// <summary>
+        /// Patch mode.
+        /// </summary>
         private void patchMode_Click(object sender, EventArgs e) {
             SetMode("Patch", 0);
         }
 
+        /// <summary>
+        /// Performance mode.
+        /// </summary>
         private void performanceMode_Click(object sender, EventArgs e) {
             SetMode("Performance", 1);
         }
 
+        /// <summary>
+        /// GM mode.
+        /// </summary>
         private void gmMode_Click(object sender, EventArgs e) {
             SetMode("GM", 2);
         }
 
+        /// <summary>
+        /// The keyboard plays the current patch.
+        /// </summary>
         private void keyboardMode_Click(object sender, EventArgs e) {
             keyboardMode.Checked = true;
             padBankMode.Checked = false;
             SendParameter(1, 0, "Keyboard");
         }
 
+        /// <summary>
+        /// The pads play the current rhythm set.
+        /// </summary>
         private void padBankMode_Click(object sender, EventArgs e) {
             keyboardMode.Checked = false;
             padBankMode.Checked = true;
@@ -684,35 +786,127 @@ namespace XLib {
             SendParameter(2, part - 1, "Part " + part.ToString());
         }
 
-        private void part1Mode_Click(object sender, EventArgs e) { SelectPart(1); }
-        private void part2Mode_Click(object sender, EventArgs e) { SelectPart(2); }
-        private void part3Mode_Click(object sender, EventArgs e) { SelectPart(3); }
-        private void part4Mode_Click(object sender, EventArgs e) { SelectPart(4); }
-        private void part5Mode_Click(object sender, EventArgs e) { SelectPart(5); }
-        private void part6Mode_Click(object sender, EventArgs e) { SelectPart(6); }
-        private void part7Mode_Click(object sender, EventArgs e) { SelectPart(7); }
-        private void part8Mode_Click(object sender, EventArgs e) { SelectPart(8); }
-        private void part9Mode_Click(object sender, EventArgs e) { SelectPart(9); }
-        private void part10Mode_Click(object sender, EventArgs e) { SelectPart(10); }
-        private void part11Mode_Click(object sender, EventArgs e) { SelectPart(11); }
-        private void part12Mode_Click(object sender, EventArgs e) { SelectPart(12); }
-        private void part13Mode_Click(object sender, EventArgs e) { SelectPart(13); }
-        private void part14Mode_Click(object sender, EventArgs e) { SelectPart(14); }
-        private void part15Mode_Click(object sender, EventArgs e) { SelectPart(15); }
-        private void part16Mode_Click(object sender, EventArgs e) { SelectPart(16); }
+        /// <summary>
+        /// Part 1 is the current part.
+        /// </summary>
+        private void part1Mode_Click(object sender, EventArgs e) {
+            SelectPart(1);
+        }
+        /// <summary>
+        /// Part 2 is the current part.
+        /// </summary>
+        private void part2Mode_Click(object sender, EventArgs e) {
+            SelectPart(2);
+        }
+        /// <summary>
+        /// Part 3 is the current part.
+        /// </summary>
+        private void part3Mode_Click(object sender, EventArgs e) {
+            SelectPart(3);
+        }
+        /// <summary>
+        /// Part 4 is the current part.
+        /// </summary>
+        private void part4Mode_Click(object sender, EventArgs e) {
+            SelectPart(4);
+        }
+        /// <summary>
+        /// Part 5 is the current part.
+        /// </summary>
+        private void part5Mode_Click(object sender, EventArgs e) {
+            SelectPart(5);
+        }
+        /// <summary>
+        /// Part 6 is the current part.
+        /// </summary>
+        private void part6Mode_Click(object sender, EventArgs e) {
+            SelectPart(6);
+        }
+        /// <summary>
+        /// Part 7 is the current part.
+        /// </summary>
+        private void part7Mode_Click(object sender, EventArgs e) {
+            SelectPart(7);
+        }
+        /// <summary>
+        /// Part 8 is the current part.
+        /// </summary>
+        private void part8Mode_Click(object sender, EventArgs e) {
+            SelectPart(8);
+        }
+        /// <summary>
+        /// Part 9 is the current part.
+        /// </summary>
+        private void part9Mode_Click(object sender, EventArgs e) {
+            SelectPart(9);
+        }
+        /// <summary>
+        /// Part 10 is the current part.
+        /// </summary>
+        private void part10Mode_Click(object sender, EventArgs e) {
+            SelectPart(10);
+        }
+        /// <summary>
+        /// Part 11 is the current part.
+        /// </summary>
+        private void part11Mode_Click(object sender, EventArgs e) {
+            SelectPart(11);
+        }
+        /// <summary>
+        /// Part 12 is the current part.
+        /// </summary>
+        private void part12Mode_Click(object sender, EventArgs e) {
+            SelectPart(12);
+        }
+        /// <summary>
+        /// Part 13 is the current part.
+        /// </summary>
+        private void part13Mode_Click(object sender, EventArgs e) {
+            SelectPart(13);
+        }
+        /// <summary>
+        /// Part 14 is the current part.
+        /// </summary>
+        private void part14Mode_Click(object sender, EventArgs e) {
+            SelectPart(14);
+        }
+        /// <summary>
+        /// Part 15 is the current part.
+        /// </summary>
+        private void part15Mode_Click(object sender, EventArgs e) {
+            SelectPart(15);
+        }
+        /// <summary>
+        /// Part 16 is the current part.
+        /// </summary>
+        private void part16Mode_Click(object sender, EventArgs e) {
+            SelectPart(16);
+        }
 
+        /// <summary>
+        /// Chord Memory on or off.
+        /// </summary>
         private void chordCMSwitch_Click(object sender, EventArgs e) {
             SendParameter(3, chordCMSwitch.Checked ? 1 : 0, "Chord Memory");
         }
 
+        /// <summary>
+        /// Rhythm on or off.
+        /// </summary>
         private void rhythmCMSwitch_Click(object sender, EventArgs e) {
             SendParameter(4, rhythmCMSwitch.Checked ? 1 : 0, "Rhythm");
         }
 
+        /// <summary>
+        /// Arpeggio on or off.
+        /// </summary>
         private void arpeggioCMSwitch_Click(object sender, EventArgs e) {
             SendParameter(5, arpeggioCMSwitch.Checked ? 1 : 0, "Arpeggio");
         }
 
+        /// <summary>
+        /// Arpeggio hold on or off.
+        /// </summary>
         private void arpHoldCMSwitch_Click(object sender, EventArgs e) {
             SendParameter(6, arpHoldCMSwitch.Checked ? 1 : 0, "Arp Hold");
         }

@@ -81,6 +81,7 @@ namespace XLib {
         /// </summary>
         void InitWizardMenus() {
             KryptonContextMenuItems[] menus = { cat1ItemsCM, cat2ItemsCM, cat3ItemsCM, cat4ItemsCM };
+            int categories = Enum.GetValues(typeof(CATEGORY)).Length - 1;
             int n = 0;
             foreach (CATEGORY c in Enum.GetValues(typeof(CATEGORY))) {
                 if (c == CATEGORY.None) {
@@ -92,7 +93,7 @@ namespace XLib {
                 item.CheckOnClick = true;
                 item.Click += categoryItem_Click;
                 categoryItems.Add(item);
-                menus[n++ * menus.Length / 39].Items.Add(item);
+                menus[n++ * menus.Length / categories].Items.Add(item);
             }
         }
 
@@ -107,6 +108,9 @@ namespace XLib {
             }
         }
 
+        /// <summary>
+        /// A checked category ends Free Style.
+        /// </summary>
         private void categoryItem_Click(object sender, EventArgs e) {
             if (((KryptonContextMenuItem)sender).Checked) {
                 freeStyleCMSwitch.Checked = false;

@@ -8,6 +8,9 @@ namespace XLib.Properties
     /// </summary>
     internal class Resources
     {
+        /// <summary>
+        /// A blank framed placeholder image of the size.
+        /// </summary>
         static Bitmap Blank(int size)
         {
             Bitmap b = new Bitmap(size, size);
