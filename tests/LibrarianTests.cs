@@ -1,8 +1,10 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Navigator;
 using ComponentFactory.Krypton.Ribbon;
+using ComponentFactory.Krypton.Toolkit;
 using ComponentFactory.Krypton.Workspace;
 using Welsalio;
 using Xunit;
@@ -231,6 +233,18 @@ namespace XLib.Tests
             Properties.Settings.Default.restoreOpenCB = false;
             KryptonPage page = Ui.Get<KryptonWorkspace>(form, "targetWorkspace").AllPages().Single();
             Assert.Equal("Restored", ((XLB)page.Tag).User.Patch[3].GetName());
+            form.Close();
+        }
+
+        [Fact]
+        public void AShortcutKeyPressedInTheWindowRunsItsButtonAndTheHomeButtonHasItsImage()
+        {
+            MainForm form = Ui.Start();
+            IntPtr focused = Ui.Get<KryptonNavigator>(form, "workspaceNavigator").Handle;
+            Message f12 = Message.Create(focused, 0x100, (IntPtr)Keys.F12, IntPtr.Zero);
+            Assert.True(Application.FilterMessage(ref f12));
+            Assert.Equal("Performance", Ui.Get<KryptonRibbonGroupButton>(form, "modeRibbonButton").TextLine1);
+            Assert.NotNull(Ui.Get<ButtonSpecAny>(form, "HomeButton").Image);
             form.Close();
         }
     }
