@@ -170,9 +170,9 @@ namespace XLib.Tests
             Ui.Call(form, "NewLibrary", FANTOM_TYPE.JunoG);
             KryptonWorkspace target = Ui.Get<KryptonWorkspace>(form, "targetWorkspace");
             Ui.Click(form, "buttonGridArrange_Click");
-            Assert.Equal(2, target.CellCount);
+            Assert.NotNull(target.NextCell(target.FirstCell()));
             Ui.Click(form, "buttonSingleGroupArrange_Click");
-            Assert.Equal(1, target.CellCount);
+            Assert.Null(target.NextCell(target.FirstCell()));
             Assert.Equal(2, target.PageCount);
 
             // A half collapsed with its arrow comes back with the other half's arrow.

@@ -98,9 +98,6 @@ namespace ComponentFactory.Krypton.Toolkit {
     public class KryptonHeaderGroup : KryptonGroup {
         readonly HeaderBar primary = new HeaderBar(DockStyle.Top, true);
         readonly HeaderBar secondary = new HeaderBar(DockStyle.Bottom, false);
-        bool visiblePrimary = true;
-        bool visibleSecondary = true;
-        bool collapsed;
 
         public KryptonHeaderGroup() {
             Controls.Add(primary);
@@ -119,32 +116,6 @@ namespace ComponentFactory.Krypton.Toolkit {
         public HeaderStyle HeaderStylePrimary { get; set; }
         public HeaderStyle HeaderStyleSecondary { get; set; }
         public HeaderGroupCollapsedTarget CollapseTarget { get; set; }
-
-        public bool HeaderVisiblePrimary {
-            get => visiblePrimary;
-            set {
-                visiblePrimary = value;
-                primary.Visible = value;
-            }
-        }
-
-        public bool HeaderVisibleSecondary {
-            get => visibleSecondary;
-            set {
-                visibleSecondary = value;
-                secondary.Visible = value && !collapsed;
-            }
-        }
-
-        /// <summary>Hides the content and the secondary heading.</summary>
-        public bool Collapsed {
-            get => collapsed;
-            set {
-                collapsed = value;
-                Panel.Visible = !value;
-                secondary.Visible = visibleSecondary && !value;
-            }
-        }
     }
 
     public class KryptonLabel : Label {

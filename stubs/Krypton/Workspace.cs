@@ -18,23 +18,9 @@ namespace ComponentFactory.Krypton.Workspace {
     }
 
     public class ActivePageChangedEventArgs : EventArgs {
-        public ActivePageChangedEventArgs(KryptonPage oldPage, KryptonPage newPage) {
-            OldPage = oldPage;
-            NewPage = newPage;
-        }
-
-        public KryptonPage OldPage { get; }
-        public KryptonPage NewPage { get; }
     }
 
     public class ActiveCellChangedEventArgs : EventArgs {
-        public ActiveCellChangedEventArgs(KryptonWorkspaceCell oldCell, KryptonWorkspaceCell newCell) {
-            OldCell = oldCell;
-            NewCell = newCell;
-        }
-
-        public KryptonWorkspaceCell OldCell { get; }
-        public KryptonWorkspaceCell NewCell { get; }
     }
 
     /// <summary>A cell of a workspace: a navigator that reports to its workspace.</summary>
@@ -87,7 +73,6 @@ namespace ComponentFactory.Krypton.Workspace {
         public event EventHandler<ActivePageChangedEventArgs> ActivePageChanged;
         public event EventHandler<ActiveCellChangedEventArgs> ActiveCellChanged;
 
-        public int CellCount => Root.Children.Count;
         public int PageCount => Root.Children.Sum(cell => cell.Pages.Count);
 
         public KryptonWorkspaceCell ActiveCell => activeCell;
@@ -188,10 +173,10 @@ namespace ComponentFactory.Krypton.Workspace {
             activeCell = cell;
             activePage = cell?.SelectedPage;
             if (oldCell != cell) {
-                ActiveCellChanged?.Invoke(this, new ActiveCellChangedEventArgs(oldCell, cell));
+                ActiveCellChanged?.Invoke(this, new ActiveCellChangedEventArgs());
             }
             if (oldPage != activePage) {
-                ActivePageChanged?.Invoke(this, new ActivePageChangedEventArgs(oldPage, activePage));
+                ActivePageChanged?.Invoke(this, new ActivePageChangedEventArgs());
             }
         }
 
