@@ -479,7 +479,9 @@ namespace XLib {
             if (d != null) {
                 ChannelMessage m = new ChannelMessage(cmd, ch, data1, data2);
                 d.Send(m);
-                context.Post(MonitorOut, m);
+                if (Properties.Settings.Default.MonitorIsOn) {
+                    context.Post(MonitorOut, m);
+                }
             }
         }
 
@@ -496,7 +498,9 @@ namespace XLib {
                 OutputDevice d = outDevice;
                 if (d != null && !skip && !fSysEx && !(adaptOn && b.Length > 2 && b[1] != 0x41 && b[1] < 0x7E)) {
                     d.Send(new SysExMessage(b));
-                    context.Post(MonitorOut, b);
+                    if (Properties.Settings.Default.MonitorIsOn) {
+                        context.Post(MonitorOut, b);
+                    }
                 }
                 return;
             }

@@ -64,7 +64,7 @@ namespace XLib {
             }
 
             grid_UpdateRow(e.Grid, e);
-            if (to == "Rhythm Sets") {
+            if (to == "Rhythm Sets" && d == getLinkedSelectedRow(e.Grid.LinkedGrid)) {
                 FillGrid(e.Grid.LinkedGrid);
             }
             ((XLB)e.Grid.Columns[3].Tag).isDirty = true;
