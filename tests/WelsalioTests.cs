@@ -104,6 +104,16 @@ namespace XLib.Tests
             Assert.True(p.hasRefToSample());
             Assert.True(p.hasRefToCard());
             Assert.False(p.hasRefToUser());
+
+            // A controller counts for a sounding tone whose own switch is on, whatever the slot's number.
+            Patch m = new Patch();
+            m.matrixControl[0].Data[0] = 1;
+            m.matrixControl[0].Data[1] = 2;
+            m.matrixControl[0].Data[2] = 100;
+            m.tone[1].ToneLevel = 100;
+            m.tone[1].Data[23] = 1;
+            m.tmt[1].Data[0] = 1;
+            Assert.Equal("Controller: Cutoff", m.GetMatrixDestinations(m));
         }
 
         [Fact]

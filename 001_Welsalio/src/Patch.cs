@@ -242,9 +242,7 @@ namespace Welsalio {
                 if (matrixControl[i].Data[0] > 0 && matrixControl[i].Data[1] > 0 && matrixControl[i].Data[2] != 64) {
                     destFound = false;
                     for (int toneNo = 0; toneNo < 4; toneNo++) {
-                        // This tests p.tmt[i], the matrix index, not p.tmt[toneNo], so tone
-                        // switches are matched by matrix number.
-                        if (p.tone[toneNo].ToneLevel > 0 && p.tmt[i].IsToneOn() && p.tone[toneNo].Data[23 + (i * 4)] > 0) {
+                        if (p.tone[toneNo].ToneLevel > 0 && p.tmt[toneNo].IsToneOn() && p.tone[toneNo].Data[23 + (i * 4)] > 0) {
                             destFound = true;
                         }
                     }
@@ -257,7 +255,7 @@ namespace Welsalio {
                 if (matrixControl[i].Data[0] > 0 && matrixControl[i].Data[3] > 0 && matrixControl[i].Data[4] != 64) {
                     destFound = false;
                     for (int toneNo = 0; toneNo < 4; toneNo++) {
-                        if (p.tone[toneNo].ToneLevel > 0 && p.tmt[i].IsToneOn() && p.tone[toneNo].Data[23 + (i * 4)] > 0) {
+                        if (p.tone[toneNo].ToneLevel > 0 && p.tmt[toneNo].IsToneOn() && p.tone[toneNo].Data[23 + (i * 4)] > 0) {
                             destFound = true;
                         }
                     }
@@ -268,7 +266,7 @@ namespace Welsalio {
                 if (matrixControl[i].Data[0] > 0 && matrixControl[i].Data[5] > 0 && matrixControl[i].Data[6] != 64) {
                     destFound = false;
                     for (int toneNo = 0; toneNo < 4; toneNo++) {
-                        if (p.tone[toneNo].ToneLevel > 0 && p.tmt[i].IsToneOn() && p.tone[toneNo].Data[23 + (i * 4)] > 0) {
+                        if (p.tone[toneNo].ToneLevel > 0 && p.tmt[toneNo].IsToneOn() && p.tone[toneNo].Data[23 + (i * 4)] > 0) {
                             destFound = true;
                         }
                     }
@@ -279,7 +277,7 @@ namespace Welsalio {
                 if (matrixControl[i].Data[0] > 0 && matrixControl[i].Data[7] > 0 && matrixControl[i].Data[8] != 64) {
                     destFound = false;
                     for (int toneNo = 0; toneNo < 4; toneNo++) {
-                        if (p.tone[toneNo].ToneLevel > 0 && p.tmt[i].IsToneOn() && p.tone[toneNo].Data[23 + (i * 4)] > 0) {
+                        if (p.tone[toneNo].ToneLevel > 0 && p.tmt[toneNo].IsToneOn() && p.tone[toneNo].Data[23 + (i * 4)] > 0) {
                             destFound = true;
                         }
                     }

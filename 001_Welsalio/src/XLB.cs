@@ -29,8 +29,8 @@ namespace Welsalio {
         }
 
         /// <summary>
-        /// User and Card must be assigned before this call. An extension check failure returns only
-        /// after the stream is opened, and that stream is left unclosed.
+        /// User and Card must be assigned before this call. An extension check failure, or a bank
+        /// read that throws, closes the stream that is already opened.
         /// </summary>
         public bool ReadFile(string filename) {
             StreamReader sr = new StreamReader(filename);
@@ -39,14 +39,21 @@ namespace Welsalio {
 
             FileName = filename;
             if (!FileName.ToLower().Contains(".xlb")) {
+                reader.Close();
                 return false;
             }
 
             // The Card bank is read only if the User bank read succeeded, because both banks share
             // one sequential reader.
-            loadOk = User.ReadLibrary(reader);
-            if (loadOk) {
-                loadOk = Card.ReadLibrary(reader);
+            try {
+                loadOk = User.ReadLibrary(reader);
+                if (loadOk) {
+                    loadOk = Card.ReadLibrary(reader);
+                }
+            }
+            catch {
+                reader.Close();
+                throw;
             }
             // we copy some pc specific data
             Card.SrcModelID = User.SrcModelID;
