@@ -209,6 +209,16 @@ namespace XLib.Tests
             Assert.Null(Ui.Get<OutputDevice>(form, "outDevice"));
             Assert.Equal("Off", Ui.Get<KryptonRibbonGroupButton>(form, "midiRibbonButton").TextLine2);
             Properties.Settings.Default.midiOutput = "None";
+
+            // The file association quotes the program and the file, so paths with spaces stay whole.
+            using (SettingsBox box = new SettingsBox(null, null, null, Ui.Get<ArrayList>(form, "dropOuts"), null))
+            {
+                box.unassociateXLibToExtension(".xlb");
+                box.associateXLibToExtension(".xlb");
+                Assert.Equal("\"" + Application.ExecutablePath + "\" \"%1\"",
+                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Classes\XLib\shell\Open\command").GetValue(""));
+                box.unassociateXLibToExtension(".xlb");
+            }
             form.Close();
         }
 

@@ -671,7 +671,7 @@ namespace XLib {
                                 for (int i = 0; i < grid.SelectedRows.Count; i++) {
                                     // Holding Escape stops the batch after the rows done so far.
                                     // Those rows stay changed and are marked dirty.
-                                    if (GetAsyncKeyState(Keys.Escape) != 0) {
+                                    if ((GetAsyncKeyState(Keys.Escape) & 0x8000) != 0) {
                                         break;
                                     }
 
@@ -741,7 +741,7 @@ namespace XLib {
                                 Welsalio.RhythmKey k = new Welsalio.RhythmKey();
 
                                 for (int i = 0; i < grid.SelectedRows.Count; i++) {
-                                    if (GetAsyncKeyState(Keys.Escape) != 0) {
+                                    if ((GetAsyncKeyState(Keys.Escape) & 0x8000) != 0) {
                                         break;
                                     }
 
@@ -807,7 +807,7 @@ namespace XLib {
                                 // A failed build stops the loop but keeps the sets already
                                 // written.
                                 for (int i = 0; i < grid.SelectedRows.Count; i++) {
-                                    if (GetAsyncKeyState(Keys.Escape) != 0) {
+                                    if ((GetAsyncKeyState(Keys.Escape) & 0x8000) != 0) {
                                         break;
                                     }
 

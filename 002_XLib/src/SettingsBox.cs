@@ -1378,8 +1378,9 @@ namespace XLib {
 				fai.ContentType = "application/XLib";
 			}
 
-			// "%1" is the shell placeholder for the path of the file being opened.
-			string s = Application.ExecutablePath + " %1";
+			// "%1" is the shell placeholder for the path of the file being opened; both paths are
+			// quoted, so spaces in them do not split the command.
+			string s = "\"" + Application.ExecutablePath + "\" \"%1\"";
 			BrendanGrant.Helpers.FileAssociation.ProgramAssociationInfo pai = new BrendanGrant.Helpers.FileAssociation.ProgramAssociationInfo(fai.ProgID);
 			// An existing program entry is kept, so its open command is not rewritten to the
 			// current executable path.
