@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Navigator;
 using ComponentFactory.Krypton.Ribbon;
+using ComponentFactory.Krypton.Toolkit;
 using Sanford.Multimedia.Midi;
 using Sanford.Multimedia.Midi.StandIn;
 using Welsalio;
@@ -211,7 +212,8 @@ namespace XLib.Tests
             Properties.Settings.Default.midiOutput = "None";
 
             // The file association quotes the program and the file, so paths with spaces stay whole.
-            using (SettingsBox box = new SettingsBox(null, null, null, Ui.Get<ArrayList>(form, "dropOuts"), null))
+            using (SettingsBox box = new SettingsBox(Ui.Get<KryptonManager>(form, "kryptonManager"),
+                Ui.Get<KryptonPalette>(form, "kryptonPalette"), null, Ui.Get<ArrayList>(form, "dropOuts"), null))
             {
                 box.unassociateXLibToExtension(".xlb");
                 box.associateXLibToExtension(".xlb");
