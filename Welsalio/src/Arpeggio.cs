@@ -157,14 +157,13 @@ namespace Welsalio
 		{
 			// Variables
 			BigEndian bigE = new BigEndian();
-			Int32 TmpSize;
 			byte[] TmpRead;
 
 			// Size (before decode)
-			TmpSize = bigE.ToInt32(reader.ReadBytes(4));
+			bigE.ToInt32(reader.ReadBytes(4));
 
 			//First part, about length of all datas in this object.
-			TmpSize = bigE.ToInt32(reader.ReadBytes(4));
+			bigE.ToInt32(reader.ReadBytes(4));
 
 			// Common 18
 			TmpRead = reader.ReadBytes(18);

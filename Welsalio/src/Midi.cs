@@ -30,14 +30,12 @@ namespace Welsalio
 
 			byte[] readbytes;
 
-			int length;
-
 			BigEndian be;
 			be = new BigEndian();
 
 			// The stored length is read only to move past it; 12 bytes are always taken regardless
 			// of its value.
-			length = be.ToInt32(reader.ReadBytes(4));
+			be.ToInt32(reader.ReadBytes(4));
 
 			readbytes = reader.ReadBytes(12);
 			for (int i = 0; i < 12; i++)

@@ -90,13 +90,11 @@ namespace Welsalio
 
 			byte[] readbytes;
 
-			int length;
-
 			BigEndian be;
 			be = new BigEndian();
 
 			// The length prefix is read and ignored; exactly 49 bytes follow.
-			length = be.ToInt32(reader.ReadBytes(4));
+			be.ToInt32(reader.ReadBytes(4));
 
 			readbytes = reader.ReadBytes(49);
 			for (int i = 0; i < 49; i++)

@@ -575,8 +575,8 @@ namespace Welsalio {
         /// </summary>
         public void ReadFromStream(BinaryReader reader) {
             BigEndian big = new BigEndian();
-            int start = big.ToInt32(reader.ReadBytes(4));
-            int length = big.ToInt32(reader.ReadBytes(4));
+            big.ToInt32(reader.ReadBytes(4));
+            big.ToInt32(reader.ReadBytes(4));
             byte[] buffer;
             // ReadBytes returns fewer bytes at end of stream, so a truncated file throws
             // IndexOutOfRange in these copy loops.
@@ -590,22 +590,22 @@ namespace Welsalio {
                 matrixControl[j].ReadFromStream(reader);
             }
 
-            start = big.ToInt32(reader.ReadBytes(4));
+            big.ToInt32(reader.ReadBytes(4));
             buffer = reader.ReadBytes(145);
             for (i = 0; i < 145; i++) {
                 commonMFX[i] = buffer[i];
             }
-            start = big.ToInt32(reader.ReadBytes(4));
+            big.ToInt32(reader.ReadBytes(4));
             buffer = reader.ReadBytes(84);
             for (i = 0; i < 84; i++) {
                 commonChorus[i] = buffer[i];
             }
-            start = big.ToInt32(reader.ReadBytes(4));
+            big.ToInt32(reader.ReadBytes(4));
             buffer = reader.ReadBytes(83);
             for (i = 0; i < 83; i++) {
                 commonReverb[i] = buffer[i];
             }
-            start = big.ToInt32(reader.ReadBytes(4));
+            big.ToInt32(reader.ReadBytes(4));
             buffer = reader.ReadBytes(5);
             for (i = 0; i < 5; i++) {
                 commonTMT[i] = buffer[i];

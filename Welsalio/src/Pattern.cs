@@ -27,11 +27,10 @@ namespace Welsalio
 		{
 			// Variables
 			BigEndian bigE = new BigEndian();
-			Int32 TmpSize;
 			byte[] TmpRead;
 
 			// Size (before decode)
-			TmpSize = bigE.ToInt32(reader.ReadBytes(4));
+			bigE.ToInt32(reader.ReadBytes(4));
 
 			// data
 			TmpRead = reader.ReadBytes(66);

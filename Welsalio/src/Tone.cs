@@ -312,13 +312,11 @@ namespace Welsalio
 
 			byte[] readbytes;
 
-			int length;
-
 			BigEndian be;
 			be = new BigEndian();
 
 			// The length prefix is read and ignored; 154 bytes are always read.
-			length = be.ToInt32(reader.ReadBytes(4));
+			be.ToInt32(reader.ReadBytes(4));
 
 			readbytes = reader.ReadBytes(154);
 			for (int i = 0; i < 154; i++)

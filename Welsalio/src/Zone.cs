@@ -30,13 +30,11 @@ namespace Welsalio
 
 			byte[] readbytes;
 
-			int length;
-
 			BigEndian be;
 			be = new BigEndian();
 
 			// The length prefix is skipped without checking; 27 bytes are always read.
-			length = be.ToInt32(reader.ReadBytes(4));
+			be.ToInt32(reader.ReadBytes(4));
 
 			readbytes = reader.ReadBytes(27);
 			for (int i = 0; i < 27; i++)
