@@ -432,18 +432,15 @@ namespace Welsalio
 			//	MemoD 16+1
 
 			byte[] readbytes;
-			int addr = 0;
-			
-			int length;
-			int dummyint;
+			int c = 0;
 			
 			BigEndian be;
 			be = new BigEndian();
 			
-			length = be.ToInt32(reader.ReadBytes(4));
+			be.ToInt32(reader.ReadBytes(4));
 			// The second header int is the Common block's own length prefix, matching the 56
 			// written by WriteToStream.
-			dummyint = be.ToInt32(reader.ReadBytes(4));
+			be.ToInt32(reader.ReadBytes(4));
 
 			readbytes = reader.ReadBytes(56);
 			for (int i = 0; i < 56; i++)
@@ -451,35 +448,35 @@ namespace Welsalio
 				Common[i] = readbytes[i];
 			}
 
-			length = be.ToInt32(reader.ReadBytes(4));
+			be.ToInt32(reader.ReadBytes(4));
 			readbytes = reader.ReadBytes(145);
 			for (int i = 0; i < 145; i++)
 			{
 				CommonMFX1[i] = readbytes[i];
 			}
 
-			length = be.ToInt32(reader.ReadBytes(4));
+			be.ToInt32(reader.ReadBytes(4));
 			readbytes = reader.ReadBytes(84);
 			for (int i = 0; i < 84; i++)
 			{
 				CommonChorus[i] = readbytes[i];
 			}
 
-			length = be.ToInt32(reader.ReadBytes(4));
+			be.ToInt32(reader.ReadBytes(4));
 			readbytes = reader.ReadBytes(83);
 			for (int i = 0; i < 83; i++)
 			{
 				CommonReverb[i] = readbytes[i];
 			}
 
-			length = be.ToInt32(reader.ReadBytes(4));
+			be.ToInt32(reader.ReadBytes(4));
 			readbytes = reader.ReadBytes(145);
 			for (int i = 0; i < 145; i++)
 			{
 				CommonMFX2[i] = readbytes[i];
 			}
 
-			length = be.ToInt32(reader.ReadBytes(4));
+			be.ToInt32(reader.ReadBytes(4));
 			readbytes = reader.ReadBytes(145);
 			for (int i = 0; i < 145; i++)
 			{
@@ -503,7 +500,7 @@ namespace Welsalio
 				Zone[i].ReadFromStream(reader);
 			}
 
-			length = be.ToInt32(reader.ReadBytes(4));
+			be.ToInt32(reader.ReadBytes(4));
 			readbytes = reader.ReadBytes(87);
 			for (int i = 0; i < 87; i++)
 			{
@@ -513,27 +510,27 @@ namespace Welsalio
 			// Memos run up to a zero byte; a missing terminator makes ReadByte throw at end of
 			// stream.
 			this.Memo1 = "";
-			while ((addr = reader.ReadByte()) != 0)
+			while ((c = reader.ReadByte()) != 0)
 			{
-				this.Memo1 = this.Memo1 + (char)addr;
+				this.Memo1 = this.Memo1 + (char)c;
 			}
 
 			this.Memo2 = "";
-			while ((addr = reader.ReadByte()) != 0)
+			while ((c = reader.ReadByte()) != 0)
 			{
-				this.Memo2 = this.Memo2 + (char)addr;
+				this.Memo2 = this.Memo2 + (char)c;
 			}
 
 			this.Memo3 = "";
-			while ((addr = reader.ReadByte()) != 0)
+			while ((c = reader.ReadByte()) != 0)
 			{
-				this.Memo3 = this.Memo3 + (char)addr;
+				this.Memo3 = this.Memo3 + (char)c;
 			}
 
 			this.Memo4 = "";
-			while ((addr = reader.ReadByte()) != 0)
+			while ((c = reader.ReadByte()) != 0)
 			{
-				this.Memo4 = this.Memo4 + (char)addr;
+				this.Memo4 = this.Memo4 + (char)c;
 			}
 
 		}
@@ -649,39 +646,39 @@ namespace Welsalio
 				writer.Write(Controller[i]);
 			}
 
-			byte addr = 0;
+			byte c = 0;
 			for (i = 0; i < Memo1.Length; i++)
 			{
 				// The byte cast drops the high byte of any char above 255.
-				addr = (byte)Memo1[i];
-				writer.Write(addr);
+				c = (byte)Memo1[i];
+				writer.Write(c);
 			}
-			addr = 0;
-			writer.Write(addr);
+			c = 0;
+			writer.Write(c);
 
 			for (i = 0; i < Memo2.Length; i++)
 			{
-				addr = (byte)Memo2[i];
-				writer.Write(addr);
+				c = (byte)Memo2[i];
+				writer.Write(c);
 			}
-			addr = 0;
-			writer.Write(addr);
+			c = 0;
+			writer.Write(c);
 
 			for (i = 0; i < Memo3.Length; i++)
 			{
-				addr = (byte)Memo3[i];
-				writer.Write(addr);
+				c = (byte)Memo3[i];
+				writer.Write(c);
 			}
-			addr = 0;
-			writer.Write(addr);
+			c = 0;
+			writer.Write(c);
 			
 			for (i = 0; i < Memo4.Length; i++)
 			{
-				addr = (byte)Memo4[i];
-				writer.Write(addr);
+				c = (byte)Memo4[i];
+				writer.Write(c);
 			}
-			addr = 0;
-			writer.Write(addr);
+			c = 0;
+			writer.Write(c);
 
 		}
 	}

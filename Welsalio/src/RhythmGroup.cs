@@ -86,12 +86,12 @@ namespace Welsalio
 			r += s + n;
 
 			// Rhythm pads
-			for (int patIdx = 0; patIdx < 16; patIdx++)
+			for (int padIdx = 0; padIdx < 16; padIdx++)
 			{
-				s = "Pad " + patIdx + ": ";
-				for (int i = 0; i < Pad[patIdx].GetLength(); i++)
+				s = "Pad " + padIdx + ": ";
+				for (int i = 0; i < Pad[padIdx].GetLength(); i++)
 				{
-					s += string.Format("0x{0:X2}, ", Pad[patIdx].Data[i]);
+					s += string.Format("0x{0:X2}, ", Pad[padIdx].Data[i]);
 				}
 				r += s + n;
 			}
@@ -131,14 +131,13 @@ namespace Welsalio
 		{
 			// Variables
 			BigEndian bigE = new BigEndian();
-			Int32 TmpSize;
 			byte[] TmpRead;
 
 			// Size (before decode)
-			TmpSize = bigE.ToInt32(reader.ReadBytes(4));
+			bigE.ToInt32(reader.ReadBytes(4));
 
 			//First part, about length of all datas in this object.
-			TmpSize = bigE.ToInt32(reader.ReadBytes(4));
+			bigE.ToInt32(reader.ReadBytes(4));
 
 			// Common 19
 			TmpRead = reader.ReadBytes(19);

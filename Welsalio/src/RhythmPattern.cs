@@ -174,16 +174,13 @@ namespace Welsalio
 			//	MemoD 16+1
 
 			byte[] readbytes;
-			int addr = 0;
-			
-			int length;
-			int dummyint;
+			int c = 0;
 			
 			BigEndian be;
 			be = new BigEndian();
 			
-			length = be.ToInt32(reader.ReadBytes(4));
-			dummyint = be.ToInt32(reader.ReadBytes(4));
+			be.ToInt32(reader.ReadBytes(4));
+			be.ToInt32(reader.ReadBytes(4));
 
 			readbytes = reader.ReadBytes(18);
 			for (int i = 0; i < 18; i++)
@@ -201,27 +198,27 @@ namespace Welsalio
 			this.Memo1 = "";
 			// Each memo runs up to a zero byte; a stream that ends before that zero throws from
 			// ReadByte.
-			while ((addr = reader.ReadByte()) != 0)
+			while ((c = reader.ReadByte()) != 0)
 			{
-				this.Memo1 = this.Memo1 + (char)addr;
+				this.Memo1 = this.Memo1 + (char)c;
 			}
 
 			this.Memo2 = "";
-			while ((addr = reader.ReadByte()) != 0)
+			while ((c = reader.ReadByte()) != 0)
 			{
-				this.Memo2 = this.Memo2 + (char)addr;
+				this.Memo2 = this.Memo2 + (char)c;
 			}
 
 			this.Memo3 = "";
-			while ((addr = reader.ReadByte()) != 0)
+			while ((c = reader.ReadByte()) != 0)
 			{
-				this.Memo3 = this.Memo3 + (char)addr;
+				this.Memo3 = this.Memo3 + (char)c;
 			}
 
 			this.Memo4 = "";
-			while ((addr = reader.ReadByte()) != 0)
+			while ((c = reader.ReadByte()) != 0)
 			{
-				this.Memo4 = this.Memo4 + (char)addr;
+				this.Memo4 = this.Memo4 + (char)c;
 			}
 
 		}
@@ -268,39 +265,39 @@ namespace Welsalio
 				Pattern[i].WriteToStream(writer);
 			}
 
-			byte addr = 0;
+			byte c = 0;
 			for (i = 0; i < Memo1.Length; i++)
 			{
 				// Chars above 255 lose their high byte here, so only single-byte text round-trips.
-				addr = (byte)Memo1[i];
-				writer.Write(addr);
+				c = (byte)Memo1[i];
+				writer.Write(c);
 			}
-			addr = 0;
-			writer.Write(addr);
+			c = 0;
+			writer.Write(c);
 
 			for (i = 0; i < Memo2.Length; i++)
 			{
-				addr = (byte)Memo2[i];
-				writer.Write(addr);
+				c = (byte)Memo2[i];
+				writer.Write(c);
 			}
-			addr = 0;
-			writer.Write(addr);
+			c = 0;
+			writer.Write(c);
 
 			for (i = 0; i < Memo3.Length; i++)
 			{
-				addr = (byte)Memo3[i];
-				writer.Write(addr);
+				c = (byte)Memo3[i];
+				writer.Write(c);
 			}
-			addr = 0;
-			writer.Write(addr);
+			c = 0;
+			writer.Write(c);
 			
 			for (i = 0; i < Memo4.Length; i++)
 			{
-				addr = (byte)Memo4[i];
-				writer.Write(addr);
+				c = (byte)Memo4[i];
+				writer.Write(c);
 			}
-			addr = 0;
-			writer.Write(addr);
+			c = 0;
+			writer.Write(c);
 
 		}
 	}
