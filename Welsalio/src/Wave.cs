@@ -60,7 +60,7 @@ namespace Welsalio
         {
             get
             {
-                return (int)Data[0];
+                return Data[0];
             }
             set
             {
