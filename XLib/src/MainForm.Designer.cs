@@ -1,768 +1,798 @@
-#pragma warning disable 1591
+using System;
+using System.ComponentModel;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Threading;
+using ComponentFactory.Krypton.Toolkit;
+using ComponentFactory.Krypton.Navigator;
+using ComponentFactory.Krypton.Ribbon;
+using ComponentFactory.Krypton.Workspace;
+using System.IO;
+using Microsoft.VisualBasic;
+using Sanford.Multimedia.Midi;
 
-namespace XLib {
-    partial class MainForm {
-        /// <summary>
-        /// Required method for Designer support - do not modify
-        /// the contents of this method with the code editor.
-        /// </summary>
-        private void InitializeComponentPart3() {
+namespace XLib
+{
+    public partial class MainForm : KryptonForm
+    {
+        //Methods
+
+        #region Method InitializeComponent()
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-            this.workspaceSplitContainer.Name = "workspaceSplitContainer";
-            this.workspaceSplitContainer.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.workspaceSplitContainer.Panel1.Controls.Add(this.targetHeaderGroup);
-            this.workspaceSplitContainer.Panel1.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.workspaceSplitContainer.Panel1.PanelBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.PanelClient;
-            this.workspaceSplitContainer.Panel2.Controls.Add(this.sourceHeaderGroup);
-            this.workspaceSplitContainer.Panel2.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.workspaceSplitContainer.Panel2.PanelBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.PanelClient;
-            this.workspaceSplitContainer.SeparatorStyle = ComponentFactory.Krypton.Toolkit.SeparatorStyle.LowProfile;
-            this.workspaceSplitContainer.Size = new System.Drawing.Size(517, 572);
-            this.workspaceSplitContainer.SplitterDistance = 160;
-            this.workspaceSplitContainer.TabIndex = 4;
-            // 
-            // targetHeaderGroup
-            // 
-            this.targetHeaderGroup.ButtonSpecs.AddRange(new ComponentFactory.Krypton.Toolkit.ButtonSpecHeaderGroup[] {
-            this.buttonSpecTargetLeft});
-            this.targetHeaderGroup.CollapseTarget = ComponentFactory.Krypton.Toolkit.HeaderGroupCollapsedTarget.CollapsedToPrimary;
-            this.targetHeaderGroup.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.targetHeaderGroup.GroupBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.ControlClient;
-            this.targetHeaderGroup.GroupBorderStyle = ComponentFactory.Krypton.Toolkit.PaletteBorderStyle.ControlClient;
-            this.targetHeaderGroup.HeaderStylePrimary = ComponentFactory.Krypton.Toolkit.HeaderStyle.Primary;
-            this.targetHeaderGroup.HeaderStyleSecondary = ComponentFactory.Krypton.Toolkit.HeaderStyle.Secondary;
-            this.targetHeaderGroup.Location = new System.Drawing.Point(0, 0);
-            this.targetHeaderGroup.Name = "targetHeaderGroup";
-            this.targetHeaderGroup.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.targetHeaderGroup.Panel.Controls.Add(this.targetWorkspace);
-            this.targetHeaderGroup.Size = new System.Drawing.Size(160, 572);
-            this.targetHeaderGroup.TabIndex = 0;
-            this.targetHeaderGroup.Text = "Target:";
-            this.targetHeaderGroup.ValuesPrimary.Description = "";
-            this.targetHeaderGroup.ValuesPrimary.Heading = "Target:";
-            this.targetHeaderGroup.ValuesPrimary.Image = null;
-            this.targetHeaderGroup.ValuesSecondary.Description = "";
-            this.targetHeaderGroup.ValuesSecondary.Heading = "  ";
-            this.targetHeaderGroup.ValuesSecondary.Image = null;
-            // 
-            // buttonSpecTargetLeft
-            // 
-            this.buttonSpecTargetLeft.Edge = ComponentFactory.Krypton.Toolkit.PaletteRelativeEdgeAlign.Near;
-            this.buttonSpecTargetLeft.ExtraText = "";
-            this.buttonSpecTargetLeft.Image = null;
-            this.buttonSpecTargetLeft.Orientation = ComponentFactory.Krypton.Toolkit.PaletteButtonOrientation.Inherit;
-            this.buttonSpecTargetLeft.Text = "";
-            this.buttonSpecTargetLeft.Type = ComponentFactory.Krypton.Toolkit.PaletteButtonSpecStyle.ArrowLeft;
-            this.buttonSpecTargetLeft.UniqueName = "CDA3014D68D54865CDA3014D68D54865";
-            this.buttonSpecTargetLeft.Click += new System.EventHandler(this.buttonSpecTargetLeft_Click);
-            // 
-            // targetWorkspace
-            // 
-            this.targetWorkspace.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.targetWorkspace.Location = new System.Drawing.Point(0, 0);
-            this.targetWorkspace.Name = "targetWorkspace";
-            this.targetWorkspace.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.targetWorkspace.Size = new System.Drawing.Size(158, 528);
-            this.targetWorkspace.TabIndex = 1;
-            this.targetWorkspace.TabStop = true;
-            this.targetWorkspace.Enter += new System.EventHandler(this.targetWorkspace_Enter);
-            this.targetWorkspace.WorkspaceCellRemoved += new System.EventHandler<ComponentFactory.Krypton.Workspace.WorkspaceCellEventArgs>(this.targetWorkspace_WorkspaceCellRemoved);
-            this.targetWorkspace.WorkspaceCellAdding += new System.EventHandler<ComponentFactory.Krypton.Workspace.WorkspaceCellEventArgs>(this.targetWorkspace_WorkspaceCellAdding);
-            // 
-            // sourceHeaderGroup
-            // 
-            this.sourceHeaderGroup.ButtonSpecs.AddRange(new ComponentFactory.Krypton.Toolkit.ButtonSpecHeaderGroup[] {
-            this.buttonSpecSourceRight});
-            this.sourceHeaderGroup.CollapseTarget = ComponentFactory.Krypton.Toolkit.HeaderGroupCollapsedTarget.CollapsedToPrimary;
-            this.sourceHeaderGroup.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.sourceHeaderGroup.GroupBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.ControlClient;
-            this.sourceHeaderGroup.GroupBorderStyle = ComponentFactory.Krypton.Toolkit.PaletteBorderStyle.ControlClient;
-            this.sourceHeaderGroup.HeaderStylePrimary = ComponentFactory.Krypton.Toolkit.HeaderStyle.Primary;
-            this.sourceHeaderGroup.HeaderStyleSecondary = ComponentFactory.Krypton.Toolkit.HeaderStyle.Secondary;
-            this.sourceHeaderGroup.Location = new System.Drawing.Point(0, 0);
-            this.sourceHeaderGroup.Name = "sourceHeaderGroup";
-            this.sourceHeaderGroup.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.sourceHeaderGroup.Panel.Controls.Add(this.sourceWorkspace);
-            this.sourceHeaderGroup.Size = new System.Drawing.Size(352, 572);
-            this.sourceHeaderGroup.TabIndex = 0;
-            this.sourceHeaderGroup.Text = "Source:";
-            this.sourceHeaderGroup.ValuesPrimary.Description = "";
-            this.sourceHeaderGroup.ValuesPrimary.Heading = "Source:";
-            this.sourceHeaderGroup.ValuesPrimary.Image = null;
-            this.sourceHeaderGroup.ValuesSecondary.Description = "";
-            this.sourceHeaderGroup.ValuesSecondary.Heading = "  ";
-            this.sourceHeaderGroup.ValuesSecondary.Image = null;
-            // 
-            // buttonSpecSourceRight
-            // 
-            this.buttonSpecSourceRight.Edge = ComponentFactory.Krypton.Toolkit.PaletteRelativeEdgeAlign.Inherit;
-            this.buttonSpecSourceRight.ExtraText = "";
-            this.buttonSpecSourceRight.Image = null;
-            this.buttonSpecSourceRight.Orientation = ComponentFactory.Krypton.Toolkit.PaletteButtonOrientation.Inherit;
-            this.buttonSpecSourceRight.Text = "";
-            this.buttonSpecSourceRight.Type = ComponentFactory.Krypton.Toolkit.PaletteButtonSpecStyle.ArrowRight;
-            this.buttonSpecSourceRight.UniqueName = "0972CFFE91D547B90972CFFE91D547B9";
-            this.buttonSpecSourceRight.Click += new System.EventHandler(this.buttonSpecSourceRight_Click);
-            // 
-            // sourceWorkspace
-            // 
-            this.sourceWorkspace.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.sourceWorkspace.Location = new System.Drawing.Point(0, 0);
-            this.sourceWorkspace.Name = "sourceWorkspace";
-            this.sourceWorkspace.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.sourceWorkspace.Size = new System.Drawing.Size(350, 528);
-            this.sourceWorkspace.TabIndex = 2;
-            this.sourceWorkspace.TabStop = true;
-            this.sourceWorkspace.ActivePageChanged += new System.EventHandler<ComponentFactory.Krypton.Workspace.ActivePageChangedEventArgs>(this.sourceWorkspace_ActivePageChanged);
-            this.sourceWorkspace.ActiveCellChanged += new System.EventHandler<ComponentFactory.Krypton.Workspace.ActiveCellChangedEventArgs>(this.sourceWorkspace_ActiveCellChanged);
-            this.sourceWorkspace.Enter += new System.EventHandler(this.sourceWorkspace_Enter);
-            this.sourceWorkspace.WorkspaceCellRemoved += new System.EventHandler<ComponentFactory.Krypton.Workspace.WorkspaceCellEventArgs>(this.sourceWorkspace_WorkspaceCellRemoved);
-            this.sourceWorkspace.WorkspaceCellAdding += new System.EventHandler<ComponentFactory.Krypton.Workspace.WorkspaceCellEventArgs>(this.sourceWorkspace_WorkspaceCellAdding);
-            // 
-            // MonitorPage
-            // 
-            this.MonitorPage.Controls.Add(this.MonitorPanel);
-            this.MonitorPage.LastVisibleSet = true;
-            this.MonitorPage.MinimumSize = new System.Drawing.Size(50, 50);
-            this.MonitorPage.Name = "MonitorPage";
-            this.MonitorPage.Size = new System.Drawing.Size(572, 292);
-            this.MonitorPage.StateCommon.Metrics.PageButtonSpecPadding = new System.Windows.Forms.Padding(-1);
-            this.MonitorPage.Text = "Monitor";
-            this.MonitorPage.TextDescription = "Monitor";
-            this.MonitorPage.TextTitle = "Monitor";
-            this.MonitorPage.ToolTipTitle = "Page ToolTip";
-            this.MonitorPage.UniqueName = "682F4AA6E44140C4682F4AA6E44140C4";
-            // 
-            // MonitorPanel
-            // 
-            this.MonitorPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.MonitorPanel.Location = new System.Drawing.Point(0, 0);
-            this.MonitorPanel.Name = "MonitorPanel";
-            this.MonitorPanel.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.MonitorPanel.PanelBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.PanelClient;
-            this.MonitorPanel.Size = new System.Drawing.Size(572, 292);
-            this.MonitorPanel.TabIndex = 0;
-            // 
-            // kryptonPanel2
-            // 
-            this.kryptonPanel2.Dock = System.Windows.Forms.DockStyle.Left;
-            this.kryptonPanel2.Location = new System.Drawing.Point(259, 7);
-            this.kryptonPanel2.Name = "kryptonPanel2";
-            this.kryptonPanel2.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.kryptonPanel2.PanelBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.PanelClient;
-            this.kryptonPanel2.Size = new System.Drawing.Size(7, 599);
-            this.kryptonPanel2.TabIndex = 2;
-            // 
-            // navigatorOutlook
-            // 
-            this.navigatorOutlook.AllowPageDrag = true;
-            this.navigatorOutlook.AutoSize = true;
-            this.navigatorOutlook.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.navigatorOutlook.Button.ButtonDisplayLogic = ComponentFactory.Krypton.Navigator.ButtonDisplayLogic.None;
-            this.navigatorOutlook.Button.ButtonSpecs.AddRange(new ComponentFactory.Krypton.Navigator.ButtonSpecNavigator[] {
-            this.buttonSpecExpandCollapse});
-            this.navigatorOutlook.Button.CloseButton.Edge = ComponentFactory.Krypton.Toolkit.PaletteRelativeEdgeAlign.Inherit;
-            this.navigatorOutlook.Button.CloseButton.ExtraText = "";
-            this.navigatorOutlook.Button.CloseButton.Image = null;
-            this.navigatorOutlook.Button.CloseButton.Orientation = ComponentFactory.Krypton.Toolkit.PaletteButtonOrientation.Inherit;
-            this.navigatorOutlook.Button.CloseButton.Text = "";
-            this.navigatorOutlook.Button.CloseButton.UniqueName = "AF44C5EE73AD4DCBAF44C5EE73AD4DCB";
-            this.navigatorOutlook.Button.CloseButtonDisplay = ComponentFactory.Krypton.Navigator.ButtonDisplay.Hide;
-            this.navigatorOutlook.Button.ContextButton.Edge = ComponentFactory.Krypton.Toolkit.PaletteRelativeEdgeAlign.Inherit;
-            this.navigatorOutlook.Button.ContextButton.ExtraText = "";
-            this.navigatorOutlook.Button.ContextButton.Image = null;
-            this.navigatorOutlook.Button.ContextButton.Orientation = ComponentFactory.Krypton.Toolkit.PaletteButtonOrientation.Inherit;
-            this.navigatorOutlook.Button.ContextButton.Text = "";
-            this.navigatorOutlook.Button.ContextButton.UniqueName = "0B93F0DC8AAF468F0B93F0DC8AAF468F";
-            this.navigatorOutlook.Button.NextButton.Edge = ComponentFactory.Krypton.Toolkit.PaletteRelativeEdgeAlign.Inherit;
-            this.navigatorOutlook.Button.NextButton.ExtraText = "";
-            this.navigatorOutlook.Button.NextButton.Image = null;
-            this.navigatorOutlook.Button.NextButton.Orientation = ComponentFactory.Krypton.Toolkit.PaletteButtonOrientation.Inherit;
-            this.navigatorOutlook.Button.NextButton.Text = "";
-            this.navigatorOutlook.Button.NextButton.UniqueName = "CC67CA4E85754CECCC67CA4E85754CEC";
-            this.navigatorOutlook.Button.PreviousButton.Edge = ComponentFactory.Krypton.Toolkit.PaletteRelativeEdgeAlign.Inherit;
-            this.navigatorOutlook.Button.PreviousButton.ExtraText = "";
-            this.navigatorOutlook.Button.PreviousButton.Image = null;
-            this.navigatorOutlook.Button.PreviousButton.Orientation = ComponentFactory.Krypton.Toolkit.PaletteButtonOrientation.Inherit;
-            this.navigatorOutlook.Button.PreviousButton.Text = "";
-            this.navigatorOutlook.Button.PreviousButton.UniqueName = "1B06185B1E6D4D761B06185B1E6D4D76";
-            this.navigatorOutlook.Dock = System.Windows.Forms.DockStyle.Left;
-            this.navigatorOutlook.Header.HeaderValuesPrimary.Description = "";
-            this.navigatorOutlook.Header.HeaderValuesPrimary.Heading = "(Empty)";
-            this.navigatorOutlook.Header.HeaderValuesPrimary.Image = null;
-            this.navigatorOutlook.Header.HeaderValuesPrimary.MapHeading = ComponentFactory.Krypton.Navigator.MapKryptonPageText.TextTitle;
-            this.navigatorOutlook.Header.HeaderValuesPrimary.MapImage = ComponentFactory.Krypton.Navigator.MapKryptonPageImage.ImageMedium;
-            this.navigatorOutlook.Header.HeaderValuesSecondary.Description = "";
-            this.navigatorOutlook.Header.HeaderValuesSecondary.Heading = " ";
-            this.navigatorOutlook.Header.HeaderValuesSecondary.Image = null;
-            this.navigatorOutlook.Location = new System.Drawing.Point(7, 7);
-            this.navigatorOutlook.Name = "navigatorOutlook";
-            this.navigatorOutlook.NavigatorMode = ComponentFactory.Krypton.Navigator.NavigatorMode.OutlookFull;
-            this.navigatorOutlook.Outlook.ShowDropDownButton = false;
-            this.navigatorOutlook.Pages.AddRange(new ComponentFactory.Krypton.Navigator.KryptonPage[] {
-            this.InfoPage,
-            this.MIDIFilesPage});
-            this.navigatorOutlook.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.navigatorOutlook.PopupPages.Position = ComponentFactory.Krypton.Navigator.PopupPagePosition.FarTop;
-            this.navigatorOutlook.SelectedIndex = 1;
-            this.navigatorOutlook.Size = new System.Drawing.Size(252, 599);
-            this.navigatorOutlook.StateCommon.Metrics.PageButtonSpecPadding = new System.Windows.Forms.Padding(-1);
-            this.navigatorOutlook.TabIndex = 0;
-            this.navigatorOutlook.Text = "MIDI Monitor";
-            // 
-            // buttonSpecExpandCollapse
-            // 
-            this.buttonSpecExpandCollapse.Edge = ComponentFactory.Krypton.Toolkit.PaletteRelativeEdgeAlign.Inherit;
-            this.buttonSpecExpandCollapse.ExtraText = "";
-            this.buttonSpecExpandCollapse.Image = null;
-            this.buttonSpecExpandCollapse.Orientation = ComponentFactory.Krypton.Toolkit.PaletteButtonOrientation.Inherit;
-            this.buttonSpecExpandCollapse.Text = "";
-            this.buttonSpecExpandCollapse.Type = ComponentFactory.Krypton.Toolkit.PaletteButtonSpecStyle.ArrowLeft;
-            this.buttonSpecExpandCollapse.TypeRestricted = ComponentFactory.Krypton.Navigator.PaletteNavButtonSpecStyle.ArrowLeft;
-            this.buttonSpecExpandCollapse.UniqueName = "22C3A3B1DC494B5F22C3A3B1DC494B5F";
-            this.buttonSpecExpandCollapse.Click += new System.EventHandler(this.buttonSpecExpandCollapse_Click);
-            // 
-            // InfoPage
-            // 
-            this.InfoPage.Controls.Add(this.kryptonPanel3);
-            this.InfoPage.ImageLarge = global::XLib.Properties.Resources.table_go;
-            this.InfoPage.ImageMedium = global::XLib.Properties.Resources.table_go;
-            this.InfoPage.ImageSmall = global::XLib.Properties.Resources.table_go;
-            this.InfoPage.LastVisibleSet = true;
-            this.InfoPage.MinimumSize = new System.Drawing.Size(200, 225);
-            this.InfoPage.Name = "InfoPage";
-            this.InfoPage.Size = new System.Drawing.Size(200, 267);
-            this.InfoPage.StateCommon.Metrics.PageButtonSpecPadding = new System.Windows.Forms.Padding(-1);
-            this.InfoPage.Text = "Output";
-            this.InfoPage.TextDescription = "Output";
-            this.InfoPage.TextTitle = "Output";
-            this.InfoPage.ToolTipTitle = "Page ToolTip";
-            this.InfoPage.UniqueName = "64378E1F7C03429B64378E1F7C03429B";
-            this.InfoPage.Visible = false;
-            // 
-            // kryptonPanel3
-            // 
-            this.kryptonPanel3.Controls.Add(this.infoBox);
-            this.kryptonPanel3.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.kryptonPanel3.Location = new System.Drawing.Point(0, 0);
-            this.kryptonPanel3.Name = "kryptonPanel3";
-            this.kryptonPanel3.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.kryptonPanel3.PanelBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.PanelClient;
-            this.kryptonPanel3.Size = new System.Drawing.Size(200, 267);
-            this.kryptonPanel3.TabIndex = 0;
-            // 
-            // infoBox
-            // 
-            this.infoBox.Cursor = System.Windows.Forms.Cursors.Arrow;
-            this.infoBox.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.infoBox.InputControlStyle = ComponentFactory.Krypton.Toolkit.InputControlStyle.Standalone;
-            this.infoBox.KryptonContextMenu = this.infoBoxContextMenu;
-            this.infoBox.Location = new System.Drawing.Point(0, 0);
-            this.infoBox.Name = "infoBox";
-            this.infoBox.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.infoBox.ReadOnly = true;
-            this.infoBox.Size = new System.Drawing.Size(200, 267);
-            this.infoBox.TabIndex = 3;
-            this.infoBox.Text = "\n";
-            // 
-            // infoBoxContextMenu
-            // 
-            this.infoBoxContextMenu.Items.AddRange(new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItemBase[] {
-            this.kryptonContextMenuItems1});
-            this.infoBoxContextMenu.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.infoBoxContextMenu.Tag = null;
-            // 
-            // kryptonContextMenuItems1
-            // 
-            this.kryptonContextMenuItems1.ImageColumn = false;
-            this.kryptonContextMenuItems1.Items.AddRange(new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItemBase[] {
-            this.infoBoxClearMenuItem});
-            // 
-            // infoBoxClearMenuItem
-            // 
-            this.infoBoxClearMenuItem.ImageTransparentColor = System.Drawing.Color.Empty;
-            this.infoBoxClearMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.X | System.Windows.Forms.Keys.Control)));
-            this.infoBoxClearMenuItem.Text = "Clear";
-            this.infoBoxClearMenuItem.Click += new System.EventHandler(this.infoBoxClearMenuItem_Click);
-            // 
-            // MIDIFilesPage
-            // 
-            this.MIDIFilesPage.Controls.Add(this.MIDIFilesNavigator);
-            this.MIDIFilesPage.ImageLarge = global::XLib.Properties.Resources.audio_x_generic1;
-            this.MIDIFilesPage.ImageMedium = global::XLib.Properties.Resources.audio_x_generic1;
-            this.MIDIFilesPage.ImageSmall = global::XLib.Properties.Resources.audio_x_generic1;
-            this.MIDIFilesPage.LastVisibleSet = true;
-            this.MIDIFilesPage.MinimumSize = new System.Drawing.Size(250, 400);
-            this.MIDIFilesPage.Name = "MIDIFilesPage";
-            this.MIDIFilesPage.Size = new System.Drawing.Size(250, 501);
-            this.MIDIFilesPage.StateCommon.Metrics.PageButtonSpecPadding = new System.Windows.Forms.Padding(-1);
-            this.MIDIFilesPage.Text = "MIDI Files";
-            this.MIDIFilesPage.TextDescription = "c:\\MIDI Files.mid";
-            this.MIDIFilesPage.TextTitle = "MIDI Files";
-            this.MIDIFilesPage.ToolTipTitle = "Page ToolTip";
-            this.MIDIFilesPage.UniqueName = "F42F1EAD9C754B00F42F1EAD9C754B00";
-            // 
-            // MIDIFilesNavigator
-            // 
-            this.MIDIFilesNavigator.Bar.TabBorderStyle = ComponentFactory.Krypton.Toolkit.TabBorderStyle.SquareEqualSmall;
-            this.MIDIFilesNavigator.Button.ButtonDisplayLogic = ComponentFactory.Krypton.Navigator.ButtonDisplayLogic.ContextNextPrevious;
-            this.MIDIFilesNavigator.Button.ButtonSpecs.AddRange(new ComponentFactory.Krypton.Navigator.ButtonSpecNavigator[] {
-            this.MIDIFilesSpecNavigator});
-            this.MIDIFilesNavigator.Button.CloseButton.Edge = ComponentFactory.Krypton.Toolkit.PaletteRelativeEdgeAlign.Inherit;
-            this.MIDIFilesNavigator.Button.CloseButton.ExtraText = "";
-            this.MIDIFilesNavigator.Button.CloseButton.Image = null;
-            this.MIDIFilesNavigator.Button.CloseButton.Orientation = ComponentFactory.Krypton.Toolkit.PaletteButtonOrientation.Inherit;
-            this.MIDIFilesNavigator.Button.CloseButton.Text = "";
-            this.MIDIFilesNavigator.Button.CloseButton.UniqueName = "CEFB382E5F844AC2CEFB382E5F844AC2";
-            this.MIDIFilesNavigator.Button.CloseButtonAction = ComponentFactory.Krypton.Navigator.CloseButtonAction.None;
-            this.MIDIFilesNavigator.Button.CloseButtonDisplay = ComponentFactory.Krypton.Navigator.ButtonDisplay.Hide;
-            this.MIDIFilesNavigator.Button.ContextButton.Edge = ComponentFactory.Krypton.Toolkit.PaletteRelativeEdgeAlign.Inherit;
-            this.MIDIFilesNavigator.Button.ContextButton.ExtraText = "";
-            this.MIDIFilesNavigator.Button.ContextButton.Image = null;
-            this.MIDIFilesNavigator.Button.ContextButton.Orientation = ComponentFactory.Krypton.Toolkit.PaletteButtonOrientation.Inherit;
-            this.MIDIFilesNavigator.Button.ContextButton.Text = "";
-            this.MIDIFilesNavigator.Button.ContextButton.UniqueName = "851322ED3E9240CB851322ED3E9240CB";
-            this.MIDIFilesNavigator.Button.NextButton.Edge = ComponentFactory.Krypton.Toolkit.PaletteRelativeEdgeAlign.Inherit;
-            this.MIDIFilesNavigator.Button.NextButton.ExtraText = "";
-            this.MIDIFilesNavigator.Button.NextButton.Image = null;
-            this.MIDIFilesNavigator.Button.NextButton.Orientation = ComponentFactory.Krypton.Toolkit.PaletteButtonOrientation.Inherit;
-            this.MIDIFilesNavigator.Button.NextButton.Text = "";
-            this.MIDIFilesNavigator.Button.NextButton.UniqueName = "D8F0602A12C2455BD8F0602A12C2455B";
-            this.MIDIFilesNavigator.Button.PreviousButton.Edge = ComponentFactory.Krypton.Toolkit.PaletteRelativeEdgeAlign.Inherit;
-            this.MIDIFilesNavigator.Button.PreviousButton.ExtraText = "";
-            this.MIDIFilesNavigator.Button.PreviousButton.Image = null;
-            this.MIDIFilesNavigator.Button.PreviousButton.Orientation = ComponentFactory.Krypton.Toolkit.PaletteButtonOrientation.Inherit;
-            this.MIDIFilesNavigator.Button.PreviousButton.Text = "";
-            this.MIDIFilesNavigator.Button.PreviousButton.UniqueName = "F6718963D0E042A2F6718963D0E042A2";
-            this.MIDIFilesNavigator.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.MIDIFilesNavigator.Header.HeaderValuesPrimary.Description = "";
-            this.MIDIFilesNavigator.Header.HeaderValuesPrimary.Heading = "(Empty)";
-            this.MIDIFilesNavigator.Header.HeaderValuesPrimary.Image = null;
-            this.MIDIFilesNavigator.Header.HeaderValuesSecondary.Description = "";
-            this.MIDIFilesNavigator.Header.HeaderValuesSecondary.Heading = " ";
-            this.MIDIFilesNavigator.Header.HeaderValuesSecondary.Image = null;
-            this.MIDIFilesNavigator.Location = new System.Drawing.Point(0, 0);
-            this.MIDIFilesNavigator.Name = "MIDIFilesNavigator";
-            this.MIDIFilesNavigator.Pages.AddRange(new ComponentFactory.Krypton.Navigator.KryptonPage[] {
-            this.PlayerPage,
-            this.ChannelPage,
-            this.KeyPage,
-            this.MIDIFilesSettingsPage});
-            this.MIDIFilesNavigator.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.MIDIFilesNavigator.SelectedIndex = 0;
-            this.MIDIFilesNavigator.Size = new System.Drawing.Size(250, 501);
-            this.MIDIFilesNavigator.StateCommon.Metrics.PageButtonSpecPadding = new System.Windows.Forms.Padding(-1);
-            this.MIDIFilesNavigator.TabIndex = 0;
-            this.MIDIFilesNavigator.Text = "kryptonNavigator1";
-            // 
-            // MIDIFilesSpecNavigator
-            // 
-            this.MIDIFilesSpecNavigator.Edge = ComponentFactory.Krypton.Toolkit.PaletteRelativeEdgeAlign.Inherit;
-            this.MIDIFilesSpecNavigator.ExtraText = "";
-            this.MIDIFilesSpecNavigator.Image = null;
-            this.MIDIFilesSpecNavigator.KryptonContextMenu = this.playerMenu;
-            this.MIDIFilesSpecNavigator.Orientation = ComponentFactory.Krypton.Toolkit.PaletteButtonOrientation.Inherit;
-            this.MIDIFilesSpecNavigator.Text = "";
-            this.MIDIFilesSpecNavigator.Type = ComponentFactory.Krypton.Toolkit.PaletteButtonSpecStyle.DropDown;
-            this.MIDIFilesSpecNavigator.TypeRestricted = ComponentFactory.Krypton.Navigator.PaletteNavButtonSpecStyle.DropDown;
-            this.MIDIFilesSpecNavigator.UniqueName = "3C0D7C52AB1F49C53C0D7C52AB1F49C5";
-            // 
-            // playerMenu
-            // 
-            this.playerMenu.Items.AddRange(new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItemBase[] {
-            this.kryptonContextMenuHeading3,
-            this.kryptonContextMenuItems8,
-            this.MIDIFileFormatOriginal,
-            this.MIDIFileFormat0,
-            this.MIDIFileFormat1});
-            this.playerMenu.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.playerMenu.Tag = null;
-            // 
-            // kryptonContextMenuHeading3
-            // 
-            this.kryptonContextMenuHeading3.ExtraText = "";
-            this.kryptonContextMenuHeading3.Image = global::XLib.Properties.Resources.table_save;
-            this.kryptonContextMenuHeading3.ImageTransparentColor = System.Drawing.Color.Empty;
-            this.kryptonContextMenuHeading3.Text = "Save MIDI File";
-            // 
-            // kryptonContextMenuItems8
-            // 
-            this.kryptonContextMenuItems8.Items.AddRange(new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItemBase[] {
-            this.SaveMIDIFileAs,
-            this.kryptonContextMenuSeparator2});
-            // 
-            // SaveMIDIFileAs
-            // 
-            this.SaveMIDIFileAs.ImageTransparentColor = System.Drawing.Color.Empty;
-            this.SaveMIDIFileAs.Text = "Save MIDI File as...";
-            this.SaveMIDIFileAs.Click += new System.EventHandler(this.SaveMIDIFileAs_Click);
-            // 
-            // MIDIFileFormatOriginal
-            // 
-            this.MIDIFileFormatOriginal.Checked = true;
-            this.MIDIFileFormatOriginal.ExtraText = "";
-            this.MIDIFileFormatOriginal.ImageTransparentColor = System.Drawing.Color.Empty;
-            this.MIDIFileFormatOriginal.Text = "Original Format";
-            // 
-            // MIDIFileFormat0
-            // 
-            this.MIDIFileFormat0.ExtraText = "";
-            this.MIDIFileFormat0.ImageTransparentColor = System.Drawing.Color.Empty;
-            this.MIDIFileFormat0.Text = "Format 0";
-            // 
-            // MIDIFileFormat1
-            // 
-            this.MIDIFileFormat1.ExtraText = "";
-            this.MIDIFileFormat1.ImageTransparentColor = System.Drawing.Color.Empty;
-            this.MIDIFileFormat1.Text = "Format 1 - (Channel Split)";
-            // 
-            // PlayerPage
-            // 
-            this.PlayerPage.Controls.Add(this.MidiFilesSplitContainer);
-            this.PlayerPage.LastVisibleSet = true;
-            this.PlayerPage.MinimumSize = new System.Drawing.Size(50, 50);
-            this.PlayerPage.Name = "PlayerPage";
-            this.PlayerPage.Size = new System.Drawing.Size(248, 478);
-            this.PlayerPage.StateCommon.Metrics.PageButtonSpecPadding = new System.Windows.Forms.Padding(-1);
-            this.PlayerPage.Text = "Player";
-            this.PlayerPage.TextDescription = "Player";
-            this.PlayerPage.TextTitle = "Player";
-            this.PlayerPage.ToolTipTitle = "Page ToolTip";
-            this.PlayerPage.UniqueName = "83544B171DC6404B83544B171DC6404B";
-            // 
-            // MidiFilesSplitContainer
-            // 
-            this.MidiFilesSplitContainer.ContainerBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.PanelClient;
-            this.MidiFilesSplitContainer.Cursor = System.Windows.Forms.Cursors.Default;
-            this.MidiFilesSplitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.MidiFilesSplitContainer.IsSplitterFixed = true;
-            this.MidiFilesSplitContainer.Location = new System.Drawing.Point(0, 0);
-            this.MidiFilesSplitContainer.Name = "MidiFilesSplitContainer";
-            this.MidiFilesSplitContainer.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            this.MidiFilesSplitContainer.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.MidiFilesSplitContainer.Panel1.Controls.Add(this.kryptonGroup1);
-            this.MidiFilesSplitContainer.Panel1.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.MidiFilesSplitContainer.Panel1.PanelBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.PanelClient;
-            this.MidiFilesSplitContainer.Panel1MinSize = 24;
-            this.MidiFilesSplitContainer.Panel2.Controls.Add(this.playerSplitContainer);
-            this.MidiFilesSplitContainer.Panel2.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.MidiFilesSplitContainer.Panel2.PanelBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.PanelClient;
-            this.MidiFilesSplitContainer.Panel2MinSize = 24;
-            this.MidiFilesSplitContainer.SeparatorStyle = ComponentFactory.Krypton.Toolkit.SeparatorStyle.LowProfile;
-            this.MidiFilesSplitContainer.Size = new System.Drawing.Size(248, 478);
-            this.MidiFilesSplitContainer.SplitterDistance = 27;
-            this.MidiFilesSplitContainer.SplitterWidth = 2;
-            this.MidiFilesSplitContainer.TabIndex = 2;
-            // 
-            // kryptonGroup1
-            // 
-            this.kryptonGroup1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.kryptonGroup1.GroupBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.ControlClient;
-            this.kryptonGroup1.GroupBorderStyle = ComponentFactory.Krypton.Toolkit.PaletteBorderStyle.ControlClient;
-            this.kryptonGroup1.Location = new System.Drawing.Point(0, 0);
-            this.kryptonGroup1.Name = "kryptonGroup1";
-            this.kryptonGroup1.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.kryptonGroup1.Panel.Controls.Add(this.MidiFilesPathTextBox);
-            this.kryptonGroup1.Size = new System.Drawing.Size(248, 27);
-            this.kryptonGroup1.TabIndex = 0;
-            // 
-            // MidiFilesPathTextBox
-            // 
-            this.MidiFilesPathTextBox.AcceptsTab = true;
-            this.MidiFilesPathTextBox.ButtonSpecs.AddRange(new ComponentFactory.Krypton.Toolkit.ButtonSpecAny[] {
-            this.MidiFilesFolderOpenButtonSpecAny});
-            this.MidiFilesPathTextBox.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.MidiFilesPathTextBox.InputControlStyle = ComponentFactory.Krypton.Toolkit.InputControlStyle.Standalone;
-            this.MidiFilesPathTextBox.Location = new System.Drawing.Point(0, 0);
-            this.MidiFilesPathTextBox.Name = "MidiFilesPathTextBox";
-            this.MidiFilesPathTextBox.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.MidiFilesPathTextBox.ReadOnly = true;
-            this.MidiFilesPathTextBox.Size = new System.Drawing.Size(246, 24);
-            this.MidiFilesPathTextBox.TabIndex = 0;
-            // 
-            // MidiFilesFolderOpenButtonSpecAny
-            // 
-            this.MidiFilesFolderOpenButtonSpecAny.Edge = ComponentFactory.Krypton.Toolkit.PaletteRelativeEdgeAlign.Inherit;
-            this.MidiFilesFolderOpenButtonSpecAny.ExtraText = "";
-            this.MidiFilesFolderOpenButtonSpecAny.Image = global::XLib.Properties.Resources.document_open1;
-            this.MidiFilesFolderOpenButtonSpecAny.Orientation = ComponentFactory.Krypton.Toolkit.PaletteButtonOrientation.Inherit;
-            this.MidiFilesFolderOpenButtonSpecAny.Text = "";
-            this.MidiFilesFolderOpenButtonSpecAny.UniqueName = "5A3BB927DD6D44525A3BB927DD6D4452";
-            this.MidiFilesFolderOpenButtonSpecAny.Click += new System.EventHandler(this.MidiFilesFolderOpenButtonSpecAny_Click);
-            // 
-            // playerSplitContainer
-            // 
-            this.playerSplitContainer.ContainerBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.PanelClient;
-            this.playerSplitContainer.Cursor = System.Windows.Forms.Cursors.Default;
-            this.playerSplitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.playerSplitContainer.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
-            this.playerSplitContainer.Location = new System.Drawing.Point(0, 0);
-            this.playerSplitContainer.Name = "playerSplitContainer";
-            this.playerSplitContainer.Orientation = System.Windows.Forms.Orientation.Horizontal;
-            this.playerSplitContainer.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.playerSplitContainer.Panel1.Controls.Add(this.PhraseTree);
-            this.playerSplitContainer.Panel1.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.playerSplitContainer.Panel1.PanelBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.PanelClient;
-            this.playerSplitContainer.Panel2.Controls.Add(this.kryptonPanel4);
-            this.playerSplitContainer.Panel2.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.playerSplitContainer.Panel2.PanelBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.PanelClient;
-            this.playerSplitContainer.SeparatorStyle = ComponentFactory.Krypton.Toolkit.SeparatorStyle.LowProfile;
-            this.playerSplitContainer.Size = new System.Drawing.Size(248, 449);
-            this.playerSplitContainer.SplitterDistance = 282;
-            this.playerSplitContainer.TabIndex = 0;
-            // 
-            // PhraseTree
-            // 
-            this.PhraseTree.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.PhraseTree.FullRowSelect = true;
-            this.PhraseTree.ImageIndex = 0;
-            this.PhraseTree.Location = new System.Drawing.Point(0, 0);
-            this.PhraseTree.Name = "PhraseTree";
-            this.PhraseTree.SearchPattern = "*.mid;*.kar";
-            this.PhraseTree.SelectedImageIndex = 0;
-            this.PhraseTree.ShowFiles = true;
-            this.PhraseTree.Size = new System.Drawing.Size(248, 282);
-            this.PhraseTree.TabIndex = 1;
-            this.PhraseTree.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.MidiFileSystemTreeView_NodeMouseDoubleClick);
-            this.PhraseTree.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.MidiFileSystemTreeView_NodeMouseClick);
-            // 
-            // kryptonPanel4
-            // 
-            this.kryptonPanel4.Controls.Add(this.playerTranspose);
-            this.kryptonPanel4.Controls.Add(this.tracksComboBox);
-            this.kryptonPanel4.Controls.Add(this.MIDIFileLengthLabel);
-            this.kryptonPanel4.Controls.Add(this.MIDIFilePPQNLabel);
-            this.kryptonPanel4.Controls.Add(this.MIDIFileFormatLabel);
-            this.kryptonPanel4.Controls.Add(this.playerGMCB);
-            this.kryptonPanel4.Controls.Add(this.playerContinueButton);
-            this.kryptonPanel4.Controls.Add(this.playerLoopTo);
-            this.kryptonPanel4.Controls.Add(this.kryptonLabel1);
-            this.kryptonPanel4.Controls.Add(this.playerLoopFrom);
-            this.kryptonPanel4.Controls.Add(this.playerLoop);
-            this.kryptonPanel4.Controls.Add(this.playerUseGlobalTempo);
-            this.kryptonPanel4.Controls.Add(this.kryptonLabel3);
-            this.kryptonPanel4.Controls.Add(this.playerTimeSig);
-            this.kryptonPanel4.Controls.Add(this.playerTempo);
-            this.kryptonPanel4.Controls.Add(this.playerSlider);
-            this.kryptonPanel4.Controls.Add(this.playerStopButton);
-            this.kryptonPanel4.Controls.Add(this.playerPlayButton);
-            this.kryptonPanel4.Controls.Add(this.playerCounter);
-            this.kryptonPanel4.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.kryptonPanel4.Location = new System.Drawing.Point(0, 0);
-            this.kryptonPanel4.Name = "kryptonPanel4";
-            this.kryptonPanel4.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.kryptonPanel4.PanelBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.PanelClient;
-            this.kryptonPanel4.Size = new System.Drawing.Size(248, 162);
-            this.kryptonPanel4.TabIndex = 0;
-            // 
-            // playerTranspose
-            // 
-            this.playerTranspose.DropBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.ControlClient;
-            this.playerTranspose.DropButtonStyle = ComponentFactory.Krypton.Toolkit.ButtonStyle.Alternate;
-            this.playerTranspose.DropDownWidth = 44;
-            this.playerTranspose.InputControlStyle = ComponentFactory.Krypton.Toolkit.InputControlStyle.Standalone;
-            this.playerTranspose.Items.AddRange(new object[] {
-            "-36",
-            "-35",
-            "-34",
-            "-33",
-            "-32",
-            "-31",
-            "-30",
-            "-29",
-            "-28",
-            "-27",
-            "-26",
-            "-25",
-            "-24",
-            "-23",
-            "-22",
-            "-21",
-            "-20",
-            "-19",
-            "-18",
-            "-17",
-            "-16",
-            "-15",
-            "-14",
-            "-13",
-            "-12",
-            "-11",
-            "-10",
-            "-9",
-            "-8",
-            "-7",
-            "-6",
-            "-5",
-            "-4",
-            "-3",
-            "-2",
-            "-1",
-            "0",
-            "+1",
-            "+2",
-            "+3",
-            "+4",
-            "+5",
-            "+6",
-            "+7",
-            "+8",
-            "+9",
-            "+10",
-            "+11",
-            "+12",
-            "+13",
-            "+14",
-            "+15",
-            "+16",
-            "+17",
-            "+18",
-            "+19",
-            "+20",
-            "+21",
-            "+22",
-            "+23",
-            "+24",
-            "+25",
-            "+26",
-            "+27",
-            "+28",
-            "+29",
-            "+30",
-            "+31",
-            "+32",
-            "+33",
-            "+34",
-            "+35",
-            "+36"});
-            this.playerTranspose.ItemStyle = ComponentFactory.Krypton.Toolkit.ButtonStyle.LowProfile;
-            this.playerTranspose.Location = new System.Drawing.Point(186, 137);
-            this.playerTranspose.Name = "playerTranspose";
-            this.playerTranspose.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.playerTranspose.Size = new System.Drawing.Size(44, 20);
-            this.playerTranspose.TabIndex = 23;
-            this.playerTranspose.Text = "0";
-            this.playerTranspose.SelectionChangeCommitted += new System.EventHandler(this.playerTranspose_SelectionChangeCommitted);
-            this.playerTranspose.Enter += new System.EventHandler(this.playerTranspose_Enter);
-            // 
-            // tracksComboBox
-            // 
-            this.tracksComboBox.DropBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.ControlClient;
-            this.tracksComboBox.DropButtonStyle = ComponentFactory.Krypton.Toolkit.ButtonStyle.Alternate;
-            this.tracksComboBox.DropDownWidth = 251;
-            this.tracksComboBox.InputControlStyle = ComponentFactory.Krypton.Toolkit.InputControlStyle.Standalone;
-            this.tracksComboBox.ItemStyle = ComponentFactory.Krypton.Toolkit.ButtonStyle.LowProfile;
-            this.tracksComboBox.Location = new System.Drawing.Point(0, -1);
-            this.tracksComboBox.Name = "tracksComboBox";
-            this.tracksComboBox.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.tracksComboBox.Size = new System.Drawing.Size(248, 20);
-            this.tracksComboBox.TabIndex = 22;
-            this.tracksComboBox.Text = "All Tracks";
-            this.tracksComboBox.SelectedIndexChanged += new System.EventHandler(this.tracksComboBox_SelectedIndexChanged);
-            // 
-            // MIDIFileLengthLabel
-            // 
-            this.MIDIFileLengthLabel.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.NormalPanel;
-            this.MIDIFileLengthLabel.Location = new System.Drawing.Point(73, 21);
-            this.MIDIFileLengthLabel.Name = "MIDIFileLengthLabel";
-            this.MIDIFileLengthLabel.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.MIDIFileLengthLabel.Size = new System.Drawing.Size(101, 16);
-            this.MIDIFileLengthLabel.TabIndex = 21;
-            this.MIDIFileLengthLabel.Text = "Length: 000:00:00";
-            this.MIDIFileLengthLabel.Values.ExtraText = "";
-            this.MIDIFileLengthLabel.Values.Image = null;
-            this.MIDIFileLengthLabel.Values.Text = "Length: 000:00:00";
-            // 
-            // MIDIFilePPQNLabel
-            // 
-            this.MIDIFilePPQNLabel.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.NormalPanel;
-            this.MIDIFilePPQNLabel.Location = new System.Drawing.Point(186, 21);
-            this.MIDIFilePPQNLabel.Name = "MIDIFilePPQNLabel";
-            this.MIDIFilePPQNLabel.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.MIDIFilePPQNLabel.Size = new System.Drawing.Size(64, 16);
-            this.MIDIFilePPQNLabel.TabIndex = 20;
-            this.MIDIFilePPQNLabel.Text = "000 PPQN";
-            this.MIDIFilePPQNLabel.Values.ExtraText = "";
-            this.MIDIFilePPQNLabel.Values.Image = null;
-            this.MIDIFilePPQNLabel.Values.Text = "000 PPQN";
-            // 
-            // MIDIFileFormatLabel
-            // 
-            this.MIDIFileFormatLabel.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.NormalPanel;
-            this.MIDIFileFormatLabel.Location = new System.Drawing.Point(1, 21);
-            this.MIDIFileFormatLabel.Name = "MIDIFileFormatLabel";
-            this.MIDIFileFormatLabel.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.MIDIFileFormatLabel.Size = new System.Drawing.Size(55, 16);
-            this.MIDIFileFormatLabel.TabIndex = 19;
-            this.MIDIFileFormatLabel.Text = "Format 0";
-            this.MIDIFileFormatLabel.Values.ExtraText = "";
-            this.MIDIFileFormatLabel.Values.Image = null;
-            this.MIDIFileFormatLabel.Values.Text = "Format 0";
-            // 
-            // playerGMCB
-            // 
-            this.playerGMCB.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.NormalPanel;
-            this.playerGMCB.Location = new System.Drawing.Point(143, 95);
-            this.playerGMCB.Name = "playerGMCB";
-            this.playerGMCB.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.playerGMCB.Size = new System.Drawing.Size(41, 16);
-            this.playerGMCB.TabIndex = 14;
-            this.playerGMCB.Text = "GM";
-            this.playerGMCB.Values.ExtraText = "";
-            this.playerGMCB.Values.Image = null;
-            this.playerGMCB.Values.Text = "GM";
-            // 
-            // playerContinueButton
-            // 
-            this.playerContinueButton.AutoSize = true;
-            this.playerContinueButton.ButtonStyle = ComponentFactory.Krypton.Toolkit.ButtonStyle.Standalone;
-            this.playerContinueButton.Location = new System.Drawing.Point(50, 73);
-            this.playerContinueButton.Name = "playerContinueButton";
-            this.playerContinueButton.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Custom;
-            this.playerContinueButton.Size = new System.Drawing.Size(38, 38);
-            this.playerContinueButton.TabIndex = 13;
-            this.playerContinueButton.Values.ExtraText = "";
-            this.playerContinueButton.Values.Image = ((System.Drawing.Image)(resources.GetObject("playerContinueButton.Values.Image")));
-            this.playerContinueButton.Values.ImageStates.ImageCheckedNormal = null;
-            this.playerContinueButton.Values.ImageStates.ImageCheckedPressed = null;
-            this.playerContinueButton.Values.ImageStates.ImageCheckedTracking = null;
-            this.playerContinueButton.Values.Text = "";
-            this.playerContinueButton.Click += new System.EventHandler(this.playerContinueButton_Click);
-            // 
-            // playerLoopTo
-            // 
-            this.playerLoopTo.DropBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.ControlClient;
-            this.playerLoopTo.DropButtonStyle = ComponentFactory.Krypton.Toolkit.ButtonStyle.Alternate;
-            this.playerLoopTo.DropDownWidth = 44;
-            this.playerLoopTo.InputControlStyle = ComponentFactory.Krypton.Toolkit.InputControlStyle.Standalone;
-            this.playerLoopTo.ItemStyle = ComponentFactory.Krypton.Toolkit.ButtonStyle.LowProfile;
-            this.playerLoopTo.Location = new System.Drawing.Point(76, 138);
-            this.playerLoopTo.Name = "playerLoopTo";
-            this.playerLoopTo.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.playerLoopTo.Size = new System.Drawing.Size(44, 20);
-            this.playerLoopTo.TabIndex = 12;
-            this.playerLoopTo.Text = "1";
-            this.playerLoopTo.SelectedIndexChanged += new System.EventHandler(this.playerLoopTo_SelectedIndexChanged);
-            // 
-            // kryptonLabel1
-            // 
-            this.kryptonLabel1.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.NormalPanel;
-            this.kryptonLabel1.Location = new System.Drawing.Point(56, 141);
-            this.kryptonLabel1.Name = "kryptonLabel1";
-            this.kryptonLabel1.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.kryptonLabel1.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.kryptonLabel1.Size = new System.Drawing.Size(14, 16);
-            this.kryptonLabel1.TabIndex = 11;
-            this.kryptonLabel1.Text = "-";
-            this.kryptonLabel1.Values.ExtraText = "";
-            this.kryptonLabel1.Values.Image = null;
-            this.kryptonLabel1.Values.Text = "-";
-            // 
-            // playerLoopFrom
-            // 
-            this.playerLoopFrom.DropBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.ControlClient;
-            this.playerLoopFrom.DropButtonStyle = ComponentFactory.Krypton.Toolkit.ButtonStyle.Alternate;
-            this.playerLoopFrom.DropDownWidth = 44;
+            this.kryptonRibbon = new ComponentFactory.Krypton.Ribbon.KryptonRibbon();
+            this.AboutButton = new ComponentFactory.Krypton.Toolkit.ButtonSpecAny();
+            this.xHelpButton = new ComponentFactory.Krypton.Toolkit.ButtonSpecAny();
+            this.HomeButton = new ComponentFactory.Krypton.Toolkit.ButtonSpecAny();
+            this.newQATButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonQATButton();
+            this.openQATButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonQATButton();
+            this.saveQATButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonQATButton();
+            this.saveAsQATButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonQATButton();
+            this.printQATButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonQATButton();
+            this.receiveRibbonQATButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonQATButton();
+            this.sendRibbonQATButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonQATButton();
+            this.playRibbonQATButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonQATButton();
+            this.continueRibbonQATButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonQATButton();
+            this.stopRibbonQATButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonQATButton();
+            this.settingsQATButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonQATButton();
+            this.singleRibbonQATButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonQATButton();
+            this.gridRibbonQATButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonQATButton();
+            this.verticalRibbonQATButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonQATButton();
+            this.horizontalRibbonQATButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonQATButton();
+            this.refreshQATButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonQATButton();
+            this.newAppButton = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.openAppButton = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.appButtonSep1 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuSeparator();
+            this.saveAppButton = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.saveAsAppButton = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.saveAllAppButton = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.appButtonSep4 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuSeparator();
+            this.closeAppButton = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.closeAllAppButton = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.appButtonSep2 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuSeparator();
+            this.printAppButton = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.appButtonSep3 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuSeparator();
+            this.settingsAppButton = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.appButtonSep5 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuSeparator();
+            this.registerAppButton = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.appButtonSep6 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuSeparator();
+            this.exitAppButton = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.buttonSpecSettings = new ComponentFactory.Krypton.Ribbon.ButtonSpecAppMenu();
+            this.buttonSpecRegister = new ComponentFactory.Krypton.Ribbon.ButtonSpecAppMenu();
+            this.buttonSpecExit = new ComponentFactory.Krypton.Ribbon.ButtonSpecAppMenu();
+            this.ribbonTabMain = new ComponentFactory.Krypton.Ribbon.KryptonRibbonTab();
+            this.kryptonRibbonGroup1 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroup();
+            this.kryptonRibbonGroupTriple1 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupTriple();
+            this.newRibbonButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton();
+            this.openRibbonButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton();
+            this.kryptonRibbonGroupSeparator1 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupSeparator();
+            this.kryptonRibbonGroupTriple3 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupTriple();
+            this.saveRibbonButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton();
+            this.saveAsRibbonButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton();
+            this.kryptonRibbonGroupSeparator2 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupSeparator();
+            this.kryptonRibbonGroupTriple6 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupTriple();
+            this.printRibbonGroupButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton();
+            this.kryptonRibbonGroup5 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroup();
+            this.kryptonRibbonGroupTriple9 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupTriple();
+            this.midiRibbonButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton();
+            this.kryptonRibbonGroupSeparator3 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupSeparator();
+            this.kryptonRibbonGroupTriple11 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupTriple();
+            this.receiveRibbonButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton();
+            this.receiveContextMenu = new ComponentFactory.Krypton.Toolkit.KryptonContextMenu();
+            this.kryptonContextMenuItems2 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItems();
+            this.receiveFromTemp = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.receiveFromUser = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.sendRibbonButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton();
+            this.sendContextMenu = new ComponentFactory.Krypton.Toolkit.KryptonContextMenu();
+            this.kryptonContextMenuItems3 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItems();
+            this.sendToTemp = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.sendToUser = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.kryptonRibbonGroupSeparator4 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupSeparator();
+            this.kryptonRibbonGroupTriple8 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupTriple();
+            this.modeRibbonButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton();
+            this.modeContextMenu = new ComponentFactory.Krypton.Toolkit.KryptonContextMenu();
+            this.kryptonContextMenuItems4 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItems();
+            this.patchMode = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuItems5 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItems();
+            this.keyboardMode = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.padBankMode = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.performanceMode = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.PartMenu = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItems();
+            this.part1Mode = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.part2Mode = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.part3Mode = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.part4Mode = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.part5Mode = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.part6Mode = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.part7Mode = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.part8Mode = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.part9Mode = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.part10Mode = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.part11Mode = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.part12Mode = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.part13Mode = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.part14Mode = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.part15Mode = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.part16Mode = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.gmMode = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuSeparator1 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuSeparator();
+            this.chordCMSwitch = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.rhythmCMSwitch = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.arpeggioCMSwitch = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.arpHoldCMSwitch = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.kryptonRibbonGroupSeparator6 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupSeparator();
+            this.kryptonRibbonGroupTriple12 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupTriple();
+            this.monitorRibbonButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton();
+            this.playerRibbonGroup = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroup();
+            this.kryptonRibbonGroupTriple14 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupTriple();
+            this.previewRibbonGroupButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton();
+            this.kryptonRibbonGroupSeparator8 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupSeparator();
+            this.kryptonRibbonGroupTriple10 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupTriple();
+            this.playRibbonButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton();
+            this.playContextMenu = new ComponentFactory.Krypton.Toolkit.KryptonContextMenu();
+            this.kryptonContextMenuItems6 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItems();
+            this.AutoPlayMenuItem = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.continueRibbonButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton();
+            this.stopRibbonButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton();
+            this.kryptonRibbonGroup7 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroup();
+            this.kryptonRibbonGroupTriple4 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupTriple();
+            this.settingsRibbonButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton();
+            this.kryptonRibbonGroupSeparator7 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupSeparator();
+            this.kryptonRibbonGroupTriple13 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupTriple();
+            this.wizardRibbonButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton();
+            this.wizardMenu = new ComponentFactory.Krypton.Toolkit.KryptonContextMenu();
+            this.kryptonContextMenuItems7 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItems();
+            this.freeStyleCMSwitch = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.categories1CMSwitch = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.cat1ItemsCM = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItems();
+            this.categories2CMSwitch = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.cat2ItemsCM = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItems();
+            this.categories3CMSwitch = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.cat3ItemsCM = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItems();
+            this.categories4CMSwitch = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.cat4ItemsCM = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItems();
+            this.kryptonRibbonGroup2 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroup();
+            this.kryptonRibbonGroupTriple2 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupTriple();
+            this.buttonSingleGroupArrange = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton();
+            this.kryptonRibbonGroupTriple5 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupTriple();
+            this.buttonGridArrange = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton();
+            this.buttonVerticalArrange = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton();
+            this.buttonHorizontalArrange = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton();
+            this.kryptonRibbonGroupSeparator5 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupSeparator();
+            this.kryptonRibbonGroupTriple7 = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupTriple();
+            this.refreshRibbonButton = new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton();
+            this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
+            this.saveFileDialog = new System.Windows.Forms.SaveFileDialog();
+            this.kryptonManager = new ComponentFactory.Krypton.Toolkit.KryptonManager(this.components);
+            this.statusStrip = new System.Windows.Forms.StatusStrip();
+            this.progressBar1 = new System.Windows.Forms.ToolStripProgressBar();
+            this.toolStripStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.statusLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.statusOnline = new System.Windows.Forms.ToolStripStatusLabel();
+            this.statusDropOut = new System.Windows.Forms.ToolStripStatusLabel();
+            this.kryptonPanel1 = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
+            this.panelFill = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
+            this.workspaceNavigator = new ComponentFactory.Krypton.Navigator.KryptonNavigator();
+            this.LibrarianPage = new ComponentFactory.Krypton.Navigator.KryptonPage();
+            this.workspaceSplitContainer = new ComponentFactory.Krypton.Toolkit.KryptonSplitContainer();
+            this.targetHeaderGroup = new ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup();
+            this.buttonSpecTargetLeft = new ComponentFactory.Krypton.Toolkit.ButtonSpecHeaderGroup();
+            this.targetWorkspace = new ComponentFactory.Krypton.Workspace.KryptonWorkspace();
+            this.sourceHeaderGroup = new ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup();
+            this.buttonSpecSourceRight = new ComponentFactory.Krypton.Toolkit.ButtonSpecHeaderGroup();
+            this.sourceWorkspace = new ComponentFactory.Krypton.Workspace.KryptonWorkspace();
+            this.MonitorPage = new ComponentFactory.Krypton.Navigator.KryptonPage();
+            this.MonitorPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
+            this.kryptonPanel2 = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
+            this.navigatorOutlook = new ComponentFactory.Krypton.Navigator.KryptonNavigator();
+            this.buttonSpecExpandCollapse = new ComponentFactory.Krypton.Navigator.ButtonSpecNavigator();
+            this.InfoPage = new ComponentFactory.Krypton.Navigator.KryptonPage();
+            this.kryptonPanel3 = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
+            this.infoBox = new ComponentFactory.Krypton.Toolkit.KryptonRichTextBox();
+            this.infoBoxContextMenu = new ComponentFactory.Krypton.Toolkit.KryptonContextMenu();
+            this.kryptonContextMenuItems1 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItems();
+            this.infoBoxClearMenuItem = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.MIDIFilesPage = new ComponentFactory.Krypton.Navigator.KryptonPage();
+            this.MIDIFilesNavigator = new ComponentFactory.Krypton.Navigator.KryptonNavigator();
+            this.MIDIFilesSpecNavigator = new ComponentFactory.Krypton.Navigator.ButtonSpecNavigator();
+            this.playerMenu = new ComponentFactory.Krypton.Toolkit.KryptonContextMenu();
+            this.kryptonContextMenuHeading3 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuHeading();
+            this.kryptonContextMenuItems8 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItems();
+            this.SaveMIDIFileAs = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuSeparator2 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuSeparator();
+            this.MIDIFileFormatOriginal = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuRadioButton();
+            this.MIDIFileFormat0 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuRadioButton();
+            this.MIDIFileFormat1 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuRadioButton();
+            this.PlayerPage = new ComponentFactory.Krypton.Navigator.KryptonPage();
+            this.MidiFilesSplitContainer = new ComponentFactory.Krypton.Toolkit.KryptonSplitContainer();
+            this.kryptonGroup1 = new ComponentFactory.Krypton.Toolkit.KryptonGroup();
+            this.MidiFilesPathTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.MidiFilesFolderOpenButtonSpecAny = new ComponentFactory.Krypton.Toolkit.ButtonSpecAny();
+            this.playerSplitContainer = new ComponentFactory.Krypton.Toolkit.KryptonSplitContainer();
+            this.PhraseTree = new FileSystemTreeView();
+            this.kryptonPanel4 = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
+            this.playerTranspose = new ComponentFactory.Krypton.Toolkit.KryptonComboBox();
+            this.tracksComboBox = new ComponentFactory.Krypton.Toolkit.KryptonComboBox();
+            this.MIDIFileLengthLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.MIDIFilePPQNLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.MIDIFileFormatLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.playerGMCB = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
+            this.playerContinueButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.playerLoopTo = new ComponentFactory.Krypton.Toolkit.KryptonComboBox();
+            this.kryptonLabel1 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.playerLoopFrom = new ComponentFactory.Krypton.Toolkit.KryptonComboBox();
+            this.playerLoop = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
+            this.playerUseGlobalTempo = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
+            this.kryptonLabel3 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.playerTimeSig = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.playerTempo = new ComponentFactory.Krypton.Toolkit.KryptonNumericUpDown();
+            this.playerSlider = new MB.Controls.ColorSlider();
+            this.playerStopButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.playerPlayButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.playerCounter = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.ChannelPage = new ComponentFactory.Krypton.Navigator.KryptonPage();
+            this.channelDGV = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView();
+            this.ChanNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ChanName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ChanMute = new ComponentFactory.Krypton.Toolkit.KryptonDataGridViewCheckBoxColumn();
+            this.ChanKeys = new ComponentFactory.Krypton.Toolkit.KryptonDataGridViewCheckBoxColumn();
+            this.KeyPage = new ComponentFactory.Krypton.Navigator.KryptonPage();
+            this.KeyDGV = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView();
+            this.NoKeysCol = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.NameKeysCol = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.MuteKeysCol = new ComponentFactory.Krypton.Toolkit.KryptonDataGridViewCheckBoxColumn();
+            this.TransKeysCol = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.MIDIFilesSettingsPage = new ComponentFactory.Krypton.Navigator.KryptonPage();
+            this.kryptonPanel5 = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
+            this.MIDIFileFilterMetaCB = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
+            this.MIDIFileAdaptCB = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
+            this.MIDIFileChaseEventsCB = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
+            this.kryptonLabel9 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.MIDIFileFilterControllerCB = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
+            this.kryptonLabel5 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.MIDIFileFilterPitchBendCB = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
+            this.MIDIFileFilterHoldCB = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
+            this.MIDIFIleFilterNoteCB = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
+            this.MIDIFileFilterAftertouchCB = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
+            this.MIDIFileFilterSysExCB = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
+            this.MIDIFileFilterProgCB = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
+            this.commonBreadCrumbItem = new ComponentFactory.Krypton.Toolkit.KryptonBreadCrumbItem();
+            this.matrixBreadCrumbItem = new ComponentFactory.Krypton.Toolkit.KryptonBreadCrumbItem();
+            this.matrix1BreadCrumbItem = new ComponentFactory.Krypton.Toolkit.KryptonBreadCrumbItem();
+            this.matrix2BreadCrumbItem = new ComponentFactory.Krypton.Toolkit.KryptonBreadCrumbItem();
+            this.matrix3BreadCrumbItem = new ComponentFactory.Krypton.Toolkit.KryptonBreadCrumbItem();
+            this.matrix4BreadCrumbItem = new ComponentFactory.Krypton.Toolkit.KryptonBreadCrumbItem();
+            this.mfxBreadCrumbItem = new ComponentFactory.Krypton.Toolkit.KryptonBreadCrumbItem();
+            this.chorusBreadCrumbItem = new ComponentFactory.Krypton.Toolkit.KryptonBreadCrumbItem();
+            this.reverbBreadCrumbItem = new ComponentFactory.Krypton.Toolkit.KryptonBreadCrumbItem();
+            this.commonTMTBreadCrumbItem = new ComponentFactory.Krypton.Toolkit.KryptonBreadCrumbItem();
+            this.tmtBreadCrumbItem = new ComponentFactory.Krypton.Toolkit.KryptonBreadCrumbItem();
+            this.tmt1BreadCrumbItem = new ComponentFactory.Krypton.Toolkit.KryptonBreadCrumbItem();
+            this.tmt2BreadCrumbItem = new ComponentFactory.Krypton.Toolkit.KryptonBreadCrumbItem();
+            this.tmt3BreadCrumbItem = new ComponentFactory.Krypton.Toolkit.KryptonBreadCrumbItem();
+            this.tmt4BreadCrumbItem = new ComponentFactory.Krypton.Toolkit.KryptonBreadCrumbItem();
+            this.tonesBreadCrumbItem = new ComponentFactory.Krypton.Toolkit.KryptonBreadCrumbItem();
+            this.tone1BreadCrumbItem = new ComponentFactory.Krypton.Toolkit.KryptonBreadCrumbItem();
+            this.tone2BreadCrumbItem = new ComponentFactory.Krypton.Toolkit.KryptonBreadCrumbItem();
+            this.tone3BreadCrumbItem = new ComponentFactory.Krypton.Toolkit.KryptonBreadCrumbItem();
+            this.tone4BreadCrumbItem = new ComponentFactory.Krypton.Toolkit.KryptonBreadCrumbItem();
+            this.kryptonPalette = new ComponentFactory.Krypton.Toolkit.KryptonPalette(this.components);
+            this.appButtonSave = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.onlineCheckWorker = new System.ComponentModel.BackgroundWorker();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.panicWorker = new System.ComponentModel.BackgroundWorker();
+            this.kryptonContextMenuItem4 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuItems11 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItems();
+            this.kryptonContextMenuItem2 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuItem3 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuHeading1 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuHeading();
+            this.kryptonContextMenuItem5 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuItem6 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuItem7 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuSeparator3 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuSeparator();
+            this.kryptonContextMenuItems10 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItems();
+            this.saveMIDIFileDialog = new System.Windows.Forms.SaveFileDialog();
+            this.kryptonContextMenuItem8 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuItem9 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+            this.kryptonContextMenuItems14 = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItems();
+            this.PhraseTreeMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.SendToItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.Quantize8Item = new System.Windows.Forms.ToolStripMenuItem();
+            this.Quantize16Item = new System.Windows.Forms.ToolStripMenuItem();
+            this.Quantize32Item = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.SingleMeasureItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.MaxMeasuresItem = new System.Windows.Forms.ToolStripMenuItem();
+            ((System.ComponentModel.ISupportInitialize)(this.kryptonRibbon)).BeginInit();
+            this.statusStrip.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.kryptonPanel1)).BeginInit();
+            this.kryptonPanel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelFill)).BeginInit();
+            this.panelFill.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.workspaceNavigator)).BeginInit();
+            this.workspaceNavigator.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.LibrarianPage)).BeginInit();
+            this.LibrarianPage.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.workspaceSplitContainer)).BeginInit();
+            this.workspaceSplitContainer.Panel1.SuspendLayout();
+            this.workspaceSplitContainer.Panel2.SuspendLayout();
+            this.workspaceSplitContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.targetHeaderGroup)).BeginInit();
+            this.targetHeaderGroup.Panel.SuspendLayout();
+            this.targetHeaderGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.targetWorkspace)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sourceHeaderGroup)).BeginInit();
+            this.sourceHeaderGroup.Panel.SuspendLayout();
+            this.sourceHeaderGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.sourceWorkspace)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.MonitorPage)).BeginInit();
+            this.MonitorPage.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.MonitorPanel)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.kryptonPanel2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.navigatorOutlook)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.InfoPage)).BeginInit();
+            this.InfoPage.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.kryptonPanel3)).BeginInit();
+            this.kryptonPanel3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.MIDIFilesPage)).BeginInit();
+            this.MIDIFilesPage.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.MIDIFilesNavigator)).BeginInit();
+            this.MIDIFilesNavigator.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.PlayerPage)).BeginInit();
+            this.PlayerPage.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.MidiFilesSplitContainer)).BeginInit();
+            this.MidiFilesSplitContainer.Panel1.SuspendLayout();
+            this.MidiFilesSplitContainer.Panel2.SuspendLayout();
+            this.MidiFilesSplitContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.kryptonGroup1)).BeginInit();
+            this.kryptonGroup1.Panel.SuspendLayout();
+            this.kryptonGroup1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.playerSplitContainer)).BeginInit();
+            this.playerSplitContainer.Panel1.SuspendLayout();
+            this.playerSplitContainer.Panel2.SuspendLayout();
+            this.playerSplitContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.kryptonPanel4)).BeginInit();
+            this.kryptonPanel4.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ChannelPage)).BeginInit();
+            this.ChannelPage.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.channelDGV)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.KeyPage)).BeginInit();
+            this.KeyPage.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.KeyDGV)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.MIDIFilesSettingsPage)).BeginInit();
+            this.MIDIFilesSettingsPage.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.kryptonPanel5)).BeginInit();
+            this.kryptonPanel5.SuspendLayout();
+            this.PhraseTreeMenu.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // kryptonRibbon
+            // 
+            this.kryptonRibbon.ButtonSpecs.AddRange(new ComponentFactory.Krypton.Toolkit.ButtonSpecAny[] {
+            this.AboutButton,
+            this.xHelpButton,
+            this.HomeButton});
+            this.kryptonRibbon.Name = "kryptonRibbon";
+            this.kryptonRibbon.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
+            this.kryptonRibbon.QATButtons.AddRange(new System.ComponentModel.Component[] {
+            this.newQATButton,
+            this.openQATButton,
+            this.saveQATButton,
+            this.saveAsQATButton,
+            this.printQATButton,
+            this.receiveRibbonQATButton,
+            this.sendRibbonQATButton,
+            this.playRibbonQATButton,
+            this.continueRibbonQATButton,
+            this.stopRibbonQATButton,
+            this.settingsQATButton,
+            this.singleRibbonQATButton,
+            this.gridRibbonQATButton,
+            this.verticalRibbonQATButton,
+            this.horizontalRibbonQATButton,
+            this.refreshQATButton});
+            this.kryptonRibbon.RibbonAppButton.AppButtonImage = global::XLib.Properties.Resources.XLIB32;
+            this.kryptonRibbon.RibbonAppButton.AppButtonMaxRecentSize = new System.Drawing.Size(250, 200);
+            this.kryptonRibbon.RibbonAppButton.AppButtonMenuItems.AddRange(new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItemBase[] {
+            this.newAppButton,
+            this.openAppButton,
+            this.appButtonSep1,
+            this.saveAppButton,
+            this.saveAsAppButton,
+            this.saveAllAppButton,
+            this.appButtonSep4,
+            this.closeAppButton,
+            this.closeAllAppButton,
+            this.appButtonSep2,
+            this.printAppButton,
+            this.appButtonSep3,
+            this.settingsAppButton,
+            this.appButtonSep5,
+            this.registerAppButton,
+            this.appButtonSep6,
+            this.exitAppButton});
+            this.kryptonRibbon.RibbonAppButton.AppButtonMinRecentSize = new System.Drawing.Size(150, 200);
+            this.kryptonRibbon.RibbonAppButton.AppButtonSpecs.AddRange(new ComponentFactory.Krypton.Ribbon.ButtonSpecAppMenu[] {
+            this.buttonSpecSettings,
+            this.buttonSpecRegister,
+            this.buttonSpecExit});
+            this.kryptonRibbon.RibbonAppButton.AppButtonToolTipBody = "Click here to open, save or print\r\nand to see everything else you \r\ncan do with " +
+    "your project.";
+            this.kryptonRibbon.RibbonAppButton.AppButtonToolTipImage = global::XLib.Properties.Resources.XLIB32;
+            this.kryptonRibbon.RibbonAppButton.AppButtonToolTipTitle = "Master Button";
+            this.kryptonRibbon.RibbonStrings.RecentDocuments = "Recent Projects";
+            this.kryptonRibbon.RibbonTabs.AddRange(new ComponentFactory.Krypton.Ribbon.KryptonRibbonTab[] {
+            this.ribbonTabMain});
+            this.kryptonRibbon.SelectedContext = null;
+            this.kryptonRibbon.SelectedTab = this.ribbonTabMain;
+            this.kryptonRibbon.Size = new System.Drawing.Size(792, 111);
+            this.kryptonRibbon.TabIndex = 0;
+            // 
+            // AboutButton
+            // 
+            this.AboutButton.Edge = ComponentFactory.Krypton.Toolkit.PaletteRelativeEdgeAlign.Inherit;
+            this.AboutButton.ExtraText = "";
+            this.AboutButton.Image = global::XLib.Properties.Resources.Info;
+            this.AboutButton.Orientation = ComponentFactory.Krypton.Toolkit.PaletteButtonOrientation.Inherit;
+            this.AboutButton.Text = "";
+            this.AboutButton.ToolTipBody = "Show XLib\'s programme information.";
+            this.AboutButton.ToolTipStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.SuperTip;
+            this.AboutButton.ToolTipTitle = "Info";
+            this.AboutButton.UniqueName = "EE3CC3B7F121464FEE3CC3B7F121464F";
+            this.AboutButton.Click += new System.EventHandler(this.AboutButton_Click);
+            // 
+            // xHelpButton
+            // 
+            this.xHelpButton.Edge = ComponentFactory.Krypton.Toolkit.PaletteRelativeEdgeAlign.Inherit;
+            this.xHelpButton.ExtraText = "";
+            this.xHelpButton.Image = global::XLib.Properties.Resources.help_browser1;
+            this.xHelpButton.Orientation = ComponentFactory.Krypton.Toolkit.PaletteButtonOrientation.Inherit;
+            this.xHelpButton.Text = "";
+            this.xHelpButton.ToolTipBody = "Show XLib\'s Manual.";
+            this.xHelpButton.ToolTipImage = global::XLib.Properties.Resources.help_browser1;
+            this.xHelpButton.ToolTipStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.SuperTip;
+            this.xHelpButton.ToolTipTitle = "Help";
+            this.xHelpButton.UniqueName = "52763D2C650747A052763D2C650747A0";
+            this.xHelpButton.Click += new System.EventHandler(this.HelpButton_Click);
+            // 
+            // HomeButton
+            // 
+            this.HomeButton.Edge = ComponentFactory.Krypton.Toolkit.PaletteRelativeEdgeAlign.Inherit;
+            this.HomeButton.ExtraText = "";
+            this.HomeButton.Image = ((System.Drawing.Image)(resources.GetObject("HomeButton.Image")));
+            this.HomeButton.Orientation = ComponentFactory.Krypton.Toolkit.PaletteButtonOrientation.Inherit;
+            this.HomeButton.Text = "";
+            this.HomeButton.ToolTipBody = "Go to XLib\'s Homepage.";
+            this.HomeButton.ToolTipImage = ((System.Drawing.Image)(resources.GetObject("HomeButton.ToolTipImage")));
+            this.HomeButton.ToolTipStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.SuperTip;
+            this.HomeButton.ToolTipTitle = "Home";
+            this.HomeButton.UniqueName = "501DE41A5D91432C501DE41A5D91432C";
+            this.HomeButton.Click += new System.EventHandler(this.HomeButton_Click);
+            // 
+            // newQATButton
+            // 
+            this.newQATButton.Image = global::XLib.Properties.Resources.document_new1;
+            this.newQATButton.ShortcutKeys = System.Windows.Forms.Keys.None;
+            this.newQATButton.Tag = null;
+            this.newQATButton.Text = "New";
+            this.newQATButton.ToolTipBody = "Create a new project.";
+            this.newQATButton.ToolTipImage = global::XLib.Properties.Resources.document_new1;
+            this.newQATButton.ToolTipStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.SuperTip;
+            this.newQATButton.ToolTipTitle = "New (Ctrl + N)";
+            this.newQATButton.Click += new System.EventHandler(this.newQATButton_Click);
+            // 
+            // openQATButton
+            // 
+            this.openQATButton.Image = global::XLib.Properties.Resources.document_open1;
+            this.openQATButton.ShortcutKeys = System.Windows.Forms.Keys.None;
+            this.openQATButton.Tag = null;
+            this.openQATButton.Text = "Open...";
+            this.openQATButton.ToolTipBody = "Open an existing project.";
+            this.openQATButton.ToolTipImage = global::XLib.Properties.Resources.document_open1;
+            this.openQATButton.ToolTipStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.SuperTip;
+            this.openQATButton.ToolTipTitle = "Open... (Ctrl + O)";
+            this.openQATButton.Click += new System.EventHandler(this.openQATButton_Click);
+            // 
+            // saveQATButton
+            // 
+            this.saveQATButton.Image = global::XLib.Properties.Resources.document_save1;
+            this.saveQATButton.ShortcutKeys = System.Windows.Forms.Keys.None;
+            this.saveQATButton.Tag = null;
+            this.saveQATButton.Text = "Save";
+            this.saveQATButton.ToolTipBody = "Save active project.";
+            this.saveQATButton.ToolTipImage = global::XLib.Properties.Resources.document_save1;
+            this.saveQATButton.ToolTipStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.SuperTip;
+            this.saveQATButton.ToolTipTitle = "Save (Ctrl +S)";
+            this.saveQATButton.Click += new System.EventHandler(this.saveQATButton_Click);
+            // 
+            // saveAsQATButton
+            // 
+            this.saveAsQATButton.Image = global::XLib.Properties.Resources.document_save_as1;
+            this.saveAsQATButton.ShortcutKeys = System.Windows.Forms.Keys.None;
+            this.saveAsQATButton.Tag = null;
+            this.saveAsQATButton.Text = "Save As...";
+            this.saveAsQATButton.ToolTipBody = "Save active project with a new name.";
+            this.saveAsQATButton.ToolTipImage = global::XLib.Properties.Resources.document_save_as1;
+            this.saveAsQATButton.ToolTipStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.SuperTip;
+            this.saveAsQATButton.ToolTipTitle = "Save As... (Ctrl + Shift + S)";
+            this.saveAsQATButton.Click += new System.EventHandler(this.saveAsQATButton_Click);
+            // 
+            // printQATButton
+            // 
+            this.printQATButton.Image = global::XLib.Properties.Resources.document_print1;
+            this.printQATButton.ShortcutKeys = System.Windows.Forms.Keys.None;
+            this.printQATButton.Tag = null;
+            this.printQATButton.Text = "Print...";
+            this.printQATButton.ToolTipBody = "Print active grid.";
+            this.printQATButton.ToolTipImage = global::XLib.Properties.Resources.document_print1;
+            this.printQATButton.ToolTipStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.SuperTip;
+            this.printQATButton.ToolTipTitle = "Print (Ctrl + P)";
+            this.printQATButton.Visible = false;
+            this.printQATButton.Click += new System.EventHandler(this.printQATButton_Click);
+            // 
+            // receiveRibbonQATButton
+            // 
+            this.receiveRibbonQATButton.Image = global::XLib.Properties.Resources.format_indent_more1;
+            this.receiveRibbonQATButton.ShortcutKeys = System.Windows.Forms.Keys.None;
+            this.receiveRibbonQATButton.Tag = null;
+            this.receiveRibbonQATButton.Text = "Receive";
+            this.receiveRibbonQATButton.ToolTipBody = "Receive selected MIDI data.";
+            this.receiveRibbonQATButton.ToolTipImage = global::XLib.Properties.Resources.format_indent_more1;
+            this.receiveRibbonQATButton.ToolTipStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.SuperTip;
+            this.receiveRibbonQATButton.ToolTipTitle = "Receive";
+            this.receiveRibbonQATButton.Click += new System.EventHandler(this.receiveRibbonQATButton_Click);
+            // 
+            // sendRibbonQATButton
+            // 
+            this.sendRibbonQATButton.Image = global::XLib.Properties.Resources.format_indent_less1;
+            this.sendRibbonQATButton.ShortcutKeys = System.Windows.Forms.Keys.None;
+            this.sendRibbonQATButton.Tag = null;
+            this.sendRibbonQATButton.Text = "Send";
+            this.sendRibbonQATButton.ToolTipBody = "Send selected MIDI data.";
+            this.sendRibbonQATButton.ToolTipImage = global::XLib.Properties.Resources.format_indent_less1;
+            this.sendRibbonQATButton.ToolTipStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.SuperTip;
+            this.sendRibbonQATButton.ToolTipTitle = "Send";
+            this.sendRibbonQATButton.Click += new System.EventHandler(this.sendRibbonQATButton_Click);
+            // 
+            // playRibbonQATButton
+            // 
+            this.playRibbonQATButton.Image = global::XLib.Properties.Resources.media_playback_start1;
+            this.playRibbonQATButton.ShortcutKeys = System.Windows.Forms.Keys.None;
+            this.playRibbonQATButton.Tag = null;
+            this.playRibbonQATButton.Text = "Play";
+            this.playRibbonQATButton.ToolTipBody = "Play MIDI File.";
+            this.playRibbonQATButton.ToolTipImage = global::XLib.Properties.Resources.media_playback_start1;
+            this.playRibbonQATButton.ToolTipStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.SuperTip;
+            this.playRibbonQATButton.ToolTipTitle = "Play (Enter)";
+            this.playRibbonQATButton.Click += new System.EventHandler(this.playRibbonQATButton_Click);
+            // 
+            // continueRibbonQATButton
+            // 
+            this.continueRibbonQATButton.Image = global::XLib.Properties.Resources.media_playback_pause1;
+            this.continueRibbonQATButton.ShortcutKeys = System.Windows.Forms.Keys.None;
+            this.continueRibbonQATButton.Tag = null;
+            this.continueRibbonQATButton.Text = "Pause";
+            this.continueRibbonQATButton.ToolTipBody = "Pause playing.";
+            this.continueRibbonQATButton.ToolTipImage = global::XLib.Properties.Resources.media_playback_pause1;
+            this.continueRibbonQATButton.ToolTipStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.SuperTip;
+            this.continueRibbonQATButton.ToolTipTitle = "Pause (NumPad 3)";
+            this.continueRibbonQATButton.Click += new System.EventHandler(this.continueRibbonQATButton_Click);
+            // 
+            // stopRibbonQATButton
+            // 
+            this.stopRibbonQATButton.Image = global::XLib.Properties.Resources.media_playback_stop1;
+            this.stopRibbonQATButton.ShortcutKeys = System.Windows.Forms.Keys.None;
+            this.stopRibbonQATButton.Tag = null;
+            this.stopRibbonQATButton.Text = "Stop";
+            this.stopRibbonQATButton.ToolTipBody = "Stop playing.";
+            this.stopRibbonQATButton.ToolTipImage = global::XLib.Properties.Resources.media_playback_stop1;
+            this.stopRibbonQATButton.ToolTipStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.SuperTip;
+            this.stopRibbonQATButton.ToolTipTitle = "Stop (NumPad 0)";
+            this.stopRibbonQATButton.Click += new System.EventHandler(this.stopRibbonQATButton_Click);
+            // 
+            // settingsQATButton
+            // 
+            this.settingsQATButton.Image = global::XLib.Properties.Resources.preferences_system1;
+            this.settingsQATButton.ShortcutKeys = System.Windows.Forms.Keys.None;
+            this.settingsQATButton.Tag = null;
+            this.settingsQATButton.Text = "Settings...";
+            this.settingsQATButton.ToolTipBody = "Open the settings dialog.";
+            this.settingsQATButton.ToolTipImage = global::XLib.Properties.Resources.preferences_system1;
+            this.settingsQATButton.ToolTipStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.SuperTip;
+            this.settingsQATButton.ToolTipTitle = "Settings... (Ctrl + W)";
+            this.settingsQATButton.Click += new System.EventHandler(this.settingsQATButton_Click);
+            // 
+            // singleRibbonQATButton
+            // 
+            this.singleRibbonQATButton.Image = ((System.Drawing.Image)(resources.GetObject("singleRibbonQATButton.Image")));
+            this.singleRibbonQATButton.ShortcutKeys = System.Windows.Forms.Keys.None;
+            this.singleRibbonQATButton.Tag = null;
+            this.singleRibbonQATButton.Text = "Single Group";
+            this.singleRibbonQATButton.ToolTipBody = "Arrange all pages to a single group.";
+            this.singleRibbonQATButton.ToolTipImage = ((System.Drawing.Image)(resources.GetObject("singleRibbonQATButton.ToolTipImage")));
+            this.singleRibbonQATButton.ToolTipStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.SuperTip;
+            this.singleRibbonQATButton.ToolTipTitle = "Single Group";
+            this.singleRibbonQATButton.Click += new System.EventHandler(this.singleRibbonQATButton_Click);
+            // 
+            // gridRibbonQATButton
+            // 
+            this.gridRibbonQATButton.Image = ((System.Drawing.Image)(resources.GetObject("gridRibbonQATButton.Image")));
+            this.gridRibbonQATButton.ShortcutKeys = System.Windows.Forms.Keys.None;
+            this.gridRibbonQATButton.Tag = null;
+            this.gridRibbonQATButton.Text = "Grid";
+            this.gridRibbonQATButton.ToolTipBody = "Arrange all pages to a grid.";
+            this.gridRibbonQATButton.ToolTipImage = ((System.Drawing.Image)(resources.GetObject("gridRibbonQATButton.ToolTipImage")));
+            this.gridRibbonQATButton.ToolTipStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.SuperTip;
+            this.gridRibbonQATButton.ToolTipTitle = "Grid";
+            this.gridRibbonQATButton.Click += new System.EventHandler(this.gridRibbonQATButton_Click);
+            // 
+            // verticalRibbonQATButton
+            // 
+            this.verticalRibbonQATButton.Image = global::XLib.Properties.Resources.vert16;
+            this.verticalRibbonQATButton.ShortcutKeys = System.Windows.Forms.Keys.None;
+            this.verticalRibbonQATButton.Tag = null;
+            this.verticalRibbonQATButton.Text = "Vertical";
+            this.verticalRibbonQATButton.ToolTipBody = "Arrange all pages in a vertical layout.";
+            this.verticalRibbonQATButton.ToolTipImage = global::XLib.Properties.Resources.vert16;
+            this.verticalRibbonQATButton.ToolTipStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.SuperTip;
+            this.verticalRibbonQATButton.ToolTipTitle = "Vertical";
+            this.verticalRibbonQATButton.Click += new System.EventHandler(this.verticalRibbonQATButton_Click);
+            // 
+            // horizontalRibbonQATButton
+            // 
+            this.horizontalRibbonQATButton.Image = global::XLib.Properties.Resources.horz16;
+            this.horizontalRibbonQATButton.ShortcutKeys = System.Windows.Forms.Keys.None;
+            this.horizontalRibbonQATButton.Tag = null;
+            this.horizontalRibbonQATButton.Text = "Horizontal";
+            this.horizontalRibbonQATButton.ToolTipBody = "Arrange all pages in a horizontal layout.";
+            this.horizontalRibbonQATButton.ToolTipImage = global::XLib.Properties.Resources.horz16;
+            this.horizontalRibbonQATButton.ToolTipStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.SuperTip;
+            this.horizontalRibbonQATButton.ToolTipTitle = "Horizontal";
+            this.horizontalRibbonQATButton.Click += new System.EventHandler(this.horizontalRibbonQATButton_Click);
+            // 
+            // refreshQATButton
+            // 
+            this.refreshQATButton.Image = ((System.Drawing.Image)(resources.GetObject("refreshQATButton.Image")));
+            this.refreshQATButton.ShortcutKeys = System.Windows.Forms.Keys.None;
+            this.refreshQATButton.Tag = null;
+            this.refreshQATButton.Text = "Refresh";
+            this.refreshQATButton.ToolTipBody = "Refresh the active data grid.\r\nClose Splash and clean DropOuts.";
+            this.refreshQATButton.ToolTipImage = ((System.Drawing.Image)(resources.GetObject("refreshQATButton.ToolTipImage")));
+            this.refreshQATButton.ToolTipStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.SuperTip;
+            this.refreshQATButton.ToolTipTitle = "Refresh (F5)";
+            this.refreshQATButton.Click += new System.EventHandler(this.refreshQATButton_Click);
+            // 
+            // newAppButton
+            // 
+            this.newAppButton.Image = global::XLib.Properties.Resources.document_new1;
+            this.newAppButton.ImageTransparentColor = System.Drawing.Color.Empty;
+            this.newAppButton.ShortcutKeys = System.Windows.Forms.Keys.N | System.Windows.Forms.Keys.Control;
+            this.newAppButton.Text = "&New";
+            this.newAppButton.Click += new System.EventHandler(this.newAppButton_Click);
+            // 
+            // openAppButton
+            // 
+            this.openAppButton.Image = global::XLib.Properties.Resources.document_open1;
+            this.openAppButton.ImageTransparentColor = System.Drawing.Color.Empty;
+            this.openAppButton.ShortcutKeys = System.Windows.Forms.Keys.O | System.Windows.Forms.Keys.Control;
+            this.openAppButton.Text = "&Open...";
+            this.openAppButton.Click += new System.EventHandler(this.openAppButton_Click);
+            // 
+            // saveAppButton
+            // 
+            this.saveAppButton.Image = global::XLib.Properties.Resources.document_save1;
+            this.saveAppButton.ImageTransparentColor = System.Drawing.Color.Empty;
+            this.saveAppButton.ShortcutKeys = System.Windows.Forms.Keys.S | System.Windows.Forms.Keys.Control;
+            this.saveAppButton.Text = "&Save";
+            this.saveAppButton.Click += new System.EventHandler(this.saveAppButton_Click);
+            // 
+            // saveAsAppButton
+            // 
+            this.saveAsAppButton.Image = global::XLib.Properties.Resources.document_save_as1;
+            this.saveAsAppButton.ImageTransparentColor = System.Drawing.Color.Empty;
+            this.saveAsAppButton.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.S | System.Windows.Forms.Keys.Shift) 
+            | System.Windows.Forms.Keys.Control)));
+            this.saveAsAppButton.Text = "Save As...";
+            this.saveAsAppButton.Click += new System.EventHandler(this.saveAsAppButton_Click);
+            // 
+            // saveAllAppButton
+            // 
+            this.saveAllAppButton.ImageTransparentColor = System.Drawing.Color.Empty;
+            this.saveAllAppButton.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.S | System.Windows.Forms.Keys.Control) 
+            | System.Windows.Forms.Keys.Alt)));
+            this.saveAllAppButton.Text = "Save All";
+            this.saveAllAppButton.Click += new System.EventHandler(this.saveAllAppButton_Click);
+            // 
+            // closeAppButton
+            // 
+            this.closeAppButton.ImageTransparentColor = System.Drawing.Color.Empty;
+            this.closeAppButton.ShortcutKeys = System.Windows.Forms.Keys.F4 | System.Windows.Forms.Keys.Control;
+            this.closeAppButton.Text = "Close";
+            this.closeAppButton.Click += new System.EventHandler(this.closeAppButton_Click);
+            // 
+            // closeAllAppButton
+            // 
+            this.closeAllAppButton.ImageTransparentColor = System.Drawing.Color.Empty;
+            this.closeAllAppButton.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.F4 | System.Windows.Forms.Keys.Shift) 
+            | System.Windows.Forms.Keys.Control)));
+            this.closeAllAppButton.Text = "Close All";
+            this.closeAllAppButton.Click += new System.EventHandler(this.closeAllAppButton_Click);
+            // 
+            // printAppButton
+            // 
+            this.printAppButton.Image = global::XLib.Properties.Resources.document_print1;
+            this.printAppButton.ImageTransparentColor = System.Drawing.Color.Empty;
+            this.printAppButton.ShortcutKeys = System.Windows.Forms.Keys.P | System.Windows.Forms.Keys.Control;
+            this.printAppButton.Text = "&Print...";
+            this.printAppButton.Click += new System.EventHandler(this.printAppButton_Click);
+            // 
+            // settingsAppButton
+            // 
+            this.settingsAppButton.Image = global::XLib.Properties.Resources.preferences_system1;
+            this.settingsAppButton.ImageTransparentColor = System.Drawing.Color.Empty;
+            this.settingsAppButton.ShortcutKeys = System.Windows.Forms.Keys.W | System.Windows.Forms.Keys.Control;
+            this.settingsAppButton.Text = "Settings...";
+            this.settingsAppButton.Click += new System.EventHandler(this.settingsAppButton_Click);
+            // 
+            // registerAppButton
+            // 
+            this.registerAppButton.Image = global::XLib.Properties.Resources.Key;
+            this.registerAppButton.ImageTransparentColor = System.Drawing.Color.Empty;
+            this.registerAppButton.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.R | System.Windows.Forms.Keys.Shift) 
+            | System.Windows.Forms.Keys.Control)));
+            this.registerAppButton.Text = "Register...";
+            this.registerAppButton.Click += new System.EventHandler(this.registerAppButton_Click);
+            // 
+            // exitAppButton
+            // 
+            this.exitAppButton.Image = global::XLib.Properties.Resources.exit;
+            this.exitAppButton.ImageTransparentColor = System.Drawing.Color.Empty;
+            this.exitAppButton.ShortcutKeys = System.Windows.Forms.Keys.Q | System.Windows.Forms.Keys.Control;
+            this.exitAppButton.Text = "Exit";
+            this.exitAppButton.Click += new System.EventHandler(this.exitAppButton_Click);
+            // 
+            // buttonSpecSettings
+            // 
+            this.buttonSpecSettings.Edge = ComponentFactory.Krypton.Toolkit.PaletteRelativeEdgeAlign.Inherit;
+            this.buttonSpecSettings.ExtraText = "";
+            this.buttonSpecSettings.Image = global::XLib.Properties.Resources.preferences_system1;
+            this.buttonSpecSettings.Orientation = ComponentFactory.Krypton.Toolkit.PaletteButtonOrientation.Inherit;
+            this.buttonSpecSettings.Style = ComponentFactory.Krypton.Toolkit.PaletteButtonStyle.ButtonSpec;
+            this.buttonSpecSettings.Text = "Settings";
+            this.buttonSpecSettings.UniqueName = "DAF7DC2D59E840DCDAF7DC2D59E840DC";
+            this.buttonSpecSettings.Click += new System.EventHandler(this.buttonSpecSettings_Click);
+            // 
+            // buttonSpecRegister
+            // 
+            this.buttonSpecRegister.Edge = ComponentFactory.Krypton.Toolkit.PaletteRelativeEdgeAlign.Inherit;
+            this.buttonSpecRegister.ExtraText = "";
+            this.buttonSpecRegister.Image = global::XLib.Properties.Resources.Key;
+            this.buttonSpecRegister.Orientation = ComponentFactory.Krypton.Toolkit.PaletteButtonOrientation.Inherit;
+            this.buttonSpecRegister.Style = ComponentFactory.Krypton.Toolkit.PaletteButtonStyle.ButtonSpec;
+            this.buttonSpecRegister.Text = "Register";
+            this.buttonSpecRegister.ToolTipBody = "Register this application.";
+            this.buttonSpecRegister.ToolTipImage = global::XLib.Properties.Resources.Key;
+            this.buttonSpecRegister.ToolTipTitle = "Register (Ctrl + Shift + R)";
+            this.buttonSpecRegister.UniqueName = "68B75AA65F3A42BA68B75AA65F3A42BA";
+            this.buttonSpecRegister.Click += new System.EventHandler(this.buttonSpecRegister_Click);
+            // 
+            // buttonSpecExit
+            // 
+            this.buttonSpecExit.Edge = ComponentFactory.Krypton.Toolkit.PaletteRelativeEdgeAlign.Inherit;
+            this.buttonSpecExit.ExtraText = "";
+            this.buttonSpecExit.Image = global::XLib.Properties.Resources.exit;
+            this.buttonSpecExit.Orientation = ComponentFactory.Krypton.Toolkit.PaletteButtonOrientation.Inherit;
+            this.InitializeRibbon();
+            this.InitializePages();
+            this.InitializePlayer();
+            this.InitializeForm();
         }
+
+        #endregion
     }
 }

@@ -24,7 +24,7 @@ namespace XLib
 		/// Ribbon, menus, status strip and workspace setup; save, send, receive, play, stop and
 		/// arrange buttons start disabled. Image keys must exist in MainForm resources.
 		/// </summary>
-		private void InitializeComponentPart2()
+		private void InitializeRibbon()
 		{
 			System.ComponentModel.ComponentResourceManager manager = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
 			this.buttonSpecExit.Style = ((ComponentFactory.Krypton.Toolkit.PaletteButtonStyle)(2));

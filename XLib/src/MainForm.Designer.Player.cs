@@ -5,7 +5,7 @@ namespace XLib
         /// <summary>
         /// Null mute and key cells show unchecked; transpose choices run -36 to +36.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializePlayer()
         {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();

@@ -14,7 +14,7 @@ namespace XLib
 
     public partial class MainForm : KryptonForm
     {
-        private void InitializeComponentPart5()
+        private void InitializeForm()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(MainForm));
             tone2BreadCrumbItem.Image = null;
