@@ -57,7 +57,7 @@ namespace XLib
 			this.kryptonRibbonGroupTriple1.Items.AddRange(new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupItem[] {
 																														   this.newRibbonButton,
 																														   this.openRibbonButton});
-			this.kryptonRibbonGroupTriple1.MinimumSize = ((ComponentFactory.Krypton.Ribbon.GroupItemSize)(2));
+			this.kryptonRibbonGroupTriple1.MinimumSize = ComponentFactory.Krypton.Ribbon.GroupItemSize.Large;
 			this.kryptonRibbonGroupTriple1.Tag = null;
 			this.newRibbonButton.ImageLarge = global::XLib.Properties.Resources.document_new;
 			this.newRibbonButton.ImageSmall = global::XLib.Properties.Resources.document_new1;
@@ -83,7 +83,7 @@ namespace XLib
 			this.kryptonRibbonGroupTriple3.Items.AddRange(new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupItem[] {
 																														   this.saveRibbonButton,
 																														   this.saveAsRibbonButton});
-			this.kryptonRibbonGroupTriple3.MinimumSize = ((ComponentFactory.Krypton.Ribbon.GroupItemSize)(2));
+			this.kryptonRibbonGroupTriple3.MinimumSize = ComponentFactory.Krypton.Ribbon.GroupItemSize.Large;
 			this.kryptonRibbonGroupTriple3.Tag = null;
 			this.saveRibbonButton.Enabled = false;
 			this.saveRibbonButton.ImageLarge = global::XLib.Properties.Resources.document_save;
@@ -111,7 +111,7 @@ namespace XLib
 			this.kryptonRibbonGroupSeparator2.Tag = null;
 			this.kryptonRibbonGroupTriple6.Items.AddRange(new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupItem[] {
 																														   this.printRibbonGroupButton});
-			this.kryptonRibbonGroupTriple6.MinimumSize = ((ComponentFactory.Krypton.Ribbon.GroupItemSize)(2));
+			this.kryptonRibbonGroupTriple6.MinimumSize = ComponentFactory.Krypton.Ribbon.GroupItemSize.Large;
 			this.kryptonRibbonGroupTriple6.Tag = null;
 			this.printRibbonGroupButton.ImageLarge = global::XLib.Properties.Resources.document_print;
 			this.printRibbonGroupButton.ImageSmall = global::XLib.Properties.Resources.document_print;
@@ -138,9 +138,9 @@ namespace XLib
 			this.kryptonRibbonGroup5.TextLine1 = "MIDI";
 			this.kryptonRibbonGroupTriple9.Items.AddRange(new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupItem[] {
 																														   this.midiRibbonButton});
-			this.kryptonRibbonGroupTriple9.MinimumSize = ((ComponentFactory.Krypton.Ribbon.GroupItemSize)(2));
+			this.kryptonRibbonGroupTriple9.MinimumSize = ComponentFactory.Krypton.Ribbon.GroupItemSize.Large;
 			this.kryptonRibbonGroupTriple9.Tag = null;
-			this.midiRibbonButton.ButtonType = ((ComponentFactory.Krypton.Ribbon.GroupButtonType)(1));
+			this.midiRibbonButton.ButtonType = ComponentFactory.Krypton.Ribbon.GroupButtonType.Check;
 			this.midiRibbonButton.ImageLarge = ((System.Drawing.Image)(manager.GetObject("midiRibbonButton.ImageLarge")));
 			this.midiRibbonButton.ImageSmall = ((System.Drawing.Image)(manager.GetObject("midiRibbonButton.ImageSmall")));
 			this.midiRibbonButton.KeyTip = "M";
@@ -156,9 +156,9 @@ namespace XLib
 			this.kryptonRibbonGroupTriple11.Items.AddRange(new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupItem[] {
 																															this.receiveRibbonButton,
 																															this.sendRibbonButton});
-			this.kryptonRibbonGroupTriple11.MinimumSize = ((ComponentFactory.Krypton.Ribbon.GroupItemSize)(2));
+			this.kryptonRibbonGroupTriple11.MinimumSize = ComponentFactory.Krypton.Ribbon.GroupItemSize.Large;
 			this.kryptonRibbonGroupTriple11.Tag = null;
-			this.receiveRibbonButton.ButtonType = ((ComponentFactory.Krypton.Ribbon.GroupButtonType)(3));
+			this.receiveRibbonButton.ButtonType = ComponentFactory.Krypton.Ribbon.GroupButtonType.Split;
 			this.receiveRibbonButton.Enabled = false;
 			this.receiveRibbonButton.ImageLarge = global::XLib.Properties.Resources.formatindentmore;
 			this.receiveRibbonButton.ImageSmall = global::XLib.Properties.Resources.formatindentmore;
@@ -190,7 +190,7 @@ namespace XLib
 			this.receiveFromUser.ShortcutKeyDisplayString = "Ctrl+Shift+Space";
 			this.receiveFromUser.Text = "from User";
 			this.receiveFromUser.Click += new System.EventHandler(this.receiveFromUser_Click);
-			this.sendRibbonButton.ButtonType = ((ComponentFactory.Krypton.Ribbon.GroupButtonType)(3));
+			this.sendRibbonButton.ButtonType = ComponentFactory.Krypton.Ribbon.GroupButtonType.Split;
 			this.sendRibbonButton.Enabled = false;
 			this.sendRibbonButton.ImageLarge = global::XLib.Properties.Resources.formatindentless;
 			this.sendRibbonButton.ImageSmall = global::XLib.Properties.Resources.formatindentless;
@@ -225,9 +225,9 @@ namespace XLib
 			this.kryptonRibbonGroupSeparator4.Tag = null;
 			this.kryptonRibbonGroupTriple8.Items.AddRange(new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupItem[] {
 																														   this.modeRibbonButton});
-			this.kryptonRibbonGroupTriple8.MinimumSize = ((ComponentFactory.Krypton.Ribbon.GroupItemSize)(2));
+			this.kryptonRibbonGroupTriple8.MinimumSize = ComponentFactory.Krypton.Ribbon.GroupItemSize.Large;
 			this.kryptonRibbonGroupTriple8.Tag = null;
-			this.modeRibbonButton.ButtonType = ((ComponentFactory.Krypton.Ribbon.GroupButtonType)(3));
+			this.modeRibbonButton.ButtonType = ComponentFactory.Krypton.Ribbon.GroupButtonType.Split;
 			this.modeRibbonButton.ImageLarge = ((System.Drawing.Image)(manager.GetObject("modeRibbonButton.ImageLarge")));
 			this.modeRibbonButton.ImageSmall = ((System.Drawing.Image)(manager.GetObject("modeRibbonButton.ImageSmall")));
 			this.modeRibbonButton.KeyTip = "F";
@@ -385,9 +385,9 @@ namespace XLib
 			this.kryptonRibbonGroupSeparator6.Tag = null;
 			this.kryptonRibbonGroupTriple12.Items.AddRange(new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupItem[] {
                                                                                                                               this.monitorRibbonButton});
-			this.kryptonRibbonGroupTriple12.MinimumSize = ((ComponentFactory.Krypton.Ribbon.GroupItemSize)(2));
+			this.kryptonRibbonGroupTriple12.MinimumSize = ComponentFactory.Krypton.Ribbon.GroupItemSize.Large;
 			this.kryptonRibbonGroupTriple12.Tag = null;
-			this.monitorRibbonButton.ButtonType = ((ComponentFactory.Krypton.Ribbon.GroupButtonType)(1));
+			this.monitorRibbonButton.ButtonType = ComponentFactory.Krypton.Ribbon.GroupButtonType.Check;
 			this.monitorRibbonButton.ImageLarge = ((System.Drawing.Image)(manager.GetObject("monitorRibbonButton.ImageLarge")));
 			this.monitorRibbonButton.ImageSmall = ((System.Drawing.Image)(manager.GetObject("monitorRibbonButton.ImageSmall")));
 			this.monitorRibbonButton.KeyTip = "M";
@@ -410,9 +410,9 @@ namespace XLib
 			this.playerRibbonGroup.TextLine1 = "Player";
 			this.kryptonRibbonGroupTriple14.Items.AddRange(new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupItem[] {
 																														   this.previewRibbonGroupButton});
-			this.kryptonRibbonGroupTriple14.MinimumSize = ((ComponentFactory.Krypton.Ribbon.GroupItemSize)(2));
+			this.kryptonRibbonGroupTriple14.MinimumSize = ComponentFactory.Krypton.Ribbon.GroupItemSize.Large;
 			this.kryptonRibbonGroupTriple14.Tag = null;
-			this.previewRibbonGroupButton.ButtonType = ((ComponentFactory.Krypton.Ribbon.GroupButtonType)(1));
+			this.previewRibbonGroupButton.ButtonType = ComponentFactory.Krypton.Ribbon.GroupButtonType.Check;
 			this.previewRibbonGroupButton.Checked = true;
 			this.previewRibbonGroupButton.ImageLarge = ((System.Drawing.Image)(manager.GetObject("previewRibbonGroupButton.ImageLarge")));
 			this.previewRibbonGroupButton.ImageSmall = ((System.Drawing.Image)(manager.GetObject("previewRibbonGroupButton.ImageSmall")));
@@ -425,9 +425,9 @@ namespace XLib
 																														   this.playRibbonButton,
 																														   this.continueRibbonButton,
 																														   this.stopRibbonButton});
-			this.kryptonRibbonGroupTriple10.MinimumSize = ((ComponentFactory.Krypton.Ribbon.GroupItemSize)(2));
+			this.kryptonRibbonGroupTriple10.MinimumSize = ComponentFactory.Krypton.Ribbon.GroupItemSize.Large;
 			this.kryptonRibbonGroupTriple10.Tag = null;
-			this.playRibbonButton.ButtonType = ((ComponentFactory.Krypton.Ribbon.GroupButtonType)(3));
+			this.playRibbonButton.ButtonType = ComponentFactory.Krypton.Ribbon.GroupButtonType.Split;
 			this.playRibbonButton.Enabled = false;
 			this.playRibbonButton.ImageLarge = global::XLib.Properties.Resources.mediaplaybackstart;
 			this.playRibbonButton.ImageSmall = global::XLib.Properties.Resources.mediaplaybackstart;
@@ -481,7 +481,7 @@ namespace XLib
 			this.kryptonRibbonGroup7.TextLine1 = "Edit";
 			this.kryptonRibbonGroupTriple4.Items.AddRange(new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupItem[] {
 																														   this.settingsRibbonButton});
-			this.kryptonRibbonGroupTriple4.MinimumSize = ((ComponentFactory.Krypton.Ribbon.GroupItemSize)(2));
+			this.kryptonRibbonGroupTriple4.MinimumSize = ComponentFactory.Krypton.Ribbon.GroupItemSize.Large;
 			this.kryptonRibbonGroupTriple4.Tag = null;
 			this.settingsRibbonButton.ImageLarge = global::XLib.Properties.Resources.preferences_system;
 			this.settingsRibbonButton.ImageSmall = global::XLib.Properties.Resources.preferences_system1;
@@ -496,9 +496,9 @@ namespace XLib
 			this.kryptonRibbonGroupSeparator7.Tag = null;
 			this.kryptonRibbonGroupTriple13.Items.AddRange(new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupItem[] {
 																														   this.wizardRibbonButton});
-			this.kryptonRibbonGroupTriple13.MinimumSize = ((ComponentFactory.Krypton.Ribbon.GroupItemSize)(2));
+			this.kryptonRibbonGroupTriple13.MinimumSize = ComponentFactory.Krypton.Ribbon.GroupItemSize.Large;
 			this.kryptonRibbonGroupTriple13.Tag = null;
-			this.wizardRibbonButton.ButtonType = ((ComponentFactory.Krypton.Ribbon.GroupButtonType)(3));
+			this.wizardRibbonButton.ButtonType = ComponentFactory.Krypton.Ribbon.GroupButtonType.Split;
 			this.wizardRibbonButton.ImageLarge = ((System.Drawing.Image)(manager.GetObject("wizardRibbonButton.ImageLarge")));
 			this.wizardRibbonButton.ImageSmall = ((System.Drawing.Image)(manager.GetObject("wizardRibbonButton.ImageSmall")));
 			this.wizardRibbonButton.KryptonContextMenu = this.wizardMenu;
@@ -551,7 +551,7 @@ namespace XLib
 			this.kryptonRibbonGroup2.TextLine1 = "View";
 			this.kryptonRibbonGroupTriple2.Items.AddRange(new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupItem[] {
 																														   this.buttonSingleGroupArrange});
-			this.kryptonRibbonGroupTriple2.MinimumSize = ((ComponentFactory.Krypton.Ribbon.GroupItemSize)(2));
+			this.kryptonRibbonGroupTriple2.MinimumSize = ComponentFactory.Krypton.Ribbon.GroupItemSize.Large;
 			this.kryptonRibbonGroupTriple2.Tag = null;
 			this.buttonSingleGroupArrange.Enabled = false;
 			this.buttonSingleGroupArrange.ImageLarge = ((System.Drawing.Image)(manager.GetObject("buttonSingleGroupArrange.ImageLarge")));
@@ -569,8 +569,8 @@ namespace XLib
 																														   this.buttonGridArrange,
 																														   this.buttonVerticalArrange,
 																														   this.buttonHorizontalArrange});
-			this.kryptonRibbonGroupTriple5.MaximumSize = ((ComponentFactory.Krypton.Ribbon.GroupItemSize)(1));
-			this.kryptonRibbonGroupTriple5.MinimumSize = ((ComponentFactory.Krypton.Ribbon.GroupItemSize)(1));
+			this.kryptonRibbonGroupTriple5.MaximumSize = ComponentFactory.Krypton.Ribbon.GroupItemSize.Medium;
+			this.kryptonRibbonGroupTriple5.MinimumSize = ComponentFactory.Krypton.Ribbon.GroupItemSize.Medium;
 			this.kryptonRibbonGroupTriple5.Tag = null;
 			this.buttonGridArrange.Enabled = false;
 			this.buttonGridArrange.ImageLarge = ((System.Drawing.Image)(manager.GetObject("buttonGridArrange.ImageLarge")));
@@ -608,7 +608,7 @@ namespace XLib
 			this.kryptonRibbonGroupSeparator5.Tag = null;
 			this.kryptonRibbonGroupTriple7.Items.AddRange(new ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupItem[] {
 																														   this.refreshRibbonButton});
-			this.kryptonRibbonGroupTriple7.MinimumSize = ((ComponentFactory.Krypton.Ribbon.GroupItemSize)(2));
+			this.kryptonRibbonGroupTriple7.MinimumSize = ComponentFactory.Krypton.Ribbon.GroupItemSize.Large;
 			this.kryptonRibbonGroupTriple7.Tag = null;
 			this.refreshRibbonButton.ImageLarge = ((System.Drawing.Image)(manager.GetObject("refreshRibbonButton.ImageLarge")));
 			this.refreshRibbonButton.ImageSmall = ((System.Drawing.Image)(manager.GetObject("refreshRibbonButton.ImageSmall")));
