@@ -9,8 +9,6 @@ namespace XLib
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using System.Xml.Serialization;
-    using XLib;
 
     public partial class MainForm : KryptonForm
     {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Resources;
-using System.Xml.Serialization;
 using System.Threading;
 using System.Collections.Generic;
 

@@ -9,7 +9,6 @@ using ComponentFactory.Krypton.Navigator;
 using ComponentFactory.Krypton.Ribbon;
 using ComponentFactory.Krypton.Workspace;
 using System.IO;
-using Microsoft.VisualBasic;
 using Sanford.Multimedia.Midi;
 
 namespace XLib

@@ -5,16 +5,12 @@ using System.Threading;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Workspace;
 using ComponentFactory.Krypton.Ribbon;
-using System.Security.Cryptography;
 using ComponentFactory.Krypton.Navigator;
 using ComponentFactory.Krypton.Toolkit;
 using Sanford.Multimedia.Midi;
 using Welsalio;
 using MB.Controls;
-using static System.Net.Mime.MediaTypeNames;
 using System.Resources;
-using static System.Windows.Forms.LinkLabel;
-using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 
 namespace XLib
 {

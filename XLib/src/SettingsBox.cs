@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Collections;
 using System;
 using System.IO;
-using System.Drawing.Text;
 using System.Drawing;
 using System.ComponentModel;
 
