@@ -15,8 +15,6 @@ namespace XLib
 {
     public partial class MainForm : KryptonForm
     {
-        //Methods
-
         #region Method InitializeComponent()
 
         private void InitializeComponent()

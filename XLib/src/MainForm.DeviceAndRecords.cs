@@ -48,9 +48,7 @@ namespace XLib {
                                "",
                                "Out: " + info};
 
-                string s = HexDump(syx);
-
-                o[5] = s;
+                o[5] = HexDump(syx);
 
                 // This caps the monitor at maxInRecEvents rows by clearing it, not scrolling. The
                 // same counter is shared with incoming events.
@@ -82,8 +80,8 @@ namespace XLib {
                 Welsalio.XLB xlb;
 
                 if (targetWorkspace.FirstCell() != null && 
-                        ((KryptonNavigator)targetWorkspace.FirstCell()).SelectedPage != null) {
-                    xlb = (Welsalio.XLB)((KryptonNavigator)targetWorkspace.FirstCell()).SelectedPage.Tag;
+                        targetWorkspace.FirstCell().SelectedPage != null) {
+                    xlb = (Welsalio.XLB)targetWorkspace.FirstCell().SelectedPage.Tag;
                     fantomTag = xlb.DstModelID;
                 } else {
                     return;
@@ -91,11 +89,10 @@ namespace XLib {
 
                 string msg = "";
                 byte[] addr;
-                byte[] ad = new byte[4];
 
                 // The 4-byte address is built from 0x0F, 0 and 0x1000 by GetAddr. The single data
                 // byte is 1 for on and 0 for off.
-                addr = GetAddr(ad, 0xf, 0, 0x1000);
+                addr = GetAddr(new byte[4], 0xf, 0, 0x1000);
                 byte on_off = 0;
 
                 if (play == true) {
@@ -217,9 +214,6 @@ namespace XLib {
             }
         } //IDReply
         #endregion Utility
-
-        #region Help
-        #endregion Help
 
         /// <summary>
         /// Three messages are sent in this order to the 0x0F 00 7F 00 address: an RQ1 for 4 bytes,
@@ -640,8 +634,8 @@ namespace XLib {
                             (grid.SelectedRows.Count > 0)) {
 
                             if (targetWorkspace.FirstCell() != null && 
-                                    ((KryptonNavigator)targetWorkspace.FirstCell()).SelectedPage != null) {
-                                Welsalio.XLB xlb = (Welsalio.XLB)((KryptonNavigator)targetWorkspace.FirstCell()).SelectedPage.Tag;
+                                    targetWorkspace.FirstCell().SelectedPage != null) {
+                                Welsalio.XLB xlb = (Welsalio.XLB)targetWorkspace.FirstCell().SelectedPage.Tag;
                                 this.libFantom = xlb.User;
                             }
 
@@ -664,8 +658,8 @@ namespace XLib {
                                 // Column tags carry the library object for column 0 and the
                                 // library file for column 3. Built items are copied into the
                                 // library at each selected row's index.
-                                Fantom targetFantom  = (Welsalio.Fantom)   ((DataGridView)grid).Columns[0].Tag;
-                                Welsalio.XLB   targetXLB     = (Welsalio.XLB)      ((DataGridView)grid).Columns[3].Tag;
+                                Fantom targetFantom = (Welsalio.Fantom)grid.Columns[0].Tag;
+                                Welsalio.XLB targetXLB = (Welsalio.XLB)grid.Columns[3].Tag;
                                 Welsalio.Patch p             = new Welsalio.Patch();
 
                                 for (int i = 0; i < grid.SelectedRows.Count; i++) {
@@ -714,8 +708,8 @@ namespace XLib {
                             (grid.SelectedRows.Count > 0)) {
 
                             if (targetWorkspace.FirstCell() != null && 
-                                    ((KryptonNavigator)targetWorkspace.FirstCell()).SelectedPage != null) {
-                                Welsalio.XLB xlb = (Welsalio.XLB)((KryptonNavigator)targetWorkspace.FirstCell()).SelectedPage.Tag;
+                                    targetWorkspace.FirstCell().SelectedPage != null) {
+                                Welsalio.XLB xlb = (Welsalio.XLB)targetWorkspace.FirstCell().SelectedPage.Tag;
                                 this.libFantom = xlb.User;
                             }
 
@@ -732,8 +726,8 @@ namespace XLib {
                                     }
                                 }
 
-                                Fantom targetFantom = (Welsalio.Fantom)((DataGridView)grid).Columns[0].Tag;
-                                Welsalio.XLB targetXLB = (Welsalio.XLB)((DataGridView)grid).Columns[3].Tag;
+                                Fantom targetFantom = (Welsalio.Fantom)grid.Columns[0].Tag;
+                                Welsalio.XLB targetXLB = (Welsalio.XLB)grid.Columns[3].Tag;
                                 // Keys go into the rhythm set linked to this grid. The row index
                                 // is used both as the key number and as the index into the pool's
                                 // keys.
@@ -782,8 +776,8 @@ namespace XLib {
                             (grid.SelectedRows.Count > 0)) {
 
                             if (targetWorkspace.FirstCell() != null && 
-                                    ((KryptonNavigator)targetWorkspace.FirstCell()).SelectedPage != null) {
-                                Welsalio.XLB xlb = (Welsalio.XLB)((KryptonNavigator)targetWorkspace.FirstCell()).SelectedPage.Tag;
+                                    targetWorkspace.FirstCell().SelectedPage != null) {
+                                Welsalio.XLB xlb = (Welsalio.XLB)targetWorkspace.FirstCell().SelectedPage.Tag;
                                 this.libFantom = xlb.User;
                             }
 
@@ -800,8 +794,8 @@ namespace XLib {
                                     }
                                 }
 
-                                Fantom targetFantom = (Welsalio.Fantom)((DataGridView)grid).Columns[0].Tag;
-                                Welsalio.XLB targetXLB = (Welsalio.XLB)((DataGridView)grid).Columns[3].Tag;
+                                Fantom targetFantom = (Welsalio.Fantom)grid.Columns[0].Tag;
+                                Welsalio.XLB targetXLB = (Welsalio.XLB)grid.Columns[3].Tag;
                                 Welsalio.RhythmSet rs = new Welsalio.RhythmSet();
 
                                 // A failed build stops the loop but keeps the sets already

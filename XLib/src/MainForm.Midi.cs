@@ -695,9 +695,8 @@ namespace XLib {
             }
             KryptonPage page = GetActiveLibraryPage();
             FANTOM_TYPE model = page != null ? ((XLB)page.Tag).DstModelID : FANTOM_TYPE.FantomX;
-            byte[] ad = new byte[4];
             SendSysEx(Fantom.SysExWithCS(model, Properties.Settings.Default.DeviceID - 1, SysExMsgType.DT1,
-                GetAddr(ad, 0, 0, offset), new byte[] { (byte)value }), info);
+                GetAddr(new byte[4], 0, 0, offset), new byte[] { (byte)value }), info);
         }
 
         /// <summary>

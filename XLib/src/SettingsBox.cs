@@ -1164,18 +1164,17 @@ namespace XLib {
 				idLabel.Text = s;
 			}
 			else {
-				s = "ID: unknown";
-				idLabel.Text = s;
+				idLabel.Text = "ID: unknown";
 			}
       restoreOpenCB.Checked = Properties.Settings.Default.restoreOpenCB;
       // NumericUpDown throws if the stored value lies outside its range: 17 to 32 for the device
       // ID, 1 to 16 for channels, 10 to 35 for the SysEx time.
-      deviceIDNumericUpDown.Value = (decimal) Properties.Settings.Default.DeviceID;
-      PerformanceControlChannel.Value = (decimal) Properties.Settings.Default.PerformanceControlChannel;
+      deviceIDNumericUpDown.Value = Properties.Settings.Default.DeviceID;
+      PerformanceControlChannel.Value = Properties.Settings.Default.PerformanceControlChannel;
       PerformanceControlChannelSwitch.Checked = Properties.Settings.Default.PerformanceControlChannelSwitch;
-      KbdPatchRxTxChannel.Value = (decimal) Properties.Settings.Default.KbdPatchRxTxChannel;
-      PadPatchRxTxChannel.Value = (decimal) Properties.Settings.Default.PadPatchRxTxChannel;
-      sysExTime.Value = (decimal) Properties.Settings.Default.SysExTime;
+      KbdPatchRxTxChannel.Value = Properties.Settings.Default.KbdPatchRxTxChannel;
+      PadPatchRxTxChannel.Value = Properties.Settings.Default.PadPatchRxTxChannel;
+      sysExTime.Value = Properties.Settings.Default.SysExTime;
       filterControlChange.Checked = Properties.Settings.Default.filterControlChange;
       filterNoteOnOff.Checked = Properties.Settings.Default.filterNoteOnOff;
       filterInput.Checked = Properties.Settings.Default.filterInput;
