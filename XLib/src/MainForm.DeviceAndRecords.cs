@@ -50,11 +50,11 @@ namespace XLib {
 
                 o[5] = HexDump(syx);
 
-                // This caps the monitor at maxInRecEvents rows by clearing it, not scrolling. The
+                // This caps the monitor at maxMonitorRows by clearing it, not scrolling. The
                 // same counter is shared with incoming events.
-                if (recInEventCount >= maxInRecEvents) {
+                if (monitorRowCount >= maxMonitorRows) {
                     MonitorGrid.Rows.Clear();
-                    recInEventCount = 0;
+                    monitorRowCount = 0;
                 }
 
                 MonitorGrid.Rows.Add(o);
@@ -63,7 +63,7 @@ namespace XLib {
                 MonitorGrid.Rows[MonitorGrid.Rows.Count - 1].Selected = true;
                 // This scrolls so the newest row is always in view after each send.
                 MonitorGrid.FirstDisplayedScrollingRowIndex = MonitorGrid.Rows.Count - 1;
-                recInEventCount++;
+                monitorRowCount++;
             } //monitor
 
             return syx;

@@ -36,7 +36,7 @@ namespace XLib {
     }
 
     public partial class MainForm : KryptonForm {
-        const int maxInRecEvents = 1000;
+        const int maxMonitorRows = 1000;
         /// <summary>
         /// Requests that wait for their answer.
         /// </summary>
@@ -266,17 +266,17 @@ namespace XLib {
         }
 
         /// <summary>
-        /// Adds a row to the monitor, which is emptied when it holds maxInRecEvents rows.
+        /// Adds a row to the monitor, which is emptied when it holds maxMonitorRows.
         /// </summary>
         void MonitorRow(object[] o) {
-            if (recInEventCount >= maxInRecEvents) {
+            if (monitorRowCount >= maxMonitorRows) {
                 MonitorGrid.Rows.Clear();
-                recInEventCount = 0;
+                monitorRowCount = 0;
             }
             o[0] = string.Format("{0:D5}", MonitorGrid.RowCount + 1);
             MonitorGrid.Rows.Add(o);
             MonitorGrid.FirstDisplayedScrollingRowIndex = MonitorGrid.Rows.Count - 1;
-            recInEventCount++;
+            monitorRowCount++;
         }
 
         /// <summary>

@@ -89,10 +89,10 @@ namespace XLib
         TreeNode ActiveNode;
         TreeNode LastNode;
         /// <summary>
-        /// Counts incoming events while recording. It starts at zero, and it must be reset before
-        /// each new take or the counts add up across takes.
+        /// Counts the Monitor's rows, outgoing and incoming; the Monitor is emptied when it holds
+        /// maxMonitorRows.
         /// </summary>
-        int recInEventCount = 0;
+        int monitorRowCount = 0;
         /// <summary>
         /// Word lists, presumably combined to build generated names. Both stay null until filled,
         /// so check for null before indexing.
