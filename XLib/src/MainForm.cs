@@ -94,8 +94,7 @@ namespace XLib
         /// </summary>
         int monitorRowCount = 0;
         /// <summary>
-        /// Word lists, presumably combined to build generated names. Both stay null until filled,
-        /// so check for null before indexing.
+        /// Word lists that CreateName combines into generated names; the constructor fills them.
         /// </summary>
         string[] adjectives;
         string[] nouns;
