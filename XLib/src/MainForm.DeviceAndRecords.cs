@@ -76,13 +76,13 @@ namespace XLib {
         /// </summary>
         private void playPorR(bool play) {
             if (outDevice != null) {
-                Welsalio.FANTOM_TYPE fantomTag = Welsalio.FANTOM_TYPE.FantomG;
+                Welsalio.FANTOM_TYPE model = Welsalio.FANTOM_TYPE.FantomG;
                 Welsalio.XLB xlb;
 
                 if (targetWorkspace.FirstCell() != null && 
                         targetWorkspace.FirstCell().SelectedPage != null) {
                     xlb = (Welsalio.XLB)targetWorkspace.FirstCell().SelectedPage.Tag;
-                    fantomTag = xlb.DstModelID;
+                    model = xlb.DstModelID;
                 } else {
                     return;
                 }
@@ -109,7 +109,7 @@ namespace XLib {
 
                 try {
                     SendSysEx(Fantom.SysExWithCS(
-                        fantomTag,
+                        model,
                         Properties.Settings.Default.DeviceID - 1,
                         Welsalio.SysExMsgType.DT1,
                         addr,

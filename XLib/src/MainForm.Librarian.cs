@@ -71,9 +71,9 @@ namespace XLib {
         /// </summary>
         private void MainForm_Load(object sender, EventArgs e) {
             string palette = Properties.Settings.Default.GlobalPaletteMode;
-            PaletteModeManager mode;
-            if (Enum.TryParse(palette, out mode)) {
-                kryptonManager.GlobalPaletteMode = mode;
+            PaletteModeManager paletteMode;
+            if (Enum.TryParse(palette, out paletteMode)) {
+                kryptonManager.GlobalPaletteMode = paletteMode;
             }
 
             monitorRibbonButton.Checked = Properties.Settings.Default.MonitorIsOn;
@@ -1095,7 +1095,7 @@ namespace XLib {
         }
 
         /// <summary>
-        /// A short help on the program's jobs.
+        /// A short help on what the program does.
         /// </summary>
         private void HelpButton_Click(object sender, EventArgs e) {
             messageBox("New or Open a library into the Target or Source half, drag rows between grids to copy records, "

@@ -672,9 +672,9 @@ namespace XLib {
                 } else if (type == "Performances" && Properties.Settings.Default.PerformanceControlChannelSwitch) {
                     channel = Properties.Settings.Default.PerformanceControlChannel;
                 }
-                int card = ((Fantom)grid.Columns[0].Tag).StorageMode == FANTOM_STORAGE_MODE.CARD ? 32 : 0;
+                int cardOffset = ((Fantom)grid.Columns[0].Tag).StorageMode == FANTOM_STORAGE_MODE.CARD ? 32 : 0;
                 SendChannel(new ChannelMessage(ChannelCommand.Controller, channel - 1, 0, msb));
-                SendChannel(new ChannelMessage(ChannelCommand.Controller, channel - 1, 32, card + e.RowIndex / 128));
+                SendChannel(new ChannelMessage(ChannelCommand.Controller, channel - 1, 32, cardOffset + e.RowIndex / 128));
                 SendChannel(new ChannelMessage(ChannelCommand.ProgramChange, channel - 1, e.RowIndex % 128));
             }
             if (Properties.Settings.Default.AutoPlayIt) {

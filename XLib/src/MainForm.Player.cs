@@ -1017,14 +1017,14 @@ namespace XLib {
         /// </summary>
         private void SendToItem_Click(object sender, EventArgs e) {
             DragNDropGrid grid = GetActiveTypeGrid();
-            KryptonPage type = GetActiveType();
-            if (midiFile == null || grid == null || grid.SelectedRows.Count == 0 || (type.Text != "Arpeggios" && type.Text != "Rhythm Patterns")) {
+            KryptonPage typePage = GetActiveType();
+            if (midiFile == null || grid == null || grid.SelectedRows.Count == 0 || (typePage.Text != "Arpeggios" && typePage.Text != "Rhythm Patterns")) {
                 messageBox("Please choose a MIDI phrase and select at least one Arpeggio or Rhythm Pattern.", "Send to...", MessageBoxButtons.OK);
                 return;
             }
             Welsalio.Fantom bank = (Welsalio.Fantom)grid.Columns[0].Tag;
-            int q = Quantize8Item.Checked ? 4 : Quantize32Item.Checked ? 16 : 8;
-            int perBar = Math.Max(1, barTicks * q / filePPQN);
+            int stepsPerQuarter = Quantize8Item.Checked ? 4 : Quantize32Item.Checked ? 16 : 8;
+            int perBar = Math.Max(1, barTicks * stepsPerQuarter / filePPQN);
             int steps = SingleMeasureItem.Checked || perBar >= 32 ? Math.Min(32, perBar) : 32 / perBar * perBar;
             List<int> keys = KeysOf(FirstChanInFile);
             if (keys.Count > 16) {
@@ -1033,7 +1033,7 @@ namespace XLib {
             string name = Path.GetFileNameWithoutExtension(midiFilePath);
             foreach (DataGridViewRow row in grid.SelectedRows) {
                 Welsalio.Pattern[] pat;
-                if (type.Text == "Arpeggios") {
+                if (typePage.Text == "Arpeggios") {
                     bank.Arpeggio[row.Index].SetName(name);
                     pat = bank.Arpeggio[row.Index].Pattern;
                 } else {
@@ -1049,7 +1049,7 @@ namespace XLib {
                 foreach (PlayerEvent x in midiEvents) {
                     NoteOnEvent n = x.Event as NoteOnEvent;
                     if (n != null && n.Velocity > 0 && n.Channel - 1 == FirstChanInFile) {
-                        int s = (int)Math.Round(n.AbsoluteTime * q / (double)filePPQN);
+                        int s = (int)Math.Round(n.AbsoluteTime * stepsPerQuarter / (double)filePPQN);
                         int i = keys.IndexOf(n.NoteNumber);
                         if (i >= 0 && s < steps) {
                             pat[i].setStep(s, Math.Max(pat[i].getStep(s), n.Velocity));
@@ -1061,7 +1061,7 @@ namespace XLib {
             ((Welsalio.XLB)grid.Columns[3].Tag).isDirty = true;
             updateHeaderGroups(grid);
             UpdateOptions();
-            infoBox.AppendText(name + " sent to " + grid.SelectedRows.Count + " " + type.Text + " (" + steps + " steps, " + q + " per quarter note).\r\n");
+            infoBox.AppendText(name + " sent to " + grid.SelectedRows.Count + " " + typePage.Text + " (" + steps + " steps, " + stepsPerQuarter + " per quarter note).\r\n");
         }
 
         /// <summary>

@@ -155,10 +155,10 @@ namespace XLib {
             pool[r.Next(0, pool.Count)].commonReverb.CopyTo(p.commonReverb, 0);
             pool[r.Next(0, pool.Count)].commonTMT.CopyTo(p.commonTMT, 0);
             for (int i = 0; i < 4; i++) {
-                Patch t = pool[r.Next(0, pool.Count)];
-                t.tone[i].Data.CopyTo(p.tone[i].Data, 0);
-                t.tmt[i].Data.CopyTo(p.tmt[i].Data, 0);
-                t.matrixControl[i].Data.CopyTo(p.matrixControl[i].Data, 0);
+                Patch source = pool[r.Next(0, pool.Count)];
+                source.tone[i].Data.CopyTo(p.tone[i].Data, 0);
+                source.tmt[i].Data.CopyTo(p.tmt[i].Data, 0);
+                source.matrixControl[i].Data.CopyTo(p.matrixControl[i].Data, 0);
             }
             p.wavelist = libFantom.WaveList;
             return p;
