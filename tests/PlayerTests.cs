@@ -14,7 +14,7 @@ using Xunit;
 namespace XLib.Tests
 {
     /// <summary>
-    /// The MIDI file player, Save MIDI File as, and phrase to pattern (jobs J20 to J26).
+    /// The MIDI file player, Save MIDI File as, and phrase to pattern.
     /// </summary>
     public class PlayerTests
     {
