@@ -1133,7 +1133,7 @@ namespace XLib {
 
 		}
 
-		public SettingsBox(KryptonManager kManager, KryptonPalette kPalette, KryptonPage page, ArrayList syxB, byte[] ID) {
+		public SettingsBox(KryptonManager kManager, KryptonPalette kPalette, KryptonPage page, ArrayList dropOuts, byte[] ID) {
 			//
 			// The InitializeComponent() call is required for Windows Forms designer support.
 			//
@@ -1234,8 +1234,8 @@ namespace XLib {
       }
       Properties.Settings.Default.midiOutput = midiOutComboBox.Text;
 		
-      // syxB must not be null; only its count is shown.
-      DropOuts.Text = syxB.Count.ToString() + " DropOuts";
+      // dropOuts must not be null; only its count is shown.
+      DropOuts.Text = dropOuts.Count.ToString() + " DropOuts";
 
       xLibShellCBTemp = xLibShellCB.Checked = Properties.Settings.Default.XLibShell;
 			welsalioShellCBTemp = welsalioShellCB.Checked = Properties.Settings.Default.WelsalioShell;
